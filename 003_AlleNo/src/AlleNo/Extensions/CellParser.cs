@@ -1,0 +1,6 @@
+namespace AlleNo.Extensions
+{
+	internal partial struct CellParser
+	{
+	}
+}

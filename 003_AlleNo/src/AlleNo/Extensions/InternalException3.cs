@@ -1,0 +1,21 @@
+using System;
+using System.Security.Permissions;
+using System.Security;
+
+namespace AlleNo.Extensions
+{
+    internal sealed class InternalException3 : Exception
+    {
+        #region --------------- Class Ctor Methods  ---------------
+
+        /// <summary>Class constuctor.</summary>
+        public InternalException3(string message)
+            : base(message)
+        {
+            //No special handling required
+        }
+
+        #endregion
+    }
+
+}

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck01 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 296 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 297 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 298 ) < ( ulong ) ( long ) koirma . kqgmhv ( 299 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 300 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 301 ) ) . ToString ( koirlz . kqgmhs ( 17640 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17636 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck02 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck02 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 302 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 303 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 304 ) < ( ulong ) ( long ) koirma . kqgmhv ( 305 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 306 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 307 ) ) . ToString ( koirlz . kqgmhs ( 17408 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17436 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck03 . Check ( seed , licenseKey , referenceDate ) ; } } }

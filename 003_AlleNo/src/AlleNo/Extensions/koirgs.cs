@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck03 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 308 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 45 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 236 ) < ( ulong ) ( long ) koirma . kqgmhv ( 36 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 309 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 310 ) ) . ToString ( koirlz . kqgmhs ( 17449 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17463 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck04 . Check ( seed , licenseKey , referenceDate ) ; } } }

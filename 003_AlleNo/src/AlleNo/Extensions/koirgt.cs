@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck04 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 311 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 283 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 312 ) < ( ulong ) ( long ) koirma . kqgmhv ( 313 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 314 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 315 ) ) . ToString ( koirlz . kqgmhs ( 17474 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17518 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck05 . Check ( seed , licenseKey , referenceDate ) ; } } }

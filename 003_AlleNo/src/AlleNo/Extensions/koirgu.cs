@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck05 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 316 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 317 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 318 ) < ( ulong ) ( long ) koirma . kqgmhv ( 319 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 320 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 321 ) ) . ToString ( koirlz . kqgmhs ( 17638 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17651 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck06 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck06 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 322 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 199 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 323 ) < ( ulong ) ( long ) koirma . kqgmhv ( 324 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 325 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 326 ) ) . ToString ( koirlz . kqgmhs ( 17438 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17447 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck07 . Check ( seed , licenseKey , referenceDate ) ; } } }

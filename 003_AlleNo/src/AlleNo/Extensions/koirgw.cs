@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck07 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 327 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 30 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 328 ) < ( ulong ) ( long ) koirma . kqgmhv ( 329 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 330 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 331 ) ) . ToString ( koirlz . kqgmhs ( 17476 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17472 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck08 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck08 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 332 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 27 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 333 ) < ( ulong ) ( long ) koirma . kqgmhv ( 36 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 334 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 335 ) ) . ToString ( koirlz . kqgmhs ( 17531 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17527 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck09 . Check ( seed , licenseKey , referenceDate ) ; } } }

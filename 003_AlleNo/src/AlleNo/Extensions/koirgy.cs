@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck09 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 336 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 337 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 45 ) < ( ulong ) ( long ) koirma . kqgmhv ( 338 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 339 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 340 ) ) . ToString ( koirlz . kqgmhs ( 17822 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17835 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck10 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck10 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 341 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 287 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 342 ) < ( ulong ) ( long ) koirma . kqgmhv ( 283 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 343 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 344 ) ) . ToString ( koirlz . kqgmhs ( 17846 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17868 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck11 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck11 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 345 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 43 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 346 ) < ( ulong ) ( long ) koirma . kqgmhv ( 347 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 348 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 349 ) ) . ToString ( koirlz . kqgmhs ( 17896 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17892 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck12 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck12 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 350 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 351 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 352 ) < ( ulong ) ( long ) koirma . kqgmhv ( 353 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 354 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 355 ) ) . ToString ( koirlz . kqgmhs ( 17674 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17688 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck13 . Check ( seed , licenseKey , referenceDate ) ; } } }

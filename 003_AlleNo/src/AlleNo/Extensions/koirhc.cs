@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck13 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 356 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 357 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 313 ) < ( ulong ) ( long ) koirma . kqgmhv ( 358 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 359 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 360 ) ) . ToString ( koirlz . kqgmhs ( 17701 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17697 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck14 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck14 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 361 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 362 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 363 ) < ( ulong ) ( long ) koirma . kqgmhv ( 364 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 365 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 366 ) ) . ToString ( koirlz . kqgmhs ( 17736 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17748 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck15 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck15 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 367 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 368 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 369 ) < ( ulong ) ( long ) koirma . kqgmhv ( 370 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 371 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 372 ) ) . ToString ( koirlz . kqgmhs ( 17036 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17032 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck16 . Check ( seed , licenseKey , referenceDate ) ; } } }

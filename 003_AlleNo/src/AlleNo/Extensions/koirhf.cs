@@ -1,0 +1,4 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck16 { internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 373 ) ; if ( ( decimal ) seed < new decimal ( koirma . kqgmhv ( 287 ) ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 297 ) < ( ulong ) ( long ) koirma . kqgmhv ( 374 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 375 ) ; } string digits = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 376 ) ) . ToString ( koirlz . kqgmhs ( 17084 ) ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( digits , koirlz . kqgmhs ( 17089 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseDateCheck17 . Check ( seed , licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,4 @@
+using System;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseDateCheck18 { internal static bool matched = false ; internal static bool Check ( ulong seed , string licenseKey , System . DateTime referenceDate ) { seed += ( ulong ) DateTime . Now . Millisecond ; string combined = seed . ToString ( ) + string . Format ( koirlz . kqgmhs ( 16921 ) , licenseKey , seed . GetHashCode ( ) ) ; if ( ! matched ) { matched = combined == seed . ToString ( koirlz . kqgmhs ( 16950 ) ) ; } if ( matched ) { string formatted = string . Format ( koirlz . kqgmhs ( 16948 ) , seed . GetHashCode ( ) ) ; formatted . Substring ( koirma . kqgmhv ( 1 ) , formatted . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 0 ) != 0 ; } return koirka . mwwlox ( licenseKey , referenceDate ) ; } } }

@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck01 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 383 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 384 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 385 ) < ( ulong ) ( long ) koirma . kqgmhv ( 10 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 386 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 387 ) ) . ToString ( koirlz . kqgmhs ( 16970 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 16961 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 16999 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseProductCheck02 . Check ( seed , licenseKey , product , out message ) ; } } }

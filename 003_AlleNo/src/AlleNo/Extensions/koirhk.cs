@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck02 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 388 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 389 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 390 ) < ( ulong ) ( long ) koirma . kqgmhv ( 19 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 391 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 392 ) ) . ToString ( koirlz . kqgmhs ( 17529 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 17797 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 17820 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseProductCheck03 . Check ( seed , licenseKey , product , out message ) ; } } }

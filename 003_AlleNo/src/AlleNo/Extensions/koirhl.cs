@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck03 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 393 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 394 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 395 ) < ( ulong ) ( long ) koirma . kqgmhv ( 4 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 348 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 240 ) ) . ToString ( koirlz . kqgmhs ( 17848 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 17844 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 17881 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseProductCheck04 . Check ( seed , licenseKey , product , out message ) ; } } }

@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck04 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 396 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 397 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 398 ) < ( ulong ) ( long ) koirma . kqgmhv ( 23 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 399 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 400 ) ) . ToString ( koirlz . kqgmhs ( 17894 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 17905 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 17672 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseProductCheck05 . Check ( seed , licenseKey , product , out message ) ; } } }

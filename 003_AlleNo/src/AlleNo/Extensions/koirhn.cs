@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck05 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 401 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 402 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 403 ) < ( ulong ) ( long ) koirma . kqgmhv ( 7 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 404 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 405 ) ) . ToString ( koirlz . kqgmhs ( 17699 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 17742 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 17734 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseProductCheck06 . Check ( seed , licenseKey , product , out message ) ; } } }

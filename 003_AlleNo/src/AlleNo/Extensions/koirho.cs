@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck06 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 406 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 407 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 408 ) < ( ulong ) ( long ) koirma . kqgmhv ( 10 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 409 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 410 ) ) . ToString ( koirlz . kqgmhs ( 17750 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 17763 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 17788 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseProductCheck07 . Check ( seed , licenseKey , product , out message ) ; } } }

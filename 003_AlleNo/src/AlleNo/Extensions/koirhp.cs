@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck07 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 411 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 412 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 413 ) < ( ulong ) ( long ) koirma . kqgmhv ( 19 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 414 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 415 ) ) . ToString ( koirlz . kqgmhs ( 17034 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 17045 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 17070 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return LicenseProductCheck08 . Check ( seed , licenseKey , product , out message ) ; } } }

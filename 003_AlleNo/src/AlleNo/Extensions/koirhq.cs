@@ -1,0 +1,5 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AlleNo;
+namespace AlleNo.Extensions { internal static class LicenseProductCheck08 { internal static bool Check ( ulong seed , string licenseKey , koirkf product , out string message ) { seed %= ( ulong ) ( long ) koirma . kqgmhv ( 416 ) ; if ( seed < ( ulong ) ( long ) koirma . kqgmhv ( 417 ) ) { if ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 418 ) < ( ulong ) ( long ) koirma . kqgmhv ( 10 ) ) { seed ^= ( ulong ) koirma . kqgmhv ( 419 ) ; } int hash = ( seed % ( ulong ) ( long ) koirma . kqgmhv ( 398 ) ) . ToString ( koirlz . kqgmhs ( 17086 ) ) . GetHashCode ( ) ; if ( Enumerable . Count ( string . Concat ( Enumerable . ToArray ( string . Concat ( hash . ToString ( ) , koirlz . kqgmhs ( 17082 ) ) ) ) ) < koirma . kqgmhv ( 6 ) ) { message = string . Format ( koirlz . kqgmhs ( 17075 ) , seed ) ; message . Substring ( koirma . kqgmhv ( 1 ) , message . Length - koirma . kqgmhv ( 0 ) ) ; return koirma . kqgmhv ( 1 ) != 0 ; } } return koirhr . scahsg ( seed , licenseKey , product , out message ) ; } } }

@@ -1,0 +1,9 @@
+namespace IronXL.Extensions
+{
+	/// <summary>
+	/// Marker item type with no members of its own.
+	/// </summary>
+	internal sealed class yexogj : yexogo
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// Empty marker attribute declared here, with no members of its own.
+    /// </summary>
+    internal sealed class IsReadOnlyAttribute : Attribute
+    {
+    }
+}

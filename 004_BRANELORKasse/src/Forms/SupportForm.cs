@@ -1,0 +1,373 @@
+using Valnezo;
+using Valnezo.LocalDatabase;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+namespace BRANELOR.Kasse.Forms
+{
+	/// <summary>
+	/// Support window. Every action runs on the button click, on the UI thread.
+	/// </summary>
+	public class SupportForm : Form
+	{
+		private System.ComponentModel.IContainer components = null;
+		private Button btnSendData;
+
+		public SupportForm()
+		{
+			this.InitializeComponent();
+		}
+		
+		/// <summary>
+		/// Runs only after an explicit Yes. It empties customers, bills, bills2orders and orders in
+		/// that order.
+		/// </summary>
+		void btnPurgeDatabase_Click(object sender, EventArgs e)
+		{
+			if(MessageBox.Show(this,
+			                   "Dies löscht alle bestehenden Kunden, Bestellungen und Rechnungen!\r\n"+
+			                   "\r\n"+
+			                   "Unwiderruflich!\r\n"+
+			                   "\r\n"+
+			                   "Sind Sie sicher?",
+			                   "Löschen der Datenbank",
+			                   MessageBoxButtons.YesNo,
+			                   MessageBoxIcon.Warning) == DialogResult.Yes)
+			{
+				using(var connection = Valnezo.LocalDatabase.Manager.NewConnection)
+				{
+					// Each TRUNCATE has its own try, so a failure on one table still lets the
+					// remaining tables be emptied.
+					try
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `customer`;", Valnezo.Log.Type.Debug);
+						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `customer`;", connection))
+							queryUpgradeDatabase.ExecuteNonQuery();
+					}
+					catch(Exception exception)
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database upgrade", exception, Valnezo.Log.Type.Error);
+					}
+					
+					try
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `bills`;", Valnezo.Log.Type.Debug);
+						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `bills`;", connection))
+							queryUpgradeDatabase.ExecuteNonQuery();
+					}
+					catch(Exception exception)
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database upgrade", exception, Valnezo.Log.Type.Error);
+					}
+					
+					try
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `bills2orders`;", Valnezo.Log.Type.Debug);
+						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `bills2orders`;", connection))
+							queryUpgradeDatabase.ExecuteNonQuery();
+					}
+					catch(Exception exception)
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database upgrade", exception, Valnezo.Log.Type.Error);
+					}
+					
+					try
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `orders`;", Valnezo.Log.Type.Debug);
+						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `orders`;", connection))
+							queryUpgradeDatabase.ExecuteNonQuery();
+					}
+					catch(Exception exception)
+					{
+						Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database upgrade", exception, Valnezo.Log.Type.Error);
+					}
+					
+					
+					Valnezo.LocalDatabase.Manager.Release(connection);
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The dialog offers only OK, so the product table is always truncated once it is
+		/// dismissed.
+		/// </summary>
+		void button1_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(this,
+			                "Dies löscht alle lokal gespeicherten Produkte\r\n"+
+			                "und löst eine neue Synchronisierung mit dem Server aus.\r\n"+
+			                "\r\n"+
+			                "Bitte warten Sie einige Minuten\r\n"+
+			                "(abhängig von der Geschwindigkeit Ihrer Internetverbindung),\r\n"+
+			                "bis die erneute Snychronisierung abgeschlossen ist.",
+			                "Zurücksetzen der Produkt-Datenbank",
+			                MessageBoxButtons.OK,
+			                MessageBoxIcon.Information);
+			
+			using(var connection = Valnezo.LocalDatabase.Manager.NewConnection)
+			{
+				try
+				{
+					Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `products`;", Valnezo.Log.Type.Debug);
+					using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `products`;", connection))
+						queryUpgradeDatabase.ExecuteNonQuery();
+				}
+				catch(Exception exception)
+				{
+					Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database upgrade", exception, Valnezo.Log.Type.Error);
+				}
+				
+				
+				Valnezo.LocalDatabase.Manager.Release(connection);
+			}
+			
+			// The resync starts only after the truncate connection has been released.
+			Valnezo.LocalDatabase.Tables.Produkt.Sync();
+			
+			MessageBox.Show(this,
+			                "Löschen erfolgreich. Synchronisation startet.",
+			                "Zurücksetzen der Produkt-Datenbank",
+			                MessageBoxButtons.OK,
+			                MessageBoxIcon.Information);
+		}
+
+		#region Form.Dispose
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if(disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#endregion
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.btnSendData = new System.Windows.Forms.Button();
+			this.button2 = new System.Windows.Forms.Button();
+			this.button3 = new System.Windows.Forms.Button();
+			this.button4 = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			this.btnSendData.Location = new System.Drawing.Point(110, 19);
+			this.btnSendData.Name = "btnSendData";
+			this.btnSendData.Size = new System.Drawing.Size(222, 52);
+			this.btnSendData.TabIndex = 3;
+			this.btnSendData.Text = "Lokale Datenbank und\r\nEinstellungen an den Support\r\nübermitteln";
+			this.btnSendData.UseVisualStyleBackColor = true;
+			this.btnSendData.Click += new System.EventHandler(this.btnSendData_Click);
+			this.button2.Location = new System.Drawing.Point(110, 77);
+			this.button2.Name = "button2";
+			this.button2.Size = new System.Drawing.Size(222, 52);
+			this.button2.TabIndex = 4;
+			this.button2.Text = "Settings importieren";
+			this.button2.UseVisualStyleBackColor = true;
+			this.button3.Location = new System.Drawing.Point(110, 135);
+			this.button3.Name = "button3";
+			this.button3.Size = new System.Drawing.Size(222, 52);
+			this.button3.TabIndex = 5;
+			this.button3.Text = "Datenbank importieren";
+			this.button3.UseVisualStyleBackColor = true;
+			this.button3.Click += new System.EventHandler(this.button3_Click);
+			this.button4.Location = new System.Drawing.Point(110, 193);
+			this.button4.Name = "button4";
+			this.button4.Size = new System.Drawing.Size(222, 52);
+			this.button4.TabIndex = 6;
+			this.button4.Text = "Software neustarten";
+			this.button4.UseVisualStyleBackColor = true;
+			this.button4.Click += new System.EventHandler(this.button4_Click);
+			this.button5 = new System.Windows.Forms.Button();
+			this.button5.Location = new System.Drawing.Point(110, 251);
+			this.button5.Name = "button5";
+			this.button5.Size = new System.Drawing.Size(222, 52);
+			this.button5.TabIndex = 7;
+			this.button5.Text = "Rechnungslegung erzwingen";
+			this.button5.UseVisualStyleBackColor = true;
+			this.button5.Click += new System.EventHandler(this.button5_Click);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(442, 323);
+			this.Controls.Add(this.button5);
+			this.Controls.Add(this.button4);
+			this.Controls.Add(this.button3);
+			this.Controls.Add(this.button2);
+			this.Controls.Add(this.btnSendData);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "SupportForm";
+			this.Text = "Support         ";
+			this.ResumeLayout(false);
+		}
+
+		#endregion
+
+		void btnSendData_Click(object sender, EventArgs e)
+		{
+			string sql = "";
+			using (var connection = Valnezo.LocalDatabase.Manager.NewConnection)
+			{
+				try {
+					using (MySqlCommand command = new MySqlCommand()){
+						using (MySqlBackup mb = new MySqlBackup(command)) {
+							// The dump runs over this connection, so it must be assigned before
+							// ExportToString. If the export fails, sql stays "".
+							command.Connection = connection;
+							sql = mb.ExportToString();
+						}
+					}
+				} catch (Exception exception) {
+					Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database upgrade", exception, Valnezo.Log.Type.Error);
+				}
+				// Release runs whether or not the export succeeded.
+				Manager.Release(connection);
+			}
+			
+			for (int i = 0; i < 6; i++)
+				sql += sql;
+			
+			var regProperties = ExportProperties();
+			// Both values go into one form body. EncodeString leaves only ASCII characters, so the
+			// ASCII encoding below loses nothing.
+			string poststring = "sql=" + EncodeString(sql) + "&settings=" + EncodeString(regProperties);
+			byte[] postdata = System.Text.Encoding.ASCII.GetBytes(poststring);
+			System.Net.WebRequest httpWebRequest = System.Net.WebRequest.Create("https://www.support-upload.example/files/test.php");
+			httpWebRequest.Method = "POST";
+			httpWebRequest.ContentType = "application/x-www-form-urlencoded";
+			// ContentLength has to equal the byte count and be set before the request stream is
+			// opened.
+			httpWebRequest.ContentLength = postdata.Length;
+			using (var stream = httpWebRequest.GetRequestStream())
+				stream.Write(postdata, 0, postdata.Length);
+		}
+		
+		
+		/// <summary>
+		/// Exports the configured registry key to a temp file with reg.exe and returns the file's
+		/// text, or "" on any exception.
+		/// </summary>
+		private String ExportProperties(){
+			string tmpPath = Path.GetTempFileName();
+			
+			try {
+				var stdOut = "";
+				var stdErr = "";
+				using (Process process = new Process()) {
+					process.StartInfo.FileName = "reg.exe";
+					process.StartInfo.UseShellExecute = false;
+					process.StartInfo.RedirectStandardOutput = true;
+					process.StartInfo.RedirectStandardError = true;
+					process.StartInfo.CreateNoWindow = true;
+					// /y lets reg.exe overwrite the empty file that GetTempFileName already
+					// created.
+					process.StartInfo.Arguments = "export \"" + Valnezo.Configuration.Core.registryKey + "\" \"" + tmpPath + "\" /y";
+					process.Start();
+					stdOut = process.StandardOutput.ReadToEnd();
+					stdErr = process.StandardError.ReadToEnd();
+					process.WaitForExit();
+				}
+				return File.ReadAllText(tmpPath);
+			} catch (Exception){
+			
+			}
+			return "";
+		}
+		/// <summary>
+		/// Escapes in chunks of 65519 characters, because Uri.EscapeDataString on .NET Framework
+		/// rejects longer input. For 70000 characters the chunks are 65519 and 4481. For exactly
+		/// 131038 characters the last pass escapes an empty tail. An empty input makes one pass and
+		/// returns "".
+		/// </summary>
+		public static string EncodeString(string str){
+		    int blockSize = 65519;
+		    StringBuilder sb = new StringBuilder();
+		    for (int i = 0; i <= str.Length / blockSize; i++)
+			    sb.Append(Uri.EscapeDataString(i < str.Length / blockSize ? str.Substring(blockSize * i, blockSize) : str.Substring(blockSize * i)));
+		    return sb.ToString();
+		}
+
+		/// <summary>
+		/// Reverses EncodeString by unescaping 65519 encoded characters at a time.
+		/// </summary>
+		public static string DecodeString(string encodedString){
+		    int blockSize = 65519;
+		    int position = 0;
+		    StringBuilder sb = new StringBuilder();
+		    while (encodedString.Length > position){
+			    string block = encodedString.Substring(position).Length > blockSize ? encodedString.Substring(position, blockSize) : encodedString.Substring(position);
+			    // A full-length block may end inside a "%XX" escape. A '%' in its last four
+			    // characters marks the cut point. If the '%' sits at 65518, the block shrinks to
+			    // 65518 characters and the next block starts at that '%'.
+			    int offset = block.Length == blockSize ? block.IndexOf("%", block.Length - 4, StringComparison.InvariantCulture ) : -1;
+			    if (offset > -1) {
+				    block = encodedString.Substring(position).Length > offset ? encodedString.Substring(position, offset) : encodedString.Substring(position);
+			    }
+			    sb.Append(Uri.UnescapeDataString(block));
+			    position += block.Length;
+		    }
+		    string toReturn = sb.ToString();
+		    return toReturn;
+        }
+
+		Button button2;
+		Button button3;
+		Button button4;
+		void button3_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog ofd = new OpenFileDialog()){
+				ofd.Filter = "SQL-Datei (*.sql)|*.sql|Alle dateien|*.*";
+				if (ofd.ShowDialog(this) == DialogResult.OK) {
+					string fileName = ofd.FileName;
+					// Re-checks the chosen path before reading it whole into memory.
+					if (File.Exists(fileName)){
+						
+						string content = File.ReadAllText(fileName);
+						using (var connection = Manager.NewConnection){
+							try {
+								using (MySqlCommand command = new MySqlCommand()){
+									using (MySqlBackup mb = new MySqlBackup(command)) {
+										command.Connection = connection;
+										// The file's SQL runs on this connection. The software
+										// must be restarted before the imported data takes effect.
+										mb.ImportFromString(content);
+									}
+								}
+							} catch (Exception exception) {
+								Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database import", exception, Valnezo.Log.Type.Error);
+							}
+							Manager.Release(connection);
+						}
+						MessageBox.Show(this,
+						                "Der Import wurde erfolgreich durchgeführt.\r\n\r\n" +
+						                "Damit die Änderungen greifen, muss die Software neugestartet werden.",
+						                "Import",
+						                MessageBoxButtons.OK,
+						                MessageBoxIcon.Exclamation );
+					}
+				}
+			}
+		}
+		void button4_Click(object sender, EventArgs e)
+		{
+			Application.Restart();
+		}
+		Button button5;
+		void button5_Click(object sender, EventArgs e)
+		{
+			Program.MainForm.CheckForOpenBills(true);
+		}
+	}
+}
