@@ -1,0 +1,31 @@
+#!/usr/bin/env bash
+# Sets up and starts the company API stand-in (stubs/CompanyApi) on this machine, as root:
+# a test CA and a certificate for the API host name, trusted through the machine's CA store
+# and Mono's (cert-sync), a hosts entry pointing the host name at 127.0.0.1, and the server
+# on port 443 in the background. Mails of bills,sendmail go to $1 (default /tmp/company-api-mail).
+set -euo pipefail
+here=$(cd "$(dirname "$0")" && pwd)
+host=customers.register-vendor.example
+certs=/tmp/company-api-certs
+mkdir -p "$certs" && cd "$certs"
+if [ ! -f ca.crt ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 3650 -subj "/CN=Enterprise test CA" 2>/dev/null
+  openssl req -newkey rsa:2048 -nodes -keyout srv.key -out srv.csr -subj "/CN=$host" 2>/dev/null
+  printf "subjectAltName=DNS:%s,DNS:localhost\n" "$host" > ext
+  openssl x509 -req -in srv.csr -CA ca.crt -CAkey ca.key -CAcreateserial -out srv.crt -days 3650 -extfile ext 2>/dev/null
+fi
+cp ca.crt /usr/local/share/ca-certificates/enterprise-test-ca.crt
+update-ca-certificates >/dev/null 2>&1
+cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || cert-sync /etc/ssl/certs/ca-certificates.crt >/dev/null
+listener="$HOME/.config/.mono/httplistener"
+mkdir -p "$listener"
+openssl x509 -in srv.crt -outform DER -out "$listener/443.cer"
+openssl rsa -in srv.key -outform PVK -pvk-none -out "$listener/443.pvk" 2>/dev/null
+grep -q " $host" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
+pkill -f CompanyApi.exe || true
+nohup mono "$here/bin/Debug/CompanyApi.exe" 443 "${1:-/tmp/company-api-mail}" > /tmp/company-api.log 2>&1 &
+for i in $(seq 1 20); do
+  curl -s --cacert ca.crt "https://$host/companies,list" >/dev/null && exit 0
+  sleep 0.5
+done
+echo "company API stand-in did not start" >&2; cat /tmp/company-api.log >&2; exit 1
