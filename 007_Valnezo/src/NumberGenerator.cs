@@ -190,7 +190,7 @@ namespace Valnezo
                 where = " WHERE YEAR(`crdate`) = YEAR(NOW())";
             }
 
-            long offset = Configuration.Terminal.orderNumberOffset;
+            long offset = (long)Configuration.Terminal.orderNumberOffset;
             using (MySqlConnection conn = LocalDatabase.Manager.NewConnection)
             {
                 // Order numbers are counted over the bills table, using the order offset both as

@@ -1,8 +1,8 @@
 using Valnezo.Api;
-using Valnezo.Bills.Manager;
+using static Valnezo.Bills.Manager;
 using Valnezo.LocalDatabase.Tables;
-using Valnezo.LocalDatabase.Tables.Customer;
-using Valnezo.Machine;
+using static Valnezo.LocalDatabase.Tables.Customer;
+using static Valnezo.Machine;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -70,9 +70,9 @@ namespace Valnezo.Forms
                     row.Cells.Add(cell);
 
                     cell = new DataGridViewTextBoxCell();
-                    // Formats the sum to two decimals with a euro sign on both sides, for example
-                    // 12.5 becomes "€12.50 €" (the separators follow the current culture).
-                    cell.Value = string.Format("€{0:N2} €", Bill.Sum);
+                    // Formats the sum to two decimals with a euro sign, for example 12.5 becomes
+                    // "12.50 €" (the separators follow the current culture).
+                    cell.Value = string.Format("{0:N2} €", Bill.Sum);
                     row.Cells.Add(cell);
 
                     this.dataGridView1.Rows.Add(row);
@@ -194,9 +194,8 @@ namespace Valnezo.Forms
                 this.button2.Enabled = CurrentBill.Bill != null && !string.IsNullOrEmpty(CurrentBill.Customer.EMail);
                 this.button3.Enabled = !this.button1.Enabled;
 
-                // Cells[1].ToString() returns the cell's type description, not its value, so the
-                // Replace only acts on that text.
-                string html = ((OrderCollection)this.dataGridView1.SelectedRows[0].Tag).HTML(CurrentBill.Bill.NumberFormatted, this.dataGridView1.SelectedRows[0].Cells[1].ToString().Replace("Rechnung ", ""));
+                // The tag is the collection's TagName without its "Rechnung " prefix.
+                string html = ((OrderCollection)this.dataGridView1.SelectedRows[0].Tag).HTML(CurrentBill.Bill.NumberFormatted, this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString().Replace("Rechnung ", ""));
 
                 CurrentBill.Bill.Html = html;
 
@@ -230,7 +229,7 @@ namespace Valnezo.Forms
                 this.webBrowser1.Width = this.webBrowser1.Height * 70 / 100;
                 // A billed collection shows its stored HTML. An unbilled one shows a draft
                 // rendered with "#####" in place of the invoice number.
-                this.webBrowser1.DocumentText = CurrentBill.Bill != null ? CurrentBill.Bill.Html : ((OrderCollection)this.dataGridView1.SelectedRows[0].Tag).HTML("#####", this.dataGridView1.SelectedRows[0].Cells[1].ToString().Replace("Rechnung ", ""));
+                this.webBrowser1.DocumentText = CurrentBill.Bill != null ? CurrentBill.Bill.Html : ((OrderCollection)this.dataGridView1.SelectedRows[0].Tag).HTML("#####", this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString().Replace("Rechnung ", ""));
             } else
             {
                 this.webBrowser1.DocumentText = "";

@@ -52,7 +52,7 @@ namespace Valnezo.LocalDatabase.Tables
         /// The customer, product and user are loaded on each access through their own ById methods.
         /// Null ids give null without any query.
         /// </summary>
-        public Valnezo.LocalDatabase.Tables.Customer Customer { get { return CustomerId == null ? null : Valnezo.LocalDatabase.Tables.Customer.ById((ushort)CustomerId); } }
+        public Valnezo.LocalDatabase.Tables.Customer Customer { get { return CustomerId == null ? null : Valnezo.LocalDatabase.Tables.Customer.ById(CustomerId.Value); } }
         public string CustomerString { get; private set; }
         
         /// <summary>Product</summary>
@@ -1456,11 +1456,11 @@ namespace Valnezo.LocalDatabase.Tables
                                 // Anonymous purchases store a NULL customer and an empty customer
                                 // text. For any other customer type, Customer must be set, or the
                                 // string building below throws and triggers the retry dialog.
-                                command.Parameters.AddWithValue("@customer", Global.CurrentKaufProzess.CustomerType == KaufProzess.CustomerTypes.Anonymous ? null : Global.CurrentKaufProzess.Customer.Id);
+                                command.Parameters.AddWithValue("@customer", Global.CurrentKaufProzess.CustomerType == KaufProzess.CustomerTypes.Guest ? null : Global.CurrentKaufProzess.Customer.Id);
                                 // The customer data is frozen as text at order time, so later
                                 // changes to the customer record do not alter the order. Lines are
                                 // separated by CRLF.
-                                command.Parameters.AddWithValue("@customer_string", (Global.CurrentKaufProzess.CustomerType == KaufProzess.CustomerTypes.Anonymous ? "" : string.Format("KN: {0}\r\n{1} {2}\r\nE-Mail: {3}\r\n{4}\r\n{5}\r\n{6} {7}\r\n{8}", new object[] { Global.CurrentKaufProzess.Customer.Number, Global.CurrentKaufProzess.Customer.FirstName, Global.CurrentKaufProzess.Customer.LastName, Global.CurrentKaufProzess.Customer.EMail, Global.CurrentKaufProzess.Customer.Adress.Line1, Global.CurrentKaufProzess.Customer.Adress.Line2, Global.CurrentKaufProzess.Customer.ZipCode, Global.CurrentKaufProzess.Customer.City, Global.CurrentKaufProzess.Customer.Country })));
+                                command.Parameters.AddWithValue("@customer_string", (Global.CurrentKaufProzess.CustomerType == KaufProzess.CustomerTypes.Guest ? "" : string.Format("KN: {0}\r\n{1} {2}\r\nE-Mail: {3}\r\n{4}\r\n{5}\r\n{6} {7}\r\n{8}", new object[] { Global.CurrentKaufProzess.Customer.Number, Global.CurrentKaufProzess.Customer.FirstName, Global.CurrentKaufProzess.Customer.LastName, Global.CurrentKaufProzess.Customer.EMail, Global.CurrentKaufProzess.Customer.Adress.Line1, Global.CurrentKaufProzess.Customer.Adress.Line2, Global.CurrentKaufProzess.Customer.ZipCode, Global.CurrentKaufProzess.Customer.City, Global.CurrentKaufProzess.Customer.Country })));
                                 command.Parameters.AddWithValue("@product", Global.CurrentKaufProzess.Produkt.Id);
                                 command.Parameters.AddWithValue("@product_string", Global.CurrentKaufProzess.Produkt.Name);
                                 command.Parameters.AddWithValue("@user", Global.CurrentUser.Id);
@@ -1489,7 +1489,7 @@ namespace Valnezo.LocalDatabase.Tables
                                     // forced. The number is folded into a ushort with nr % 65535.
                                     // For example, 70000 becomes 4465, so order numbers 65535
                                     // apart produce the same value in the code.
-                                    Global.CurrentKaufProzess.Code = CodeGenerator.GenerateCode(Model.ById((uint)Configuration.Terminal.modelId).QrCodeVersion > 1 && !Configuration.Terminal.forceVersion1Code ? CodeGenerator.CodeGeneration.Version2 : CodeGenerator.CodeGeneration.Version1, Global.CurrentKaufProzess.Produkt, Global.CurrentKaufProzess.Menge, Global.CurrentKaufProzess.Portion, (ushort)(nr % 65535), Global.CurrentKaufProzess.Date, numberScheme.Formatted, Global.CurrentKaufProzess.CustomerType == KaufProzess.CustomerTypes.Anonymous ? "" : Global.CurrentKaufProzess.Customer.NumberFormatted, Global.CurrentKaufProzess.AtOnce);
+                                    Global.CurrentKaufProzess.Code = CodeGenerator.GenerateCode(Model.ById((uint)Configuration.Terminal.modelId).QrCodeVersion > 1 && !Configuration.Terminal.forceVersion1Code ? CodeGenerator.CodeGeneration.Extended : CodeGenerator.CodeGeneration.Default, Global.CurrentKaufProzess.Produkt, Global.CurrentKaufProzess.Menge, Global.CurrentKaufProzess.Portion, (ushort)(nr % 65535), Global.CurrentKaufProzess.Date, numberScheme.Formatted, Global.CurrentKaufProzess.CustomerType == KaufProzess.CustomerTypes.Guest ? "" : Global.CurrentKaufProzess.Customer.NumberFormatted, Global.CurrentKaufProzess.AtOnce);
                                     command.Parameters.Add("@code", MySqlDbType.Blob, 0).Value = Global.CurrentKaufProzess.Code;
                                 }
                                 catch

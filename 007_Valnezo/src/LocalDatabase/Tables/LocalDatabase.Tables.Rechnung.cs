@@ -49,14 +49,13 @@ namespace Valnezo.LocalDatabase.Tables
 		protected ulong? OriginalId { get; set; }
 		public uint? CustomerId { get; private set; }
 		/// <summary>
-		/// Looked up on every access rather than stored. CustomerId is narrowed to ushort for the
-		/// lookup.
+		/// Looked up on every access rather than stored.
 		/// </summary>
 		public Customer Customer
 		{
 			get
 			{
-				return !CustomerId.HasValue ? null : Customer.ById((ushort)CustomerId.Value);
+				return !CustomerId.HasValue ? null : Customer.ById(CustomerId.Value);
 			}
 		}
 		public string CustomerString { get; private set; }

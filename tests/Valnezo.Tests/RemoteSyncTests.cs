@@ -1,0 +1,228 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Valnezo.Api;
+using Valnezo.LocalDatabase;
+using Valnezo.LocalDatabase.Tables;
+using Valnezo.RemoteDatabase.Terminal;
+using Xunit;
+
+namespace Valnezo.Tests
+{
+    /// <summary>
+    /// The remote side: the background sync of the terminal row, customers, orders, bills and
+    /// products against the remote database, and the company API (the stand-in of stubs/CompanyApi,
+    /// started by .ci/test) for the sign-in and the bill mail.
+    /// </summary>
+    public class RemoteSyncTests : IDisposable
+    {
+        const string MailFolder = "/tmp/company-api-mail";
+
+        readonly RegistrySnapshot standort = new RegistrySnapshot("Standort");
+        readonly RegistrySnapshot sync = new RegistrySnapshot("Synchronisation");
+        readonly RegistrySnapshot druck = new RegistrySnapshot("Druck");
+        readonly DateTime lastTerminalVersion = Configuration.Core.lastTerminalVersion;
+        readonly string apiDomain = Configuration.Core.apiDomain;
+        readonly string remoteDatabaseString = Configuration.Core.remoteDatabaseString;
+
+        public RemoteSyncTests()
+        {
+            TestDb.Init();
+            Configuration.Core.apiDomain = "customers.register-vendor.example";
+        }
+
+        public void Dispose()
+        {
+            Configuration.Core.lastTerminalVersion = lastTerminalVersion;
+            Configuration.Core.apiDomain = apiDomain;
+            Configuration.Core.remoteDatabaseString = remoteDatabaseString;
+            standort.Dispose();
+            sync.Dispose();
+            druck.Dispose();
+        }
+
+        static uint NextId(string table)
+        {
+            return 1 + Math.Max(Convert.ToUInt32(TestDb.Scalar(TestDb.Local, "SELECT IFNULL(MAX(id), 0) FROM " + table)), Convert.ToUInt32(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) FROM " + table)));
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TerminalSettings_ComeFromTheServerOnlyWhenItsRowIsNewer(bool serverNewer)
+        {
+            DateTime applied = new DateTime(2024, 5, 1, 8, 0, 0);
+            Configuration.Core.lastTerminalVersion = applied;
+            Configuration.Terminal.terminalName = "Lokaler Standort";
+            Configuration.Print.kopftext = "Lokaler Kopf";
+            Configuration.Terminal.orderNumberFormat = "L%6";
+            byte[] logo;
+            using (var bitmap = new Bitmap(2, 2))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                logo = stream.ToArray();
+            }
+            TestDb.Exec(TestDb.Remote, "INSERT INTO terminal SET company_id = 1, name = 'Werk Nord', header_text = 'Kopf Nord', footer_text = 'Fuss Nord', logo = @p0, keyfile = @p1, number_format = 'N%Y-%4', terminal_number = 17, tstamp = @p2",
+                logo, new byte[] { 1, 2, 3 }, serverNewer ? applied.AddHours(1) : applied.AddHours(-1));
+            Configuration.Terminal.terminalId = Convert.ToInt32(TestDb.Scalar(TestDb.Remote, "SELECT MAX(id) FROM terminal"));
+
+            Settings.Sync();
+
+            if (serverNewer)
+            {
+                Assert.Equal(new object[] { "Werk Nord", "Kopf Nord", "Fuss Nord", "N%Y-%4", 17 },
+                    new object[] { Configuration.Terminal.terminalName, Configuration.Print.kopftext, Configuration.Print.fusstext, Configuration.Terminal.orderNumberFormat, Configuration.Terminal.standortnummer });
+                Assert.Equal(new byte[] { 1, 2, 3 }, Configuration.Terminal.keyFile);
+                Assert.NotEmpty(Configuration.Print.logo);
+            }
+            else
+            {
+                // The local settings stay and are written to the older row instead.
+                Assert.Equal("Lokaler Standort", Configuration.Terminal.terminalName);
+                Assert.Equal("Lokaler Kopf", Configuration.Print.kopftext);
+                Assert.Equal("Lokaler Standort", TestDb.Scalar(TestDb.Remote, "SELECT name FROM terminal WHERE id = @p0", Configuration.Terminal.terminalId));
+                Assert.Equal("L%6", TestDb.Scalar(TestDb.Remote, "SELECT number_format FROM terminal WHERE id = @p0", Configuration.Terminal.terminalId));
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void CustomerSync_TakesTheNewerSideOfAChangedCustomer(bool changedLocally)
+        {
+            Configuration.Sync.syncUsers = true;
+            Customer customer = TestDb.NewCustomer();
+            Customer.Sync();
+            TestDb.Exec(TestDb.Local, "UPDATE customer SET last_name = 'Lokal', tstamp = NOW() - INTERVAL @p1 HOUR WHERE id = @p0", customer.Id, changedLocally ? 0 : 2);
+            TestDb.Exec(TestDb.Remote, "UPDATE customer SET last_name = 'Fern', tstamp = NOW() - INTERVAL @p1 HOUR WHERE id = @p0", customer.Id, changedLocally ? 2 : 0);
+
+            Customer.Sync();
+
+            string expected = changedLocally ? "Lokal" : "Fern";
+            Assert.Equal(expected, TestDb.Scalar(TestDb.Remote, "SELECT last_name FROM customer WHERE id = @p0", customer.Id));
+            Assert.Equal(expected, TestDb.Scalar(TestDb.Local, "SELECT last_name FROM customer WHERE id = @p0", customer.Id));
+        }
+
+        [Fact]
+        public void OrderSync_CopiesNewOrdersBothWays()
+        {
+            Configuration.Sync.syncOrders = true;
+            Customer customer = TestDb.NewCustomer();
+            Bestellung local = TestDb.NewOrder(customer, TestDb.NewProduct(100), "Baustelle Sued");
+            ulong remoteId = Math.Max(Convert.ToUInt64(TestDb.Scalar(TestDb.Local, "SELECT MAX(id) FROM orders")), Convert.ToUInt64(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) FROM orders"))) + 1;
+            TestDb.Exec(TestDb.Remote, "INSERT INTO orders SET id = @p0, number = @p0, number_formatted = @p1, customer = @p2, customer_string = 'Muster Bau GmbH', product = @p3, product_string = 'Beton fern', user = 1, user_string = 'Kassierer', terminal = 2, terminal_string = 'Werk Sued', payment = 'LOCAL', menge = 1, sum = 119, reference = 'Fern'",
+                remoteId, "F" + remoteId, customer.Id, local.Product.Id);
+
+            Bestellung.Sync();
+
+            Assert.Equal(local.NumberFormatted, TestDb.Scalar(TestDb.Remote, "SELECT number_formatted FROM orders WHERE id = @p0", local.Id));
+            Assert.Equal("Baustelle Sued", TestDb.Scalar(TestDb.Remote, "SELECT reference FROM orders WHERE id = @p0", local.Id));
+            Assert.Equal("F" + remoteId, TestDb.Scalar(TestDb.Local, "SELECT number_formatted FROM orders WHERE id = @p0", remoteId));
+        }
+
+        [Fact]
+        public void BillSync_CopiesALocalBillWithItsOrdersToTheServer()
+        {
+            Configuration.Sync.syncBills = true;
+            Rechnung bill = NewBill(out var orders);
+
+            Rechnung.Sync();
+
+            Assert.Equal(bill.NumberFormatted, TestDb.Scalar(TestDb.Remote, "SELECT number_formatted FROM bills WHERE id = @p0", bill.Id));
+            Assert.Equal(bill.Sum, TestDb.Scalar(TestDb.Remote, "SELECT sum FROM bills WHERE id = @p0", bill.Id));
+            Assert.Equal(orders.Keys.OrderBy(k => k), LinkedOrders(bill.Id.Value).OrderBy(k => k));
+        }
+
+        [Fact]
+        public void ProductSync_BringsServerProductsWithThisTerminalsPrice()
+        {
+            Configuration.Terminal.terminalId = 9900;
+            Configuration.Terminal.companyId = 9900;
+            uint priced = NextId("products"), unpriced = priced + 1;
+            TestDb.Exec(TestDb.Remote, "INSERT INTO products SET id = @p0, company = 9901, number = 'S-1', name = 'Serverbeton', description = '', uvp = 150, weight = 2300", priced);
+            TestDb.Exec(TestDb.Remote, "INSERT INTO products SET id = @p0, company = 9901, number = 'S-2', name = 'Listenbeton', description = '', uvp = 90, weight = 2300", unpriced);
+            TestDb.Exec(TestDb.Remote, "INSERT INTO custom_prices SET product_id = @p0, terminal_id = 9900, price = 135, in_use = 1", priced);
+
+            Produkt.Sync();
+
+            Produkt server = Produkt.ById(priced, true), list = Produkt.ById(unpriced, true);
+            Assert.Equal(new object[] { "Serverbeton", 135m, true }, new object[] { server.Name, server.Price, server.InUse });
+            Assert.Equal(new object[] { "Listenbeton", 90m, false }, new object[] { list.Name, list.Price, list.InUse });
+        }
+
+        [Theory]
+        [InlineData("geheim", true)]
+        [InlineData("falsch", false)]
+        public void CompanySignIn_GivesTheDatabaseOnlyForTheRightPassword(string password, bool accepted)
+        {
+            if (accepted)
+            {
+                var data = Companies.Get("1", password);
+                Assert.True(RemoteDatabase.Setup.TryAndSaveCredentials(data["db_server"], data["db_user"], data["db_pass"], data["db_name"]));
+                Assert.Contains("database=betontankstelle_remote", Configuration.Core.remoteDatabaseString.ToLower());
+                Assert.All(data.Where(p => p.Key.StartsWith("features_")), p => Assert.Equal("0", p.Value));
+            }
+            else
+            {
+                Assert.Throws<Companies.WrongPasswordException>(() => Companies.Get("1", password));
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void BillMail_IsSentForABillTheServerKnows(bool synced)
+        {
+            Configuration.Terminal.companyId = 1;
+            Configuration.Sync.syncUsers = Configuration.Sync.syncBills = true;
+            Rechnung bill = NewBill(out _);
+            bill.Html = "<html><body>Rechnung " + bill.NumberFormatted + "</body></html>";
+            bill.Save();
+            if (synced)
+            {
+                Customer.Sync();
+                Rechnung.Sync();
+            }
+
+            Assert.Equal(synced, Api.Bills.SendMail(bill));
+
+            var mails = Directory.Exists(MailFolder) ? Directory.GetFiles(MailFolder, "bill-" + bill.Id + "-*.eml") : new string[0];
+            Assert.Equal(synced ? 1 : 0, mails.Length);
+            if (synced)
+            {
+                string mail = File.ReadAllText(mails[0]);
+                Assert.Contains("To: bau@example.org", mail);
+                Assert.Contains("Rechnung " + bill.NumberFormatted, mail);
+            }
+        }
+
+        static System.Collections.Generic.List<ulong> LinkedOrders(ulong billId)
+        {
+            var ids = new System.Collections.Generic.List<ulong>();
+            using (var con = new MySql.Data.MySqlClient.MySqlConnection(TestDb.Remote))
+            using (var cmd = new MySql.Data.MySqlClient.MySqlCommand("SELECT orders_id FROM bills2orders WHERE bills_id = @id", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("@id", billId);
+                using (var reader = cmd.ExecuteReader())
+                    while (reader.Read()) ids.Add(reader.GetUInt64(0));
+            }
+            return ids;
+        }
+
+        static Rechnung NewBill(out LargeRecordCollection<Bestellung> orders)
+        {
+            Customer customer = TestDb.NewCustomer(billingInterval: 1);
+            Produkt produkt = TestDb.NewProduct(100);
+            orders = new LargeRecordCollection<Bestellung>();
+            foreach (Bestellung order in new[] { TestDb.NewOrder(customer, produkt, "A"), TestDb.NewOrder(customer, produkt, "B") })
+                orders.Add(order.Id.Value, order);
+            // A bill id the server has not seen yet (the server may hold bills of other terminals).
+            ulong next = Convert.ToUInt64(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) + 1 FROM bills"));
+            TestDb.Exec(TestDb.Local, "ALTER TABLE bills AUTO_INCREMENT = " + next);
+            return Rechnung.CreateFromBestellung(orders, customer);
+        }
+    }
+}
