@@ -114,14 +114,14 @@ namespace UpdateManager
             return p;
         }
         /// <summary>
-        /// An empty or all-blank path becomes "C:\". Trailing spaces are not trimmed from a
-        /// non-blank path, so " x " gets a backslash after the space.
+        /// An empty or all-blank path becomes "C:" and the separator. Trailing spaces are not trimmed from a
+        /// non-blank path, so " x " gets a separator after the space.
         /// </summary>
         public static string AddBackSlash(string path)
         {
             if (path.Trim().Length == 0)
                 path = @"C:";
-            return (path.Substring(path.Length - 1, 1) == @"\") ? path : path + @"\";
+            return (path.Substring(path.Length - 1, 1) == Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
         }
         string GetAPSPath()
         {

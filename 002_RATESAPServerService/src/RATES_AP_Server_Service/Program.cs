@@ -17,8 +17,8 @@ namespace RATES_AP_Server_Service
     {
         private static bool FirstCallForUpdateChecker =true; 
         private static string APSRestarterFilename = string.Format("{0}{1}_Restarter.Bat", Folders.ApplicationConfigFolder, RATES_APS_Service.SVC_NAME);
-        private static string DSRestarterFilename = string.Format("{0}{1}_Restarter.Bat", Folders.ApplicationConfigFolder, RATES_DS_Service_SVC_NAME);
         private static readonly string RATES_DS_Service_SVC_NAME = "RATES_DAL_M_Service"; 
+        private static string DSRestarterFilename = string.Format("{0}{1}_Restarter.Bat", Folders.ApplicationConfigFolder, RATES_DS_Service_SVC_NAME);
 
         /// <summary>
         /// The main entry point for the application.
