@@ -171,7 +171,8 @@ namespace Valnezo.Tests
         public void LogManager_WritesEntriesToItsFile()
         {
             string dir = Path.Combine(Path.GetTempPath(), "valnezo-log-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            // Under MONO_IOMAP=all the logger's path C:\Users\demo\Desktop\Beton.log is a folder path.
+            Directory.CreateDirectory(Path.Combine(dir, "C:", "Users", "demo", "Desktop"));
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = dir;
             Log.FileLogger logger;
@@ -183,7 +184,7 @@ namespace Valnezo.Tests
             Log.Manager.DetachChannel(logger);
 
             string text;
-            using (var stream = new FileStream(Directory.GetFiles(dir).Single(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var stream = new FileStream(Directory.GetFiles(dir, "*.log", SearchOption.AllDirectories).Single(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var reader = new StreamReader(stream))
                 text = reader.ReadToEnd();
             Assert.Contains("[Info] Kasse gestartet", text);
