@@ -273,7 +273,7 @@ namespace KasseAdministration
                     Benutzer.Nummer = txtNummer.Text;
                     Benutzer.Name = txtName.Text;
                     txtPIN1.UseSystemPasswordChar = false;
-                    Benutzer.Pin = txtPIN1.Text;
+                    if (pinChanged) Benutzer.Pin = txtPIN1.Text;
                     txtPIN1.UseSystemPasswordChar = true;
                     Benutzer.Disabled = chkDisabled.Checked;
                     Benutzer.GroupId = ((EditUserGroupItem)cmbGroup.SelectedItem).Id.Value;

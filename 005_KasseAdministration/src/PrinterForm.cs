@@ -1,6 +1,6 @@
 using Valnezo;
-using Valnezo.Configuration;
-using Valnezo.Machine;
+using static Valnezo.Configuration;
+using static Valnezo.Machine;
 using Valnezo.RemoteDatabase;
 using System;
 using System.Collections.Generic;
@@ -260,7 +260,7 @@ namespace KasseAdministration
             {
                 try
                 {
-                    using( MySql.Data.MySqlClient.MySqlConnection remoteConn = RemoteDatabase.Manager.NewConnection )
+                    using( MySql.Data.MySqlClient.MySqlConnection remoteConn = Valnezo.RemoteDatabase.Manager.NewConnection )
                     {
                         using( MySql.Data.MySqlClient.MySqlCommand remoteUpdateCommand = remoteConn.CreateCommand() ) 
                         {
@@ -281,7 +281,7 @@ namespace KasseAdministration
                             savePictureRemoteStorage = true;
                         }
 
-                        RemoteDatabase.Manager.Release( remoteConn );
+                        Valnezo.RemoteDatabase.Manager.Release( remoteConn );
                     }
                 }
                 catch
