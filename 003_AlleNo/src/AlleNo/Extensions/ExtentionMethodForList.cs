@@ -407,7 +407,7 @@ namespace AlleNo.Extensions
                     return;
                 case <= 18:
 
-                    for (var i = index + length
+                    for (int i = index + length
                          , j = index + 1
                         ; j < i
                         ; j++)

@@ -6,7 +6,7 @@ namespace AlleNo.Extensions
     /// Process-wide lookup tables with public setters, shared by all callers without
     /// synchronisation.
     /// </summary>
-    static class LookupTables
+    static partial class LookupTables
     {
         static Dictionary<string, int[]> numberTable;
 

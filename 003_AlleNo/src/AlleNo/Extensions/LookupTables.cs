@@ -5,7 +5,7 @@ namespace AlleNo.Extensions;
 /// <summary>
 /// Shared, settable tables. Both are null until assigned.
 /// </summary>
-internal static class LookupTables
+internal static partial class LookupTables
 {
 	public static Dictionary<string, int[]> IntArrayLookup
 	{

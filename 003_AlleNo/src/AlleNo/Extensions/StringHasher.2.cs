@@ -1,6 +1,6 @@
 namespace AlleNo.Extensions
 {
-    internal sealed class StringHasher
+    internal sealed partial class StringHasher
     {
         internal static uint ComputeHash(string str)
         {

@@ -3,7 +3,7 @@ namespace AlleNo.Extensions
 	/// <summary>
 	/// Null gives 0 and empty gives 53. "A" gives (65 ^ 53) * 54 = 6264, and uint arithmetic wraps.
 	/// </summary>
-	internal sealed class StringHasher
+	internal sealed partial class StringHasher
 	{
 		internal static uint Hash(string value)
 		{

@@ -1,4 +1,4 @@
-using IronSoftware.Exceptions;
+using TorteNo.Exceptions;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 
