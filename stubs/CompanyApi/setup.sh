@@ -22,8 +22,10 @@ mkdir -p "$listener"
 openssl x509 -in srv.crt -outform DER -out "$listener/443.cer"
 openssl rsa -in srv.key -outform PVK -pvk-none -out "$listener/443.pvk" 2>/dev/null
 grep -q " $host" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
-pkill -f CompanyApi.exe || true
+# A stand-in started earlier by this script is ended by its process id.
+[ -f /tmp/company-api.pid ] && kill "$(cat /tmp/company-api.pid)" 2>/dev/null && sleep 1 || true
 nohup mono "$here/bin/Debug/CompanyApi.exe" 443 "${1:-/tmp/company-api-mail}" > /tmp/company-api.log 2>&1 &
+echo $! > /tmp/company-api.pid
 for i in $(seq 1 20); do
   curl -s --cacert ca.crt "https://$host/companies,list" >/dev/null && exit 0
   sleep 0.5

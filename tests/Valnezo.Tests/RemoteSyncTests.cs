@@ -24,7 +24,6 @@ namespace Valnezo.Tests
         readonly RegistrySnapshot druck = new RegistrySnapshot("Druck");
         readonly DateTime lastTerminalVersion = Configuration.Core.lastTerminalVersion;
         readonly string apiDomain = Configuration.Core.apiDomain;
-        readonly string remoteDatabaseString = Configuration.Core.remoteDatabaseString;
 
         public RemoteSyncTests()
         {
@@ -36,7 +35,7 @@ namespace Valnezo.Tests
         {
             Configuration.Core.lastTerminalVersion = lastTerminalVersion;
             Configuration.Core.apiDomain = apiDomain;
-            Configuration.Core.remoteDatabaseString = remoteDatabaseString;
+            Configuration.Core.remoteDatabaseString = TestDb.Remote;
             standort.Dispose();
             sync.Dispose();
             druck.Dispose();
@@ -170,32 +169,48 @@ namespace Valnezo.Tests
             }
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void BillMail_IsSentForABillTheServerKnows(bool synced)
+        [Fact]
+        public void BillMail_IsRefusedForABillTheServerDoesNotKnow()
         {
             Configuration.Terminal.companyId = 1;
-            Configuration.Sync.syncUsers = Configuration.Sync.syncBills = true;
             Rechnung bill = NewBill(out _);
-            bill.Html = "<html><body>Rechnung " + bill.NumberFormatted + "</body></html>";
-            bill.Save();
-            if (synced)
+
+            Assert.False(Api.Bills.SendMail(bill));
+            Assert.Empty(Directory.Exists(MailFolder) ? Directory.GetFiles(MailFolder, "bill-" + bill.Id + "-*.eml") : new string[0]);
+        }
+
+        [Fact]
+        public void CollectiveInvoiceWindow_BillsTheOpenOrdersAndMailsTheBill()
+        {
+            Configuration.Terminal.companyId = 1;
+            Configuration.Print.lieferscheinPrinter = "";
+            Configuration.Sync.syncUsers = Configuration.Sync.syncBills = true;
+            Customer customer = TestDb.NewCustomer(billingInterval: 1);
+            Produkt produkt = TestDb.NewProduct(100);
+            Bestellung first = TestDb.NewOrder(customer, produkt, "A"), second = TestDb.NewOrder(customer, produkt, "B");
+            Customer.Sync();
+            var collection = Bills.Manager.OpenOrderCollections().Single(c => c.Customer.Id == customer.Id);
+            NextBillIdUnknownToTheServer();
+
+            using (var form = new Forms.RechnungForm(new System.Collections.Generic.List<Bills.Manager.OrderCollection> { collection }))
             {
-                Customer.Sync();
-                Rechnung.Sync();
+                form.Show();
+                Invoke(form, "DataGridView1_SelectionChanged");
+                Invoke(form, "Abrechnen");
+                Invoke(form, "Email");
             }
 
-            Assert.Equal(synced, Api.Bills.SendMail(bill));
+            Rechnung bill = collection.Bill;
+            Assert.Equal(476m, TestDb.Scalar(TestDb.Remote, "SELECT sum FROM bills WHERE id = @p0", bill.Id));
+            Assert.True(Bestellung.ById(first.Id.Value, true).Paid && Bestellung.ById(second.Id.Value, true).Paid);
+            string mail = File.ReadAllText(Directory.GetFiles(MailFolder, "bill-" + bill.Id + "-*.eml").Single());
+            Assert.Contains("To: bau@example.org", mail);
+            Assert.Contains("Rechnung " + bill.NumberFormatted, mail);
+        }
 
-            var mails = Directory.Exists(MailFolder) ? Directory.GetFiles(MailFolder, "bill-" + bill.Id + "-*.eml") : new string[0];
-            Assert.Equal(synced ? 1 : 0, mails.Length);
-            if (synced)
-            {
-                string mail = File.ReadAllText(mails[0]);
-                Assert.Contains("To: bau@example.org", mail);
-                Assert.Contains("Rechnung " + bill.NumberFormatted, mail);
-            }
+        static void Invoke(Forms.RechnungForm form, string handler)
+        {
+            typeof(Forms.RechnungForm).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         static System.Collections.Generic.List<ulong> LinkedOrders(ulong billId)
@@ -219,10 +234,15 @@ namespace Valnezo.Tests
             orders = new LargeRecordCollection<Bestellung>();
             foreach (Bestellung order in new[] { TestDb.NewOrder(customer, produkt, "A"), TestDb.NewOrder(customer, produkt, "B") })
                 orders.Add(order.Id.Value, order);
-            // A bill id the server has not seen yet (the server may hold bills of other terminals).
+            NextBillIdUnknownToTheServer();
+            return Rechnung.CreateFromBestellung(orders, customer);
+        }
+
+        /// <summary>The server may hold bills of other terminals; the next local bill gets an id above them.</summary>
+        static void NextBillIdUnknownToTheServer()
+        {
             ulong next = Convert.ToUInt64(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) + 1 FROM bills"));
             TestDb.Exec(TestDb.Local, "ALTER TABLE bills AUTO_INCREMENT = " + next);
-            return Rechnung.CreateFromBestellung(orders, customer);
         }
     }
 }

@@ -12,7 +12,7 @@ using System.Xml;
 
 using BRANELOR.Kasse.Forms;
 using Valnezo;
-using Valnezo.Configuration;
+using static Valnezo.Configuration;
 using Valnezo.Log;
 
 namespace BRANELOR
@@ -192,7 +192,7 @@ namespace BRANELOR
         [STAThread]
         public static void Main(string[] args)
         {
-            Manager.Add("Program.Main", "Startup", Valnezo.Log.Type.DebugInfo);
+            Manager.Add("Program.Main", "Startup", Valnezo.Log.Type.Debug);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(true);
 
@@ -202,6 +202,7 @@ namespace BRANELOR
 
             Valnezo.Global.CheckForUpdates();
             Valnezo.Global.PerformDatabaseUpdate();
+            UpgradeDatabase();
 
             try
             {
@@ -233,14 +234,14 @@ namespace BRANELOR
             foreach (string arg in args)
                 if (arg == "/keygen")
                 {
-                    Valnezo.Log.Manager.Add("Program.Main", "Keygen startup requested", Valnezo.Log.Type.DebugInfo);
+                    Valnezo.Log.Manager.Add("Program.Main", "Keygen startup requested", Valnezo.Log.Type.Debug);
                     Application.Run(new Forms.KeygenForm());
                     return;
                 }
 
             try
             {
-                Valnezo.Log.Manager.Add("Program.Main", "Activating log file", Valnezo.Log.Type.ExtendedDebugInfo);
+                Valnezo.Log.Manager.Add("Program.Main", "Activating log file", Valnezo.Log.Type.Debug);
                 FileLogger logger = new FileLogger();
                 Valnezo.Log.Manager.AttachChannel(logger);
             }
@@ -295,7 +296,7 @@ namespace BRANELOR
             // unparsable migrated value leaves.
             if (Valnezo.Configuration.Terminal.terminalId == 0)
             {
-                Manager.Add("Program.Main", "No terminal assigned. Opening register window", Valnezo.Log.Type.DebugInfo);
+                Manager.Add("Program.Main", "No terminal assigned. Opening register window", Valnezo.Log.Type.Debug);
                 using (TerminalRegisterForm form = new TerminalRegisterForm())
                 {
                     Valnezo.Global.CurrentForm = form;
@@ -307,7 +308,7 @@ namespace BRANELOR
                 }
                 Valnezo.Global.CurrentForm = null;
 
-                Manager.Add("Program.Main", "Register form closed. Requesting system reboot", Valnezo.Log.Type.DebugInfo);
+                Manager.Add("Program.Main", "Register form closed. Requesting system reboot", Valnezo.Log.Type.Debug);
 
                 Machine.Reboot();
             }
@@ -317,11 +318,11 @@ namespace BRANELOR
                 // terminal settings.
                 try
                 {
-                    Manager.Add("Program.Main", "Try to fetch terminal information from remote database", Valnezo.Log.Type.DebugInfo);
+                    Manager.Add("Program.Main", "Try to fetch terminal information from remote database", Valnezo.Log.Type.Debug);
 
                     using (var conn = Valnezo.RemoteDatabase.Manager.NewConnection)
                     {
-                        Manager.Add("Program.Main", "RSQL: SELECT terminal.*, models.name AS model_name, models.minimum_portion, models.maximum_portion, models.qrcode_version FROM terminal INNER JOIN models ON models.id = terminal.model_id WHERE terminal.id = " + Valnezo.Configuration.Terminal.terminalId.ToString(), Valnezo.Log.Type.ExtendedDebugInfo);
+                        Manager.Add("Program.Main", "RSQL: SELECT terminal.*, models.name AS model_name, models.minimum_portion, models.maximum_portion, models.qrcode_version FROM terminal INNER JOIN models ON models.id = terminal.model_id WHERE terminal.id = " + Valnezo.Configuration.Terminal.terminalId.ToString(), Valnezo.Log.Type.Debug);
                         using (var cmd = new MySql.Data.MySqlClient.MySqlCommand("SELECT terminal.*, models.name AS model_name, models.minimum_portion, models.maximum_portion, models.qrcode_version FROM terminal INNER JOIN models ON models.id = terminal.model_id WHERE terminal.id = " + Valnezo.Configuration.Terminal.terminalId.ToString(), conn))
                         using (var reader = cmd.ExecuteReader())
                         {
@@ -343,7 +344,7 @@ namespace BRANELOR
                                 // applied and is not retried until its tstamp changes again.
                                 if (lastTs > Valnezo.Configuration.Core.lastTerminalVersion)
                                 { 
-                                    Manager.Add("Program.Main", "Remote database contains a newer recordset", Valnezo.Log.Type.DebugInfo);
+                                    Manager.Add("Program.Main", "Remote database contains a newer recordset", Valnezo.Log.Type.Debug);
 
                                     Valnezo.Configuration.Core.lastTerminalVersion = lastTs;
 
@@ -352,8 +353,8 @@ namespace BRANELOR
                                     {
                                         // A null buffer makes GetBytes return the field length.
                                         // The second call copies the data. A NULL logo throws, is
-                                        // logged, and the logo setting is still overwritten with
-                                        // ToBase64(null).
+                                        // logged, and the logo setting is overwritten with an
+                                        // empty string.
                                         var bufferSize = reader.GetBytes(reader.GetOrdinal("logo"), 0, null, 0, int.MaxValue);
                                         var buffer = new byte[bufferSize];
                                         reader.GetBytes(reader.GetOrdinal("logo"), 0, buffer, 0, (int)bufferSize);
@@ -367,7 +368,7 @@ namespace BRANELOR
                                     {
                                         Manager.Add("Program.Main", "Failed to fetch terminal logo image", ex, Valnezo.Log.Type.Error);
                                     }
-                                    Valnezo.Configuration.Print.logo = Valnezo.Global.ToBase64(image);
+                                    Valnezo.Configuration.Print.logo = image == null ? "" : Valnezo.Global.ToBase64(image);
 
                                     // A missing or NULL keyfile leaves an empty array, which still
                                     // replaces the stored key.
@@ -445,7 +446,7 @@ namespace BRANELOR
                     Manager.Add("Program.Main", "Failed to fetch terminal information", ex, Valnezo.Log.Type.Error);
                 }
 
-                Manager.Add("Program.Main", "Try to open main window", Valnezo.Log.Type.DebugInfo);
+                Manager.Add("Program.Main", "Try to open main window", Valnezo.Log.Type.Debug);
 
                 Program.MainForm = new MainForm();
                 // The main form is set as the progress form before the message loop starts.
@@ -479,7 +480,7 @@ namespace BRANELOR
         {
             try
             {
-                Manager.Add("Program.Main", "Start database version check", Valnezo.Log.Type.ExtendedDebugInfo);
+                Manager.Add("Program.Main", "Start database version check", Valnezo.Log.Type.Debug);
 
                 using (MySql.Data.MySqlClient.MySqlConnection conn = Valnezo.LocalDatabase.Manager.NewConnection)
                 {
@@ -497,7 +498,7 @@ namespace BRANELOR
 
                     try
                     {
-                        Manager.Add("Program.Main", "SQL: CREATE TABLE IF NOT EXISTS `db_version` ( `version` INT(10) UNSIGNED NOT NULL DEFAULT '10') ENGINE = InnoDB", Valnezo.Log.Type.ExtendedDebugInfo);
+                        Manager.Add("Program.Main", "SQL: CREATE TABLE IF NOT EXISTS `db_version` ( `version` INT(10) UNSIGNED NOT NULL DEFAULT '10') ENGINE = InnoDB", Valnezo.Log.Type.Debug);
                         using (var cmd = new MySql.Data.MySqlClient.MySqlCommand("CREATE TABLE IF NOT EXISTS `db_version` ( `version` INT(10) UNSIGNED NOT NULL DEFAULT '10' ) ENGINE = InnoDB", conn))
                             cmd.ExecuteNonQuery();
                     }
@@ -510,7 +511,7 @@ namespace BRANELOR
 
                     try
                     {
-                        Manager.Add("Program.Main", "SQL: SELECT MAX(version) FROM db_version", Valnezo.Log.Type.ExtendedDebugInfo);
+                        Manager.Add("Program.Main", "SQL: SELECT MAX(version) FROM db_version", Valnezo.Log.Type.Debug);
 
                         using (MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand("SELECT MAX(version) FROM db_version", conn))
                         {
@@ -540,7 +541,7 @@ namespace BRANELOR
                         return;
                     }
 
-                    Manager.Add("Program.Main", "Local database verion is " + version.ToString(), Valnezo.Log.Type.ExtendedDebugInfo);
+                    Manager.Add("Program.Main", "Local database verion is " + version.ToString(), Valnezo.Log.Type.Debug);
 
                     if (version < 43)
                     {
@@ -567,18 +568,18 @@ namespace BRANELOR
                     {
                         long adminGroupId;
 
-                        Manager.Add("Program.Main", "SQL: INSERT INTO `groups` SET `name` = 'Administratoren', `canEinstellungen` = 1, `canKunden` = 1, `canKasse` = 1, `canProdukte` = 1", Valnezo.Log.Type.ExtendedDebugInfo);
+                        Manager.Add("Program.Main", "SQL: INSERT INTO `groups` SET `name` = 'Administratoren', `canEinstellungen` = 1, `canKunden` = 1, `canKasse` = 1, `canProdukte` = 1", Valnezo.Log.Type.Debug);
                         using (MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand("INSERT INTO `groups` SET `name` = 'Administratoren', `canEinstellungen` = 1, `canKunden` = 1, `canKasse` = 1, `canProdukte` = 1", conn))
                         {
                             cmd.ExecuteNonQuery();
                             adminGroupId = cmd.LastInsertedId;
                         }
 
-                        Manager.Add("Program.Main", "SQL: INSERT INTO `groups` SET `name` = 'Kassierer', `canEinstellungen` = 0, `canKunden` = 1, `canKasse` = 1, `canProdukte` = 0", Valnezo.Log.Type.ExtendedDebugInfo);
+                        Manager.Add("Program.Main", "SQL: INSERT INTO `groups` SET `name` = 'Kassierer', `canEinstellungen` = 0, `canKunden` = 1, `canKasse` = 1, `canProdukte` = 0", Valnezo.Log.Type.Debug);
                         using (MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand("INSERT INTO `groups` SET `name` = 'Kassierer', `canEinstellungen` = 0, `canKunden` = 1, `canKasse` = 1, `canProdukte` = 0", conn))
                             cmd.ExecuteNonQuery();
                         
-                        Manager.Add("Program.Main", "SQL: INSERT INTO `users` SET `nummer` = @nummer, `pin` = @pin, `name` = @name, `group_id` = @group, `disabled` = @disabled", Valnezo.Log.Type.ExtendedDebugInfo);
+                        Manager.Add("Program.Main", "SQL: INSERT INTO `users` SET `nummer` = @nummer, `pin` = @pin, `name` = @name, `group_id` = @group, `disabled` = @disabled", Valnezo.Log.Type.Debug);
 
                         using (MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand("INSERT INTO `users` SET `nummer` = @nummer, `pin` = @pin, `name` = @name, `group_id` = @group, `disabled` = @disabled", conn))
                         {
@@ -605,7 +606,7 @@ namespace BRANELOR
                 // application.
                 MessageBox.Show("Der lokale Datenbankserver ist nicht aktiv!:\r\n\r\n" + e.Message + "\r\n\r\n" + e.StackTrace, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                Manager.Add("Program.Main", "An error occured while executing the database upgrade. Apllication restart requested", e, Valnezo.Log.Type.CriticalError);
+                Manager.Add("Program.Main", "An error occured while executing the database upgrade. Apllication restart requested", e, Valnezo.Log.Type.Critical);
 
                 Application.Restart();
             }
@@ -616,7 +617,7 @@ namespace BRANELOR
         /// </summary>
         public static void StartShell()
         {
-            Manager.Add("Program.StartShell", "Shell start requested", Valnezo.Log.Type.DebugInfo);
+            Manager.Add("Program.StartShell", "Shell start requested", Valnezo.Log.Type.Debug);
 
             Process p = new Process();
             p.StartInfo.FileName = "taskmgr.exe";

@@ -1,6 +1,6 @@
 using BRANELOR.Kasse.Properties;
 using Valnezo;
-using Valnezo.Configuration;
+using static Valnezo.Configuration;
 using Valnezo.LocalDatabase.Tables;
 using System;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BRANELOR.Kasse.Forms;
-using Valnezo.Configuration;
+using static Valnezo.Configuration;
 
 namespace BRANELOR.Kasse.Forms
 {

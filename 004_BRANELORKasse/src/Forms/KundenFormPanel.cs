@@ -287,6 +287,9 @@ namespace BRANELOR.Kasse.Forms
             tabControl1.TabPages.Remove(tabPage2);
             tabControl1.TabPages.Remove(tabPage3);
 
+            // Mono leaves a page that is added back hidden, so the step would show an empty page.
+            tabControl1.ControlAdded += delegate (object o, ControlEventArgs e) { e.Control.Visible = true; };
+
             // Each step adds the target page and removes the current one. The order is Kundenart,
             // Allgemein, Online-Funktionen, Rechnungslegung.
             btnNext1.Click += delegate (object o, EventArgs e)
@@ -376,6 +379,7 @@ namespace BRANELOR.Kasse.Forms
             txtID.Text              = this.user.Id.ToString();
             txtNummer.Text          = this.user.Number.ToString();
             txtPIN1.Text            = "";
+            txtTstamp.Visible = txtID.Visible = true;
             cmbAnrede.Text          = this.user.Title;
             cmbLand.Text            = this.user.Country;
             chkMayBuyOnCredit.Checked = this.user.MayBuyOnCredit;

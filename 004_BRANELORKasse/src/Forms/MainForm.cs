@@ -3,7 +3,7 @@ using KasseAdministration;
 using Valnezo;
 using Valnezo.Api;
 using Valnezo.Bills;
-using Valnezo.Configuration;
+using static Valnezo.Configuration;
 using Valnezo.Forms;
 using Valnezo.LocalDatabase.Tables;
 using Valnezo.RemoteDatabase.Terminal;

@@ -556,10 +556,12 @@ namespace BRANELOR.Kasse.Forms
             {
                 TabPage currentPage = History.Pop();
                 TabPage previousPage = History.Peek();
-                // The current page is detached and the previous one re-attached, keeping the rule
-                // of one visible tab.
-                tabControl1.TabPages.Remove(currentPage);
+                // The previous page is re-attached and selected before the current one is detached
+                // (under Mono a TabControl left without pages fails, and an added page stays hidden
+                // until selected), keeping the rule of one visible tab.
                 tabControl1.TabPages.Add(previousPage);
+                tabControl1.SelectedTab = previousPage;
+                tabControl1.TabPages.Remove(currentPage);
             }
         }
 
@@ -570,8 +572,9 @@ namespace BRANELOR.Kasse.Forms
         protected void GoToPage(TabPage nextPage)
         {
             TabPage currentPage = History.Peek();
-            this.tabControl1.TabPages.Remove(currentPage);
             this.tabControl1.TabPages.Add(nextPage);
+            this.tabControl1.SelectedTab = nextPage;
+            this.tabControl1.TabPages.Remove(currentPage);
             History.Push(nextPage);
         }
 
