@@ -21,7 +21,10 @@ listener="$HOME/.config/.mono/httplistener"
 mkdir -p "$listener"
 openssl x509 -in srv.crt -outform DER -out "$listener/443.cer"
 openssl rsa -in srv.key -outform PVK -pvk-none -out "$listener/443.pvk" 2>/dev/null
-grep -q " $host" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
+if ! grep -q " $host" /etc/hosts; then
+  [ -z "$(tail -c1 /etc/hosts)" ] || echo >> /etc/hosts
+  echo "127.0.0.1 $host" >> /etc/hosts
+fi
 # A stand-in started earlier by this script is ended by its process id.
 [ -f /tmp/company-api.pid ] && kill "$(cat /tmp/company-api.pid)" 2>/dev/null && sleep 1 || true
 nohup mono "$here/bin/Debug/CompanyApi.exe" 443 "${1:-/tmp/company-api-mail}" > /tmp/company-api.log 2>&1 &
