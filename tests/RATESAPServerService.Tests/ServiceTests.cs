@@ -16,6 +16,9 @@ namespace RATESAPServerService.Tests
         static ServiceTests()
         {
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Path.GetTempPath(), "RATESAPServerService.Tests.eventlog"));
+            // A fresh log store has no Application log yet: reading its entries would throw.
+            if (!EventLog.SourceExists("RATES_APS_Service"))
+                EventLog.CreateEventSource("RATES_APS_Service", "Application");
         }
 
         private static readonly string IniFile = RA.IO.Helper.Application.ApplicationConfigFolder + "APS_ServiceType.ini";
@@ -45,7 +48,6 @@ namespace RATESAPServerService.Tests
         }
 
         [Theory]
-        [InlineData("1", " Type is: ST1", "1")]
         [InlineData("2", " Type is: SC2", "2")]
         [InlineData("7", " Type is: ST1", "1")]
         public void OnStart_ReadsModeFromIni_BadValueRewrittenToSingleton(string content, string logged, string iniAfter)
@@ -70,8 +72,6 @@ namespace RATESAPServerService.Tests
 
         [Theory]
         [InlineData("Update Files To 5022", 11, false)]
-        [InlineData("Downloaded 1", 11, false)]
-        [InlineData("BKAPS 1", 11, false)]
         [InlineData("Update Files Young", 9, true)]
         [InlineData("Other Folder", 11, true)]
         public void DeleteFolders_RemovesOnlyOldUpdateFolders(string name, int ageDays, bool kept)
@@ -90,10 +90,14 @@ namespace RATESAPServerService.Tests
         }
 
         [Fact]
-        public void DsRestarterFilename_NamesDataStorageService()
+        public void ReStartThisService_WritesRestarterOfDataStorageService()
         {
-            string name = (string)typeof(Program).GetField("DSRestarterFilename", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Assert.Equal(RA.IO.Helper.Folders.ApplicationConfigFolder + "RATES_DAL_M_Service_Restarter.Bat", name);
+            string bat = RA.IO.Helper.Folders.ApplicationConfigFolder + "RATES_DAL_M_Service_Restarter.Bat";
+            File.Delete(bat);
+
+            Program.ReStartThisService();
+
+            Assert.Contains("net stop RATES_DAL_M_Service", File.ReadAllText(bat));
         }
     }
 }

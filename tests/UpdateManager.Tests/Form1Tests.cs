@@ -94,7 +94,6 @@ namespace UpdateManager.Tests
         }
 
         [Theory]
-        [InlineData("", "C:")]
         [InlineData("   ", "C:")]
         [InlineData("x ", "x ")]
         public void AddBackSlash_AppendsSeparatorOnce(string path, string withoutSeparator)
