@@ -30,7 +30,8 @@ namespace KasseAdministration
             {
                 // Loaded on Shown rather than in the constructor, so the field holds the stored
                 // key file until an import replaces it.
-                keyFile = Valnezo.Configuration.Terminal.keyFile;
+                // Mono's registry reads an empty stored key file back as null; Windows gives the empty array.
+                keyFile = Valnezo.Configuration.Terminal.keyFile ?? new byte[0];
                 lblKeyfileSize.Text = keyFile.Length.ToString() + " Bytes";
 
                 numTerminalNumber.Value = Valnezo.Configuration.Terminal.standortnummer;

@@ -37,7 +37,6 @@ namespace KasseAdministration.Tests
         [Fact]
         public void Menue_OeffnetJedesFensterEinmal()
         {
-            Configuration.Terminal.keyFile = Configuration.Terminal.keyFile ?? new byte[0];
             foreach (string item in new[] { "benutzerToolStripMenuItem", "benutzergruppenToolStripMenuItem", "druckerToolStripMenuItem", "standortToolStripMenuItem", "anlageToolStripMenuItem", "syncToolStripMenuItem", "benutzerToolStripMenuItem" })
                 Ui.Click(admin, item);
 
@@ -213,6 +212,17 @@ namespace KasseAdministration.Tests
             Assert.Equal(new byte[] { 9, 8, 7, 6 }, Configuration.Terminal.keyFile);
             Assert.Equal(1234, Configuration.Terminal.standortnummer);
             System.IO.File.Delete(datei);
+        }
+
+        [Fact]
+        public void Anlage_LeereSchluesseldatei_Zeigt0Bytes()
+        {
+            // a newly registered terminal stores an empty key file, which Mono reads back on the next start as missing
+            using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Valnezo\Quasimix\Standort"))
+                key.DeleteValue("keyFile", false);
+            Ui.Click(admin, "anlageToolStripMenuItem");
+
+            Assert.Equal("0 Bytes", Ui.Get<Label>(admin.CurrentAnlagenForm, "lblKeyfileSize").Text);
         }
 
         [Fact]
