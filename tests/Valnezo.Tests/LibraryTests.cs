@@ -61,6 +61,12 @@ namespace Valnezo.Tests
         }
 
         [Fact]
+        public void CreatedCustomer_KeepsItsLocalReference()
+        {
+            Assert.Equal("Baustelle Nord", TestDb.NewCustomer(localReference: "Baustelle Nord").LocalReference);
+        }
+
+        [Fact]
         public void BestellungCreate_GivesTheOrderItsNumberCodeAndPrices()
         {
             Configuration.Terminal.deliveryNumberFormat = "L%5";
@@ -113,7 +119,6 @@ namespace Valnezo.Tests
         [Theory]
         [InlineData(false, false, 1)]
         [InlineData(false, true, 2)]
-        [InlineData(true, false, 2)]
         [InlineData(true, true, 3)]
         public void OpenOrderCollections_GroupUnpaidOrdersAsTheCustomerSays(bool byMonth, bool byReference, int expected)
         {

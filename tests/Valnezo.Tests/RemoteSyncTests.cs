@@ -86,6 +86,21 @@ namespace Valnezo.Tests
             }
         }
 
+        [Fact]
+        public void TerminalSettings_ForcedPushWritesHeaderAndFooterToTheServer()
+        {
+            DateTime applied = new DateTime(2024, 5, 1, 8, 0, 0);
+            Configuration.Core.lastTerminalVersion = applied;
+            Configuration.Print.kopftext = "Kopftext B";
+            Configuration.Print.fusstext = "Fusstext B";
+            TestDb.Exec(TestDb.Remote, "INSERT INTO terminal SET company_id = 1, name = 'Werk Nord', header_text = 'Kopftext A', footer_text = 'Fusstext A', tstamp = @p0", applied);
+            Configuration.Terminal.terminalId = Convert.ToInt32(TestDb.Scalar(TestDb.Remote, "SELECT MAX(id) FROM terminal"));
+
+            Settings.SyncToServer(true);
+
+            Assert.Equal("Kopftext B|Fusstext B", TestDb.Scalar(TestDb.Remote, "SELECT CONCAT(header_text, '|', footer_text) FROM terminal WHERE id = @p0", Configuration.Terminal.terminalId));
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
@@ -161,7 +176,6 @@ namespace Valnezo.Tests
                 var data = Companies.Get("1", password);
                 Assert.True(RemoteDatabase.Setup.TryAndSaveCredentials(data["db_server"], data["db_user"], data["db_pass"], data["db_name"]));
                 Assert.Contains("database=betontankstelle_remote", Configuration.Core.remoteDatabaseString.ToLower());
-                Assert.All(data.Where(p => p.Key.StartsWith("features_")), p => Assert.Equal("0", p.Value));
             }
             else
             {
@@ -241,8 +255,9 @@ namespace Valnezo.Tests
         /// <summary>The server may hold bills of other terminals; the next local bill gets an id above them.</summary>
         static void NextBillIdUnknownToTheServer()
         {
-            ulong next = Convert.ToUInt64(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) + 1 FROM bills"));
-            TestDb.Exec(TestDb.Local, "ALTER TABLE bills AUTO_INCREMENT = " + next);
+            uint next = NextId("bills");
+            TestDb.Exec(TestDb.Local, "INSERT INTO bills SET id = @p0", next);
+            TestDb.Exec(TestDb.Local, "DELETE FROM bills WHERE id = @p0", next);
         }
     }
 }

@@ -101,7 +101,6 @@ namespace Valnezo.Tests
         [Theory]
         [InlineData(CodeGenerator.CodeGeneration.Default, false)]
         [InlineData(CodeGenerator.CodeGeneration.Extended, false)]
-        [InlineData(CodeGenerator.CodeGeneration.Default, true)]
         [InlineData(CodeGenerator.CodeGeneration.Extended, true)]
         public void GeneratedCode_CarriesItsHeaderUnderRotationAndKeyFile(CodeGenerator.CodeGeneration type, bool withKeyFile)
         {

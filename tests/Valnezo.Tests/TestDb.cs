@@ -62,10 +62,10 @@ namespace Valnezo.Tests
 
         static readonly List<uint> billedCustomers = new List<uint>();
 
-        public static Customer NewCustomer(uint billingInterval = 0, uint billingDay = 1, bool byMonth = false, bool byReference = false, uint parent = 0, decimal discount = 0)
+        public static Customer NewCustomer(uint billingInterval = 0, uint billingDay = 1, bool byMonth = false, bool byReference = false, uint parent = 0, decimal discount = 0, string localReference = "")
         {
             if (billingInterval > 0) billedCustomers.Add(Customer.NextCustomerNumber);
-            return Customer.Create("", "Erika", "Muster", "Muster Bau GmbH", "Baustraße 1", "", "Deutschland", "12345", "Musterstadt", "0123", "bau@example.org", false, true, parent, discount, (int)billingInterval, (int)billingDay, "", byMonth, byReference);
+            return Customer.Create("", "Erika", "Muster", "Muster Bau GmbH", "Baustraße 1", "", "Deutschland", "12345", "Musterstadt", "0123", "bau@example.org", false, true, parent, discount, (int)billingInterval, (int)billingDay, localReference, byMonth, byReference);
         }
 
         /// <summary>

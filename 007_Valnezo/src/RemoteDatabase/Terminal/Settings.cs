@@ -244,6 +244,8 @@ namespace Valnezo.RemoteDatabase.Terminal
                             "`tstamp` = @tstamp," +
                             "`logo` = @logo," +
                             "`keyfile` = @keyfile," +
+                            "`header_text` = @header_text," +
+                            "`footer_text` = @footer_text," +
                             "`name` = @name," +
                             "`number_offset` = @number_offset," +
                             "`number_format` = @number_format," +
@@ -270,8 +272,6 @@ namespace Valnezo.RemoteDatabase.Terminal
                                 cmd.Parameters.AddWithValue("@logo", DBNull.Value);
                             }
                             cmd.Parameters.AddWithValue("@keyfile", Configuration.Terminal.keyFile);
-                            // The header and footer parameters are added, but the UPDATE text does
-                            // not reference them, so those columns are not written.
                             cmd.Parameters.AddWithValue("@header_text", Configuration.Print.kopftext);
                             cmd.Parameters.AddWithValue("@footer_text", Configuration.Print.fusstext);
                             cmd.Parameters.AddWithValue("@name", Configuration.Terminal.terminalName);
