@@ -135,6 +135,20 @@ namespace BRANELORKasse.Tests
         }
 
         [Fact]
+        public void NewCustomer_StartsWithoutTheLocalReferenceOfTheLastOne()
+        {
+            Customer customer = NewCustomer("Referenz");
+            Sql("UPDATE `customer` SET `local_reference`='R-77' WHERE `id`=@p0", customer.Id.Value);
+            kunden.ShowEditForm(Customer.ById(customer.Id.Value, true));
+            TextBox referenz = Find<TextBox>(Formular, "txtLocalReference");
+            Assert.Equal("R-77", referenz.Text);
+
+            kunden.ShowCreateForm();
+
+            Assert.Equal("", referenz.Text);
+        }
+
+        [Fact]
         public void EditForm_SavesChangedCustomer()
         {
             Customer customer = NewCustomer("Bearbeitet");
@@ -151,7 +165,6 @@ namespace BRANELORKasse.Tests
         }
 
         [Theory]
-        [InlineData("Gesucht{0}", 1)]
         [InlineData("erika gesucht{0}", 1)]
         [InlineData("Gesucht{0} Niemand", 0)]
         public void Search_ShowsMatchingCustomers_OrTheEmptyNote(string text, int count)

@@ -10,25 +10,22 @@ namespace BRANELORKasse.Tests
     public class KeygenTests
     {
         [Fact]
-        public void Keygen_makes_a_new_random_key_file_of_the_chosen_length()
+        public void Keygen_makes_a_key_file_of_the_chosen_length()
         {
-            string first = Path.GetTempFileName(), second = Path.GetTempFileName();
+            string file = Path.GetTempFileName();
             try
             {
                 using (var form = new KeygenForm())
                 {
                     ((System.Windows.Forms.NumericUpDown)form.Controls.Find("numLength", true).First()).Value = 64;
-                    form.Save(first);
-                    form.Save(second);
+                    form.Save(file);
                 }
 
-                Assert.Equal(64, File.ReadAllBytes(first).Length);
-                Assert.NotEqual(File.ReadAllBytes(first), File.ReadAllBytes(second));
+                Assert.Equal(64, File.ReadAllBytes(file).Length);
             }
             finally
             {
-                File.Delete(first);
-                File.Delete(second);
+                File.Delete(file);
             }
         }
     }

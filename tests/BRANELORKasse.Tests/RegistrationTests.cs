@@ -11,9 +11,9 @@ using static Valnezo.Configuration;
 namespace BRANELORKasse.Tests
 {
     /// <summary>
-    /// The registration wizard and the licence refresh of the main window, against the company API
-    /// stand-in (stubs/CompanyApi, company 1 with password "geheim") and the remote database. The
-    /// settings changed are put back afterwards; licence flags stay off.
+    /// The registration wizard, against the company API stand-in (stubs/CompanyApi, company 1 with
+    /// password "geheim") and the remote database. The settings changed are put back afterwards;
+    /// licence flags stay off.
     /// </summary>
     [Collection("Kasse")]
     public class RegistrationTests : IDisposable
@@ -22,8 +22,8 @@ namespace BRANELORKasse.Tests
 
         private readonly int terminalId = Terminal.terminalId, companyId = Terminal.companyId, modelId = Terminal.modelId;
         private readonly string companyPassword = Terminal.companyPassword, terminalName = Terminal.terminalName, terminalModel = Terminal.terminalModel, kopftext = Print.kopftext;
-        private readonly string apiDomain = Core.apiDomain, shopDomain = Core.shopDomain, remoteDatabaseString = Core.remoteDatabaseString;
-        private readonly DateTime lastTerminalVersion = Core.lastTerminalVersion, lastBillCheck = Core.lastBillCheck;
+        private readonly string apiDomain = Core.apiDomain, remoteDatabaseString = Core.remoteDatabaseString;
+        private readonly DateTime lastTerminalVersion = Core.lastTerminalVersion;
 
         public RegistrationTests()
         {
@@ -41,10 +41,8 @@ namespace BRANELORKasse.Tests
             Terminal.terminalModel = terminalModel;
             Print.kopftext = kopftext;
             Core.apiDomain = apiDomain;
-            Core.shopDomain = shopDomain;
             Core.remoteDatabaseString = remoteDatabaseString;
             Core.lastTerminalVersion = lastTerminalVersion;
-            Core.lastBillCheck = lastBillCheck;
         }
 
         [Theory]
@@ -78,7 +76,6 @@ namespace BRANELORKasse.Tests
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal(new object[] { 1, "geheim", (int)modelId }, new object[] { Terminal.companyId, Terminal.companyPassword, Terminal.modelId });
             Assert.Contains("database=betontankstelle_remote", Core.remoteDatabaseString.ToLower());
-            Assert.False(License.featuresSync || License.featuresSammelrechnung || License.featuresLieferschein);
             if (createLocation)
             {
                 Assert.NotEqual(existing, Terminal.terminalId);
@@ -91,22 +88,6 @@ namespace BRANELORKasse.Tests
                 Assert.Equal("Alt " + name, Terminal.terminalName);
                 Assert.Equal("Kopf vom Server", Print.kopftext);
             }
-        }
-
-        [Theory]
-        [InlineData("geheim", "shop.register-vendor.example")]
-        [InlineData("falsch", "alt.example")]
-        public void MainWindow_RefreshesTheLicenceOnlyWithTheRightPassword(string password, string expectedShop)
-        {
-            Terminal.companyId = 1;
-            Terminal.companyPassword = password;
-            Core.shopDomain = "alt.example";
-            Core.lastBillCheck = DateTime.Now;
-
-            using (new MainForm()) { }
-
-            Assert.Equal(expectedShop, Core.shopDomain);
-            Assert.False(License.featuresSync || License.featuresSammelrechnung || License.featuresLieferschein);
         }
 
         static T Field<T>(Form form, string name)

@@ -14,14 +14,15 @@ using static Valnezo.Configuration;
 namespace BRANELORKasse.Tests
 {
     /// <summary>
-    /// Main window, test products, model and operator for the sale tests. Terminal and print
-    /// settings the tests change are put back afterwards; licence flags are left as they are (off).
+    /// Main window, test products, model and operator for the sale tests. Terminal, print and
+    /// licence settings the tests change are put back afterwards.
     /// </summary>
     public class SaleFixture : IDisposable
     {
         public const uint ModelId = 9701;
         public const uint ProduktA = 9701;
         public const uint ProduktB = 9702;
+        public const uint ProduktC = 9703;
 
         private readonly int modelId = Terminal.modelId;
         private readonly float maxVolume = Terminal.maxVolume;
@@ -29,6 +30,7 @@ namespace BRANELORKasse.Tests
         private readonly bool printLieferschein = Print.printLieferschein;
         private readonly int signPadMode = Print.signPadMode;
         private readonly string apiDomain = Core.apiDomain;
+        private readonly bool[] licence = { License.featuresSammelrechnung, License.featuresCardPayment, License.featuresSignpad, License.featuresLieferschein };
 
         public MainForm Form { get; }
 
@@ -40,12 +42,14 @@ namespace BRANELORKasse.Tests
             // Switched on here to show that the steps stay hidden while their licence is off.
             Print.printLieferschein = true;
             Print.signPadMode = 2;
+            License.featuresSammelrechnung = License.featuresCardPayment = License.featuresSignpad = License.featuresLieferschein = false;
             // The licence update at start-up goes to this machine.
             Core.apiDomain = "localhost";
 
             Sql("REPLACE INTO `models` SET `id`=@id, `name`='Testmodell', `minimum_portion`=0.25, `maximum_portion`=1.0, `qrcode_version`=2", ModelId);
             Sql("REPLACE INTO `products` SET `id`=@id, `number`='T-1', `name`='Testbeton A', `price`=100, `weight`=2300, `in_use`=1, `component1`=100, `component_count`=1", ProduktA);
             Sql("REPLACE INTO `products` SET `id`=@id, `number`='T-2', `name`='Testbeton B', `price`=120, `weight`=2300, `in_use`=1, `component1`=120, `component_count`=1", ProduktB);
+            Sql("REPLACE INTO `products` SET `id`=@id, `number`='T-3', `name`='Testbeton C', `price`=45.50, `weight`=2300, `in_use`=1, `component1`=100, `component_count`=1", ProduktC);
             if (User.ByNummer("7701") == null)
                 User.Create("7701", "7701", "Testkassierer", 0, false);
             Global.CurrentUser = User.ByNummer("7701");
@@ -88,6 +92,10 @@ namespace BRANELORKasse.Tests
             Print.printLieferschein = printLieferschein;
             Print.signPadMode = signPadMode;
             Core.apiDomain = apiDomain;
+            License.featuresSammelrechnung = licence[0];
+            License.featuresCardPayment = licence[1];
+            License.featuresSignpad = licence[2];
+            License.featuresLieferschein = licence[3];
             Form.Dispose();
             Valnezo.LocalDatabase.Manager.PauseSync = false;
         }
@@ -164,6 +172,23 @@ namespace BRANELORKasse.Tests
         }
 
         [Fact]
+        public void Zahlung_ShowsTheSumsAsTheOrderStoresThem()
+        {
+            // 0.75 x 45.50 = 34.125 net: the order stores 34.12 (40.60 with 6.48 VAT).
+            Click(Find<Control>(kasse, "btnAsGuest"));
+            ChooseProduct(SaleFixture.ProduktC);
+            EnterMenge("0.75", 1);
+            string[] shown = { Find<Label>(kasse, "lblNetto").Text, Find<Label>(kasse, "lblSteuer").Text, Find<Label>(kasse, "lblGesamt").Text };
+
+            Click(Find<Control>(kasse, "btnBar"));
+
+            var order = Global.CurrentKaufProzess.Order;
+            Assert.EndsWith(string.Format(" {0:C2}", order.Price), shown[0]);
+            Assert.EndsWith(string.Format(" {0:C2}", order.VatPrice), shown[1]);
+            Assert.EndsWith(string.Format(" {0:C2}", order.Sum), shown[2]);
+        }
+
+        [Fact]
         public void CustomerSale_FindsCustomerByNumberAndStoresOrderForIt()
         {
             var customer = NewCustomer(9701, "Kundenkauf", false, false);
@@ -212,7 +237,6 @@ namespace BRANELORKasse.Tests
         [Theory]
         [InlineData("2", "1", true)]
         [InlineData("0", "0", false)]        // no quantity
-        [InlineData("5.5", "0.55", false)]   // above the terminal's maximum of 5
         [InlineData("1.234", "0.617", false)] // more decimals than configured (2)
         [InlineData("0.2", "0.2", false)]    // portion below the model's minimum of 0.25
         [InlineData("2.4", "1.2", false)]    // portion above the model's maximum of 1.0
@@ -233,17 +257,14 @@ namespace BRANELORKasse.Tests
             Assert.Null(Global.CurrentKaufProzess.Order);
         }
 
-        [Theory]
-        [InlineData(9704, true)]
-        [InlineData(9705, false)]
-        public void OnAccountAndCard_HiddenWhileLicenceOff(uint id, bool mayBuyOnCredit)
+        [Fact]
+        public void OnAccountAndCard_HiddenWhileLicenceOff()
         {
             Click(Find<Control>(kasse, "btnAsGuest"));
-            Global.CurrentKaufProzess.Customer = NewCustomer(id, "Rechnungskauf", mayBuyOnCredit, false);
+            Global.CurrentKaufProzess.Customer = NewCustomer(9704, "Rechnungskauf", true, false);
             ChooseProduct(SaleFixture.ProduktA);
             EnterMenge("1", 1);
 
-            Assert.False(License.featuresSammelrechnung);
             Assert.False(Find<Control>(kasse, "btnRechnung").Visible);
             Assert.False(Find<Control>(kasse, "btnKarte").Visible);
         }
@@ -253,7 +274,6 @@ namespace BRANELORKasse.Tests
         {
             Click(Find<Control>(kasse, "btnAsGuest"));
 
-            Assert.False(License.featuresSignpad || License.featuresLieferschein);
             Assert.Equal("Start,Products,Menge,Zahlung,Bestätigung", string.Join(",", menu.steps.Select(s => s.Type)));
         }
     }

@@ -37,7 +37,9 @@ namespace BRANELOR.Kasse.Forms
         {
             var kauf = Global.CurrentKaufProzess;
             this.lblPosition.Text = string.Format("{0}: {1} {2} in {3} Portion(en)", kauf.Produkt.Name, kauf.Menge, Core.volumeUnit, kauf.AnzahlPortionen);
-            this.lblNetto.Text = string.Format("Summe Netto: {0:C2}", kauf.Menge * kauf.Produkt.Price);
+            // The net as the order stores it (sum less VAT), with the discount below added back,
+            // so that the lines add up to the stored sum.
+            this.lblNetto.Text = string.Format("Summe Netto: {0:C2}", kauf.Gesamtpreis - kauf.Steuer + kauf.DiscountValue);
             this.lblRabatt.Text = string.Format("Rabatt {0} %: -{1:C2}", kauf.Discount, kauf.DiscountValue);
             this.lblRabatt.Visible = kauf.Discount != 0;
             this.lblSteuer.Text = string.Format("MwSt. {0} %: {1:C2}", KaufProzess.Steuersatz, kauf.Steuer);

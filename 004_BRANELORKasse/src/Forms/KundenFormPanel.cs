@@ -289,6 +289,9 @@ namespace BRANELOR.Kasse.Forms
 
             // Mono leaves a page that is added back hidden, so the step would show an empty page.
             tabControl1.ControlAdded += delegate (object o, ControlEventArgs e) { e.Control.Visible = true; };
+            // Mono also keeps the focus on the pressed button of a removed page, where a key would
+            // press it again and add the shown page back hidden.
+            tabControl1.ControlRemoved += delegate (object o, ControlEventArgs e) { if (e.Control.ContainsFocus) tabControl1.Focus(); };
 
             // Each step adds the target page and removes the current one. The order is Kundenart,
             // Allgemein, Online-Funktionen, Rechnungslegung.
@@ -484,7 +487,7 @@ namespace BRANELOR.Kasse.Forms
             // A null user makes SaveClick create a new record instead of updating one.
             user = null;
             btnSave1.Enabled = btnSave2.Enabled = btnSave3.Enabled = btnSave4.Enabled = lblAnschrift.Visible = lblLand.Visible = lblTitle.Visible = lblEmail.Visible = true;
-            txtCompany.Text = txtAdresse1.Text = txtAdresse2.Text = txtEmail.Text = txtOrt.Text = txtNachname.Text = txtVorname.Text = cmbAnrede.Text = txtTelefon.Text = txtPLZ.Text = "";
+            txtCompany.Text = txtLocalReference.Text = txtAdresse1.Text = txtAdresse2.Text = txtEmail.Text = txtOrt.Text = txtNachname.Text = txtVorname.Text = cmbAnrede.Text = txtTelefon.Text = txtPLZ.Text = "";
             // The number is only shown; it is not passed to Customer.Create.
             txtNummer.Text = Customer.NextCustomerNumber.ToString();
             txtPIN1.Visible = lblError.Visible = txtTstamp.Visible = txtID.Visible = btnBuchungungen.Visible = btnSendPasswordReminder.Visible = false;

@@ -291,7 +291,7 @@ namespace BRANELOR.Kasse.Forms
         private void btnSupport_Click(object sender, EventArgs e)
         {
             SupportForm suppf = new SupportForm();
-            suppf.ShowDialog(this);
+            if (suppf.ShowDialog(this) == DialogResult.Retry) System.Windows.Forms.Application.Restart();
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -362,7 +362,9 @@ namespace BRANELOR.Kasse.Forms
 		}
 		void button4_Click(object sender, EventArgs e)
 		{
-			Application.Restart();
+			// The main window restarts once this dialog has closed: under Mono the dialog's loop
+			// takes the quit message of Restart, and the old process kept running.
+			DialogResult = DialogResult.Retry;
 		}
 		Button button5;
 		void button5_Click(object sender, EventArgs e)
