@@ -246,7 +246,7 @@ namespace AlleNo.Extensions
 
                     // A must equal the initial IV after all rounds. Otherwise the key or the data
                     // is wrong.
-                    if (!Enumerable.SequenceEqual(A, AesIV))
+                    if (!System.Linq.Enumerable.SequenceEqual(A, AesIV))
                         throw new CryptographicException("Sha1 Hash Mismatch");
 
                     return decryptedBuf;

@@ -35,7 +35,7 @@ namespace AlleNo.Extensions
 
                         // Only files that are missing or differ in size are rewritten, so repeated
                         // runs skip files already unpacked.
-                        if(System.IO.File.Exists(destinationFileName) == false || new FileInfo(destinationFileName).Length != entry.Length)
+                        if(System.IO.File.Exists(destinationFileName) == false || new System.IO.FileInfo(destinationFileName).Length != entry.Length)
                             entry.ExtractToFile(destinationFileName, true);
                     }
             }

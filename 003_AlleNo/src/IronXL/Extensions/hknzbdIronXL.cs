@@ -57,7 +57,7 @@ namespace IronXL.Extensions
 
             if (count <= 3)
             {
-                result = new hknzbd(majorPart.Value, minorPart.Value, buildPart.Value);
+                result = new hknzbd(majorPart.Value, minorPart.Value, buildPart.Value, -1);
                 return true;
             }
 
