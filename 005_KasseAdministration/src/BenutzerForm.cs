@@ -56,7 +56,7 @@ namespace KasseAdministration
             lstBenutzer.Items.Clear();
             foreach (var benutzer in User.All().Values)
             {
-                Group gruppe = Group.ById(benutzer.GroupId);
+                Group gruppe = benutzer.Group;
                 ListViewItem item = new ListViewItem(new string[] {
                     benutzer.Id.ToString(),
                     benutzer.Nummer,

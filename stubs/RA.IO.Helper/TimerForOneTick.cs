@@ -11,7 +11,7 @@ namespace RA.IO.Helper
         // holds the timers until they fire, so that none is collected before its tick
         private static readonly HashSet<Timer> pending = new HashSet<Timer>();
 
-        public static Timer StartOneTickTimer(int dueTimeMs, Action callback, bool throwOnError)
+        public static void StartOneTickTimer(int dueTimeMs, Action callback, bool throwOnError)
         {
             Timer timer = null;
             timer = new Timer(state =>
@@ -23,7 +23,6 @@ namespace RA.IO.Helper
             });
             lock (pending) pending.Add(timer);
             timer.Change(dueTimeMs, Timeout.Infinite);
-            return timer;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace RATES.BL.Helper
 {
     public static class AP_ChannelData
     {
-        public const string ChannelName = "RATES_APS_Channel";
+        private const string ChannelName = "RATES_APS_Channel";
 
         public static int Port
         {

@@ -13,7 +13,7 @@ namespace RATES.BL.Cache
         public delegate void CacheControlErrorEventHandler(object sender, Exception ex);
         public static event CacheControlErrorEventHandler CacheControlError;
 
-        public const string ListFileName = "CacheList.xml";
+        private const string ListFileName = "CacheList.xml";
         private static System.Timers.Timer cleanTimer;
 
         public static string CacheFolder

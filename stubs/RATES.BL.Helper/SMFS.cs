@@ -6,9 +6,9 @@ namespace RATES.BL.Helper
 {
     public static class SMFS
     {
-        public static bool IsServer { get; private set; }
-        public static string ProductVersion { get; private set; }
-        public static byte Version { get; private set; }
+        private static bool IsServer { get; set; }
+        private static string ProductVersion { get; set; }
+        private static byte Version { get; set; }
         public static DateTime DSRealDate { get; internal set; }
 
         public static void SetThisIsServer(string productVersion, byte ver)

@@ -56,19 +56,7 @@ namespace BRANELORKasse.Tests
             form.Dispose();
         }
 
-        private static void Sql(string sql, params object[] values)
-        {
-            using (var connection = new MySqlConnection(Db))
-            {
-                connection.Open();
-                using (var command = new MySqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("@p" + i, values[i]);
-                    command.ExecuteNonQuery();
-                }
-            }
-        }
+        private static void Sql(string sql, params object[] values) => Scalar(sql, values);
 
         private static object Scalar(string sql, params object[] values)
         {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using Microsoft.Win32;
-using UpdateManager;
 using Xunit;
 
 namespace UpdateManager.Tests
@@ -61,15 +60,14 @@ namespace UpdateManager.Tests
             string built = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_RATESAPServerService/bin/Debug"));
             foreach (string file in Directory.GetFiles(built))
                 File.Copy(file, folder + Path.GetFileName(file));
-            string monoService = Path.Combine(Path.GetDirectoryName(typeof(object).Assembly.Location), "mono-service.exe");
-            Process.Start(new ProcessStartInfo("mono", "\"" + monoService + "\" \"" + folder + ServiceExe + "\"") { UseShellExecute = false, WorkingDirectory = folder });
+            new ServiceController("RATES_APS_Service").Start();
             int before = WaitForServiceStarted(folder, 0);
             File.Delete(folder + "Config/APS_ServiceType.ini");
 
             Click();
 
             int after = WaitForServiceStarted(folder, before);
-            Process.Start(new ProcessStartInfo("kill", "-TERM " + after) { UseShellExecute = false }).WaitForExit();
+            new ServiceController("RATES_APS_Service").Stop();
             string stubs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/");
             Assert.Equal(File.ReadAllBytes(stubs + "UpdaterCore/bin/Debug/UpdaterCore.exe"), File.ReadAllBytes(folder + "UpdaterCore.exe"));
             Assert.Equal(File.ReadAllBytes(stubs + "RA.IO.Helper/bin/Debug/RA.IO.Helper.dll"), File.ReadAllBytes(folder + "RA.IO.Helper.dll"));

@@ -107,7 +107,7 @@ namespace Valnezo.Tests
         {
             Configuration.Sync.syncUsers = true;
             Customer local = TestDb.NewCustomer();
-            uint remoteId = 1 + Math.Max(Convert.ToUInt32(TestDb.Scalar(TestDb.Local, "SELECT MAX(id) FROM customer")), Convert.ToUInt32(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) FROM customer")));
+            uint remoteId = TestDb.NextId("customer");
             TestDb.Exec(TestDb.Remote, "INSERT INTO customer SET id = @p0, number = @p0, number_formatted = @p1, last_name = 'Fern'", remoteId, "R" + remoteId);
 
             Customer.Sync();

@@ -36,14 +36,10 @@ namespace Valnezo.Tests
             Configuration.Core.lastTerminalVersion = lastTerminalVersion;
             Configuration.Core.apiDomain = apiDomain;
             Configuration.Core.remoteDatabaseString = TestDb.Remote;
+            TestDb.EndBilling();
             standort.Dispose();
             sync.Dispose();
             druck.Dispose();
-        }
-
-        static uint NextId(string table)
-        {
-            return 1 + Math.Max(Convert.ToUInt32(TestDb.Scalar(TestDb.Local, "SELECT IFNULL(MAX(id), 0) FROM " + table)), Convert.ToUInt32(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) FROM " + table)));
         }
 
         [Theory]
@@ -125,7 +121,7 @@ namespace Valnezo.Tests
             Configuration.Sync.syncOrders = true;
             Customer customer = TestDb.NewCustomer();
             Bestellung local = TestDb.NewOrder(customer, TestDb.NewProduct(100), "Baustelle Sued");
-            ulong remoteId = Math.Max(Convert.ToUInt64(TestDb.Scalar(TestDb.Local, "SELECT MAX(id) FROM orders")), Convert.ToUInt64(TestDb.Scalar(TestDb.Remote, "SELECT IFNULL(MAX(id), 0) FROM orders"))) + 1;
+            ulong remoteId = TestDb.NextId("orders");
             TestDb.Exec(TestDb.Remote, "INSERT INTO orders SET id = @p0, number = @p0, number_formatted = @p1, customer = @p2, customer_string = 'Muster Bau GmbH', product = @p3, product_string = 'Beton fern', user = 1, user_string = 'Kassierer', terminal = 2, terminal_string = 'Werk Sued', payment = 'LOCAL', menge = 1, sum = 119, reference = 'Fern'",
                 remoteId, "F" + remoteId, customer.Id, local.Product.Id);
 
@@ -154,7 +150,7 @@ namespace Valnezo.Tests
         {
             Configuration.Terminal.terminalId = 9900;
             Configuration.Terminal.companyId = 9900;
-            uint priced = NextId("products"), unpriced = priced + 1;
+            uint priced = TestDb.NextId("products"), unpriced = priced + 1;
             TestDb.Exec(TestDb.Remote, "INSERT INTO products SET id = @p0, company = 9901, number = 'S-1', name = 'Serverbeton', description = '', uvp = 150, weight = 2300", priced);
             TestDb.Exec(TestDb.Remote, "INSERT INTO products SET id = @p0, company = 9901, number = 'S-2', name = 'Listenbeton', description = '', uvp = 90, weight = 2300", unpriced);
             TestDb.Exec(TestDb.Remote, "INSERT INTO custom_prices SET product_id = @p0, terminal_id = 9900, price = 135, in_use = 1", priced);
@@ -227,18 +223,9 @@ namespace Valnezo.Tests
             typeof(Forms.RechnungForm).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
-        static System.Collections.Generic.List<ulong> LinkedOrders(ulong billId)
+        static System.Collections.Generic.IEnumerable<ulong> LinkedOrders(ulong billId)
         {
-            var ids = new System.Collections.Generic.List<ulong>();
-            using (var con = new MySql.Data.MySqlClient.MySqlConnection(TestDb.Remote))
-            using (var cmd = new MySql.Data.MySqlClient.MySqlCommand("SELECT orders_id FROM bills2orders WHERE bills_id = @id", con))
-            {
-                con.Open();
-                cmd.Parameters.AddWithValue("@id", billId);
-                using (var reader = cmd.ExecuteReader())
-                    while (reader.Read()) ids.Add(reader.GetUInt64(0));
-            }
-            return ids;
+            return ((string)TestDb.Scalar(TestDb.Remote, "SELECT CAST(GROUP_CONCAT(orders_id) AS CHAR) FROM bills2orders WHERE bills_id = @p0", billId)).Split(',').Select(ulong.Parse);
         }
 
         static Rechnung NewBill(out LargeRecordCollection<Bestellung> orders)
@@ -255,7 +242,7 @@ namespace Valnezo.Tests
         /// <summary>The server may hold bills of other terminals; the next local bill gets an id above them.</summary>
         static void NextBillIdUnknownToTheServer()
         {
-            uint next = NextId("bills");
+            uint next = TestDb.NextId("bills");
             TestDb.Exec(TestDb.Local, "INSERT INTO bills SET id = @p0", next);
             TestDb.Exec(TestDb.Local, "DELETE FROM bills WHERE id = @p0", next);
         }

@@ -39,6 +39,12 @@ namespace Valnezo.Tests
 
         public static void Exec(string connectionString, string sql, params object[] args) => Scalar(connectionString, sql, args);
 
+        /// <summary>An id above those of the table in both databases.</summary>
+        public static uint NextId(string table)
+        {
+            return 1 + Math.Max(Convert.ToUInt32(Scalar(Local, "SELECT IFNULL(MAX(id), 0) FROM " + table)), Convert.ToUInt32(Scalar(Remote, "SELECT IFNULL(MAX(id), 0) FROM " + table)));
+        }
+
         public static Produkt NewProduct(decimal price)
         {
             uint id = Convert.ToUInt32(Scalar(Local, "SELECT IFNULL(MAX(id), 0) + 1 FROM products"));

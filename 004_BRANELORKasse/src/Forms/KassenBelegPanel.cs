@@ -13,7 +13,7 @@ namespace BRANELOR.Kasse.Forms
     /// </summary>
     public class KassenBelegPanel : UserControl
     {
-        private WebBrowser webBrowser1;
+        protected WebBrowser webBrowser1;
         private CustomButton btnDrucken;
         private System.ComponentModel.IContainer components = null;
 
@@ -28,7 +28,7 @@ namespace BRANELOR.Kasse.Forms
             this.btnDrucken.Click += (sender, args) => Drucken();
         }
 
-        public void Reset()
+        public virtual void Reset()
         {
             this.Html = BonGenerator.Generate();
             this.webBrowser1.DocumentText = this.Html;
@@ -39,7 +39,7 @@ namespace BRANELOR.Kasse.Forms
         /// copy printer when it is set and enabled). After that the code counts as printed, so no
         /// earlier step can be reopened, and the sale ends.
         /// </summary>
-        internal void Drucken()
+        internal virtual void Drucken()
         {
             KassenSchritte.Drucken(this.webBrowser1, Print.bonPrinter, Print.bonCopies, Print.bonCopyPrinter, Print.bonCopyPrinterEnabled);
 
