@@ -60,10 +60,15 @@ namespace KasseAdministration
                 Valnezo.Configuration.Terminal.companyId = 0;
                 Valnezo.Configuration.Terminal.companyPassword = "";
 
+                // Mono writes a changed registry value to disk about 3 s later; the restarted process
+                // must read the cleared ids at once.
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Valnezo\Quasimix\Standort").Flush();
+
                 // Restarts the whole process, so every open form and any unsaved state in the main
-                // window is lost. The cleared fields take effect only if the configuration keeps
-                // its values across the restart.
-                Application.Restart();
+                // window is lost. Opened from the register, this window is modal: under Mono its loop
+                // takes the quit message of Restart, so the register restarts once it has closed.
+                if (Program.MainForm.Modal) Program.MainForm.DialogResult = DialogResult.Retry;
+                else Application.Restart();
             };
         }
 

@@ -189,6 +189,29 @@ namespace KasseAdministration.Tests
         }
 
         [Fact]
+        public void Standort_ZuordnungAufheben_SchreibtSofortUndSchliesstDieKasseNeustartend()
+        {
+            Configuration.Terminal.terminalId = 7;
+            Configuration.Terminal.companyId = 3;
+            Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Valnezo\Quasimix\Standort").Flush();
+            using (AdminForm modal = new AdminForm())
+            {
+                // opened from the register, the window is modal and hands the restart to the register
+                modal.Shown += (o, e) =>
+                {
+                    Ui.Click(modal, "standortToolStripMenuItem");
+                    Ui.Get<Button>(modal.CurrentStandortForm, "btnResetRegistration").PerformClick();
+                };
+                Assert.Equal(DialogResult.Retry, modal.ShowDialog());
+            }
+
+            // the process that starts next reads the file Mono keeps the values in
+            string werte = System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono/registry/CurrentUser/software/valnezo/quasimix/standort/values.xml"));
+            Assert.Matches("name=\"terminalId\"\\s+type=\"int\">0<", werte);
+            Assert.Matches("name=\"companyId\"\\s+type=\"int\">0<", werte);
+        }
+
+        [Fact]
         public void Anlage_ImportiertSchluesseldateiUndSpeichertAmTerminal()
         {
             uint terminal = NeuesTerminal();

@@ -29,6 +29,8 @@ namespace Valnezo.Tests
         {
             TestDb.Init();
             Configuration.Core.apiDomain = "customers.register-vendor.example";
+            // Bill ids repeat once the databases are made anew; mails of earlier runs must not count.
+            if (Directory.Exists(MailFolder)) Directory.Delete(MailFolder, true);
         }
 
         public void Dispose()

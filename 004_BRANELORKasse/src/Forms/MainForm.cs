@@ -298,7 +298,7 @@ namespace BRANELOR.Kasse.Forms
         {
             using(var admin = new AdminForm())
             {
-                admin.ShowDialog(this);
+                if (admin.ShowDialog(this) == DialogResult.Retry) System.Windows.Forms.Application.Restart();
             }
         }
     }
