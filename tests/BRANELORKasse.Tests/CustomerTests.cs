@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using BRANELOR.Kasse;
 using BRANELOR.Kasse.Forms;
-using MySql.Data.MySqlClient;
 using Valnezo;
 using Valnezo.LocalDatabase.Tables;
 using Xunit;
@@ -20,8 +19,6 @@ namespace BRANELORKasse.Tests
     [Collection("Kasse")]
     public class CustomerTests : IDisposable
     {
-        private const string Db = "Server=localhost;Database=betontankstelle;Uid=betontankstelle;Pwd=<LOCAL_DB_PASSWORD>;CharacterSet=utf8";
-
         private readonly string apiDomain = Core.apiDomain;
         private readonly DateTime lastBillCheck = Core.lastBillCheck;
         private readonly string suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -58,19 +55,7 @@ namespace BRANELORKasse.Tests
 
         private static void Sql(string sql, params object[] values) => Scalar(sql, values);
 
-        private static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new MySqlConnection(Db))
-            {
-                connection.Open();
-                using (var command = new MySqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("@p" + i, values[i]);
-                    return command.ExecuteScalar();
-                }
-            }
-        }
+        private static object Scalar(string sql, params object[] values) => SaleFixture.Sql(sql, null, values);
 
         private static T Find<T>(Control root, string name) where T : Control
         {

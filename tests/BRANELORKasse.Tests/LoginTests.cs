@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BRANELOR.Kasse;
 using BRANELOR.Kasse.Forms;
-using MySql.Data.MySqlClient;
 using Valnezo;
 using Xunit;
 using static Valnezo.Configuration;
@@ -57,15 +56,7 @@ namespace BRANELORKasse.Tests
             form.Dispose();
         }
 
-        private static void Sql(string sql)
-        {
-            using (var connection = new MySqlConnection("Server=localhost;Database=betontankstelle;Uid=betontankstelle;Pwd=<LOCAL_DB_PASSWORD>;CharacterSet=utf8"))
-            {
-                connection.Open();
-                using (var command = new MySqlCommand(sql, connection))
-                    command.ExecuteNonQuery();
-            }
-        }
+        private static void Sql(string sql) => SaleFixture.Sql(sql, null);
 
         private T Find<T>(string name) where T : Control
         {

@@ -29,15 +29,7 @@ namespace BRANELORKasse.Tests
             Core.apiDomain = "localhost";
             Core.lastBillCheck = DateTime.Now;
 
-            using (var connection = new MySqlConnection(Db))
-            {
-                connection.Open();
-                using (var command = new MySqlCommand("REPLACE INTO `products` SET `id`=9792, `number`='T-92', `name`='Testbeton Verwaltung', `description`='', `uvp`=110, `price`=100, `weight`=2300, `in_use`=0, `image`=@image, `code`='', `component_count`=1", connection))
-                {
-                    command.Parameters.AddWithValue("@image", Png);
-                    command.ExecuteNonQuery();
-                }
-            }
+            SaleFixture.Sql("REPLACE INTO `products` SET `id`=9792, `number`='T-92', `name`='Testbeton Verwaltung', `description`='', `uvp`=110, `price`=100, `weight`=2300, `in_use`=0, `image`=@p0, `code`='', `component_count`=1", null, Png);
 
             form = new MainForm();
             typeof(Program).GetProperty("MainForm").SetValue(null, form);

@@ -51,8 +51,8 @@ namespace BRANELORKasse.Tests
         public void Wizard_StoresTheCompanyAndTheLocation(bool createLocation)
         {
             string name = "Standort " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            long modelId = Insert("INSERT INTO models SET name = @p0, qrcode_version = 2", "Modell " + name);
-            long existing = Insert("INSERT INTO terminal SET company_id = 1, name = @p0, model_id = @p1, header_text = 'Kopf vom Server'", "Alt " + name, modelId);
+            long modelId = (long)Scalar("INSERT INTO models SET name = @p0, qrcode_version = 2", "Modell " + name);
+            long existing = (long)Scalar("INSERT INTO terminal SET company_id = 1, name = @p0, model_id = @p1, header_text = 'Kopf vom Server'", "Alt " + name, modelId);
             var form = new TerminalRegisterForm();
 
             Click(form, "btnGoOnline");
@@ -113,19 +113,8 @@ namespace BRANELORKasse.Tests
             {
                 con.Open();
                 for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        static long Insert(string sql, params object[] args)
-        {
-            using (var con = new MySqlConnection(Remote))
-            using (var cmd = new MySqlCommand(sql, con))
-            {
-                con.Open();
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                cmd.ExecuteNonQuery();
-                return cmd.LastInsertedId;
+                object result = cmd.ExecuteScalar();
+                return sql.StartsWith("INSERT") ? cmd.LastInsertedId : result;
             }
         }
     }

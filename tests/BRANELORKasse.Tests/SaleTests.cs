@@ -30,6 +30,7 @@ namespace BRANELORKasse.Tests
         private readonly bool printLieferschein = Print.printLieferschein;
         private readonly int signPadMode = Print.signPadMode;
         private readonly string apiDomain = Core.apiDomain;
+        private readonly byte volumeDecimals = Core.volumeDecimals;
         private readonly bool[] licence = { License.featuresSammelrechnung, License.featuresCardPayment, License.featuresSignpad, License.featuresLieferschein };
 
         public MainForm Form { get; }
@@ -38,6 +39,7 @@ namespace BRANELORKasse.Tests
         {
             Terminal.modelId = (int)ModelId;
             Terminal.maxVolume = 5;
+            Core.volumeDecimals = 2;
             Print.printBon = true;
             // Switched on here to show that the steps stay hidden while their licence is off.
             Print.printLieferschein = true;
@@ -92,6 +94,7 @@ namespace BRANELORKasse.Tests
             Print.printLieferschein = printLieferschein;
             Print.signPadMode = signPadMode;
             Core.apiDomain = apiDomain;
+            Core.volumeDecimals = volumeDecimals;
             License.featuresSammelrechnung = licence[0];
             License.featuresCardPayment = licence[1];
             License.featuresSignpad = licence[2];

@@ -3,13 +3,14 @@ using System.Linq;
 using System.Windows.Forms;
 using Valnezo;
 using Valnezo.LocalDatabase.Tables;
+using Valnezo.Tests;
 using Xunit;
 
 namespace KasseAdministration.Tests
 {
     public class AdminTests : IDisposable
     {
-        readonly Ui.Settings settings = new Ui.Settings("Standort", "Druck", "Synchronisation");
+        readonly RegistrySnapshot standort = new RegistrySnapshot("Standort"), druck = new RegistrySnapshot("Druck"), sync = new RegistrySnapshot("Synchronisation"), license = new RegistrySnapshot("License");
         readonly AdminForm admin;
 
         public AdminTests()
@@ -21,7 +22,7 @@ namespace KasseAdministration.Tests
         public void Dispose()
         {
             admin.Close();
-            settings.Dispose();
+            standort.Dispose(); druck.Dispose(); sync.Dispose(); license.Dispose();
         }
 
         uint NeueGruppe()
@@ -253,7 +254,7 @@ namespace KasseAdministration.Tests
         {
             Configuration.Sync.syncBills = true;
             Configuration.Sync.syncUsers = true;
-            bool lizenz = Configuration.License.featuresSync;
+            bool lizenz = Configuration.License.featuresSync = false;
             Ui.Click(admin, "syncToolStripMenuItem");
             SyncForm form = admin.CurrentSyncForm;
             Assert.Equal(lizenz, Ui.Get<CheckBox>(form, "chkSyncBills").Checked);

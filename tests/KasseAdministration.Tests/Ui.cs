@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -91,34 +90,6 @@ namespace KasseAdministration.Tests
                 timer.Stop();
             }
             return captions;
-        }
-
-        /// <summary>
-        /// Keeps the values of settings subkeys and puts them back, so a test's settings do not stay
-        /// behind for the other test projects that share this user's registry.
-        /// </summary>
-        public sealed class Settings : IDisposable
-        {
-            readonly Dictionary<string, Dictionary<string, Tuple<object, RegistryValueKind>>> saved = new Dictionary<string, Dictionary<string, Tuple<object, RegistryValueKind>>>();
-
-            public Settings(params string[] components)
-            {
-                foreach (string component in components)
-                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Valnezo\Quasimix\" + component))
-                        saved[component] = key.GetValueNames().ToDictionary(n => n, n => Tuple.Create(key.GetValue(n), key.GetValueKind(n)));
-            }
-
-            public void Dispose()
-            {
-                foreach (var component in saved)
-                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Valnezo\Quasimix\" + component.Key))
-                    {
-                        foreach (string name in key.GetValueNames())
-                            if (!component.Value.ContainsKey(name)) key.DeleteValue(name);
-                        foreach (var value in component.Value)
-                            key.SetValue(value.Key, value.Value.Item1, value.Value.Item2);
-                    }
-            }
         }
 
         public static object Scalar(bool remote, string sql, params object[] values)

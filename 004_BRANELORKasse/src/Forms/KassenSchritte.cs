@@ -7,8 +7,8 @@ using static Valnezo.Configuration;
 namespace BRANELOR.Kasse.Forms
 {
     /// <summary>
-    /// Moves a sale from the step of the given panel to the next step of KasseMenuPanel.steps.
-    /// After the last step the sale ends.
+    /// Steps of a sale: Weiter moves from the step of the given panel to the next step of
+    /// KasseMenuPanel.steps (after the last step the sale ends); Drucken prints a page and its copies.
     /// </summary>
     internal static class KassenSchritte
     {

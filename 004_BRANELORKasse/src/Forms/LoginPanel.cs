@@ -80,9 +80,6 @@ namespace BRANELOR.Kasse.Forms
 
         private void Login()
         {
-            if (tmrLock.Enabled)
-                return;
-
             if (string.IsNullOrWhiteSpace(txtNummer.Text) || string.IsNullOrWhiteSpace(txtPin.Text))
             {
                 lblError.Text = "Bitte Bedienernummer und PIN eingeben.";

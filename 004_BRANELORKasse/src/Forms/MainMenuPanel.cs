@@ -142,7 +142,7 @@ namespace BRANELOR.Kasse.Forms
 			this.button1.Click += new EventHandler((object sender, EventArgs args) => {
 				using (AdminForm adminForm = new AdminForm())
 				{
-					adminForm.ShowDialog(this);
+					if (adminForm.ShowDialog(this) == DialogResult.Retry) System.Windows.Forms.Application.Restart();
 				}
 			});
 			// Must follow InitializeComponent, which would otherwise overwrite these resource

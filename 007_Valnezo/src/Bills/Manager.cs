@@ -103,18 +103,17 @@ namespace Valnezo.Bills
                 html += "<tr><td>Bemerkung:</td><td>" + tag + "</td></tr></table><p></p>";
 
                 html += "<table class=\"items\"><tr><th>Datum</th><th>Lieferschein-Nr.</th><th>Produkt</th><th class=\"r\">Menge</th><th>Referenz</th><th class=\"r\">Netto</th><th class=\"r\">MwSt.</th><th class=\"r\">Brutto</th></tr>";
-                decimal net = 0, vat = 0, sum = 0;
+                decimal net = 0, vat = 0;
                 foreach (Bestellung order in Orders)
                 {
                     html += "<tr><td>" + order.CreateDate.ToString("dd.MM.yyyy") + "</td><td>" + order.NumberFormatted + "</td><td>" + order.ProductString + "</td><td class=\"r\">" + order.Menge.ToString() + " " + Configuration.Core.volumeUnit + "</td><td>" + order.Reference + "</td>" +
                         "<td class=\"r\">" + order.Price.ToString("C2") + "</td><td class=\"r\">" + order.VatPrice.ToString("C2") + " (" + order.Vat.ToString("0.##") + " %)</td><td class=\"r\">" + order.Sum.ToString("C2") + "</td></tr>";
                     net += order.Price;
                     vat += order.VatPrice;
-                    sum += order.Sum;
                 }
-                html += "<tr class=\"total\"><td colspan=\"5\">Summe</td><td class=\"r\">" + net.ToString("C2") + "</td><td class=\"r\">" + vat.ToString("C2") + "</td><td class=\"r\">" + sum.ToString("C2") + "</td></tr></table>";
+                html += "<tr class=\"total\"><td colspan=\"5\">Summe</td><td class=\"r\">" + net.ToString("C2") + "</td><td class=\"r\">" + vat.ToString("C2") + "</td><td class=\"r\">" + Sum.ToString("C2") + "</td></tr></table>";
 
-                html += "<p style=\"margin-top: 1cm;\">Bitte überweisen Sie den Rechnungsbetrag von " + sum.ToString("C2") + " unter Angabe der Rechnungsnummer " + billNumber + ".</p>";
+                html += "<p style=\"margin-top: 1cm;\">Bitte überweisen Sie den Rechnungsbetrag von " + Sum.ToString("C2") + " unter Angabe der Rechnungsnummer " + billNumber + ".</p>";
                 html += "<p align=\"center\" style=\"margin-top: 1cm;\">" + Configuration.Print.fusstext.Replace("\n", "\n<br />").Trim() + "</p>";
                 html += "</body></html>";
 
