@@ -92,8 +92,8 @@ namespace AlleNo.Extensions
 
         if (this.lazyDelegate != null)
         {
-          // The single-argument constructor leaves the type null.
-          return new StaticDelegate(this.lazyDelegate);
+          // The delegate applies only to the configured type.
+          return new StaticDelegate(this.appliesWhenType, this.lazyDelegate);
         }
 
         throw new ArgumentException(Strings.Format(Strings.BadActiveDelegate, this.methodName));
