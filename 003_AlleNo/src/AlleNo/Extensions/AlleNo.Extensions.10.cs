@@ -271,8 +271,8 @@ namespace AlleNo.Extensions
         }
     }
     /// <summary>
-    /// Holds running state between calls. stateA to stateD are not reset inside asbvtt, so sharing
-    /// one instance across calls or threads changes the results.
+    /// Holds running state between calls. asbvtt restores stateA to stateD after each digest, but
+    /// sharing one instance across threads at the same time changes the results.
     /// </summary>
     sealed class pmjctu
     {
@@ -293,6 +293,7 @@ namespace AlleNo.Extensions
             byte[] padded = null;
             uint wordCount, block;
             message = bytes;
+            uint savedA = stateA, savedB = stateB, savedC = stateC, savedD = stateD;
             block = ((uint)pmjcxb.qwfbnn(0));
             padded = PadMessage();
             // Converts the padded byte length into a word count. Each pass of the loop below
@@ -310,6 +311,10 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateB), pmjcxb.qwfbnn(0), digest, pmjcxb.qwfbnn(7), pmjcxb.qwfbnn(7));
             Array.Copy(BitConverter.GetBytes(stateC), pmjcxb.qwfbnn(0), digest, pmjcxb.qwfbnn(28), pmjcxb.qwfbnn(7));
             Array.Copy(BitConverter.GetBytes(stateD), pmjcxb.qwfbnn(0), digest, pmjcxb.qwfbnn(20), pmjcxb.qwfbnn(7));
+            stateA = savedA;
+            stateB = savedB;
+            stateC = savedC;
+            stateD = savedD;
             return (digest);
         }
         void ProcessBlock()
