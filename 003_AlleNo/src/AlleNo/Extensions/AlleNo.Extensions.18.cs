@@ -156,9 +156,9 @@ namespace AlleNo.Extensions
                 {
                     int parameterIndex = IndexOfName(signature.tyrjxl, named.Name);
                     qqyqaz moved = parameters[parameterIndex];
-                    for (int shift = position; shift < parameterIndex; shift += qqytdz.bvtfwh(0))
+                    for (int shift = parameterIndex; shift > position; shift -= qqytdz.bvtfwh(0))
                     {
-                        reordered[shift + qqytdz.bvtfwh(0)] = reordered[shift];
+                        reordered[shift] = reordered[shift - qqytdz.bvtfwh(0)];
                     }
                     reordered[position] = moved;
                 }
