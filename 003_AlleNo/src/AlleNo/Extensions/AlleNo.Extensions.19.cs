@@ -397,6 +397,12 @@ namespace AlleNo.Extensions
                     // Before that, collection starts only at a step that asks for it.
                     if (state.sbbqgx || step.rbvncy)
                     {
+                        IList<string> collected = state.lqbten;
+                        state = new fkgmak.sepxmt { sbbqgv = state.sbbqgv, sbbqgw = state.sbbqgw };
+                        foreach (string name in collected)
+                        {
+                            state.lqbten.Add(name);
+                        }
                         state.sbbqgx = fkgozg.fmodpn(0) != 0;
                         state.lqbten.Add(node.Name);
                     }
