@@ -273,6 +273,7 @@ namespace AlleNo.Extensions {
 			// Writes the completed byte plus `fullBytes` whole bytes in one call. With count up to
 			// 64, at most 9 bytes, which is the buffer size.
 			this.stream.Write(this.buffer, 0, index);
+			this.buffer[0] = 0;
 			this.bitCount = remaining % 8;
 			if (this.bitCount > 0)
 			{
