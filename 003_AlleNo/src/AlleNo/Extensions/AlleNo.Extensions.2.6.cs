@@ -16,6 +16,10 @@ namespace AlleNo.Extensions
 
         private uint stateD;
 
+        private uint initialA, initialB, initialC, initialD;
+
+        private bool initialCaptured;
+
         private readonly uint[] blockWords;
 
         private byte[] message;
@@ -31,6 +35,17 @@ namespace AlleNo.Extensions
             // The message is kept in a field because PadMessage reads it from there rather than
             // taking a parameter.
             message = data;
+            // The starting state words are remembered on the first call and restored on every
+            // later call, so each digest begins from the same state.
+            if (!initialCaptured)
+            {
+                initialA = stateA; initialB = stateB; initialC = stateC; initialD = stateD;
+                initialCaptured = true;
+            }
+            else
+            {
+                stateA = initialA; stateB = initialB; stateC = initialC; stateD = initialD;
+            }
             byte[] paddedMessage = PadMessage();
             uint blockIndex = (uint)(tvelid.vlqgvg(0x0));
             uint wordCount = (uint)(paddedMessage.Length *
