@@ -184,6 +184,7 @@ namespace AlleNo.Extensions
             if (pympae.upxwsu(pymsha.mckicj(321)) >= pymsha.mckicj(0))
             {
                 pympae.upxwsy();
+                initialized = false;
             }
             else
             {
