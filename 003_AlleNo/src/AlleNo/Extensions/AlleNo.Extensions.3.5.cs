@@ -1363,7 +1363,7 @@ namespace AlleNo.Extensions
 		[pymrrw(0, uysuos = true)]
 		[pymrso(new byte[] { (byte)160, (byte)9, (byte)48, (byte)7, (byte)6, (byte)5, (byte)43, (byte)14, (byte)3, (byte)2, (byte)26 })]
 		public pymrui HashAlgorithm;
-		[pymrso(new byte[] { (byte)161, (byte)22, (byte)48, (byte)20, (byte)6, (byte)9, (byte)42, (byte)134, (byte)72, (byte)134, (byte)247, (byte)13, (byte)1, (byte)1, (byte)8, (byte)48, (byte)9, (byte)6, (byte)5, (byte)43, (byte)14, (byte)3, (byte)2, (byte)26 })]
+		[pymrso(new byte[] { (byte)161, (byte)22, (byte)48, (byte)20, (byte)6, (byte)9, (byte)42, (byte)134, (byte)72, (byte)134, (byte)247, (byte)13, (byte)1, (byte)1, (byte)8, (byte)48, (byte)7, (byte)6, (byte)5, (byte)43, (byte)14, (byte)3, (byte)2, (byte)26 })]
 		[pymrrw(1, uysuos = true)]
 		public pymrui MaskGenAlgorithm;
 		[pymrrw(2, uysuos = true)]
