@@ -270,6 +270,9 @@ namespace AlleNo.Extensions
             byte[] padded;
             uint bitCount, blockIndex;
 
+            // The starting state is kept so that every digest begins from the same words.
+            uint startA = _stateA, startB = _stateB, startC = _stateC, startD = _stateD;
+
             // Pad reads the input from this field, so it must be set before Pad is called.
             _input = data;
 
@@ -287,6 +290,10 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(_stateB), ffeupq.oktnyn(0), result, ffeupq.oktnyn(7), ffeupq.oktnyn(7));
             Array.Copy(BitConverter.GetBytes(_stateC), ffeupq.oktnyn(0), result, ffeupq.oktnyn(32), ffeupq.oktnyn(7));
             Array.Copy(BitConverter.GetBytes(_stateD), ffeupq.oktnyn(0), result, ffeupq.oktnyn(25), ffeupq.oktnyn(7));
+            _stateA = startA;
+            _stateB = startB;
+            _stateC = startC;
+            _stateD = startD;
             return result;
         }
 
