@@ -233,9 +233,17 @@ namespace AlleNo.Extensions
                 return;
             }
 
-            if (!Directory.Exists(StorageDirectory))
+            try
             {
-                Directory.CreateDirectory(StorageDirectory);
+                if (!Directory.Exists(StorageDirectory))
+                {
+                    Directory.CreateDirectory(StorageDirectory);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("RecordNumberedAnonymousUsage has failed", ex, ConsoleColor.Red);
+                return;
             }
 
             var storagePrefix = "cumulative";
