@@ -464,9 +464,18 @@ namespace AlleNo.Extensions
 
         private static string SendEvents(AnalyticsEvent[] events)
         {
-            // This blocks a thread-pool thread until the post completes. Failures surface only on
-            // that thread.
-            return SendEventsAsync(events: events).Result;
+            // This blocks a thread-pool thread until the post completes. Failures are logged and
+            // dropped on that thread.
+            try
+            {
+                return SendEventsAsync(events: events).Result;
+            }
+            catch (Exception ex)
+            {
+                IronSoftware.Logger.Log(
+                        "Error sending analytics events", ex, ConsoleColor.DarkBlue);
+                return null;
+            }
         }
 
         private static async Task<string> SendEventsAsync(AnalyticsEvent[] events)
