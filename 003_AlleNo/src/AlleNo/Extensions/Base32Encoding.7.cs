@@ -110,8 +110,8 @@ namespace AlleNo.Extensions {
             if (bytes.Length == 0) {
                 return "";
             }
-            // Inputs of 291 bytes or more are rejected.
-            if (bytes.Length >= 291) {
+            // Inputs whose bit count would not fit in an int are rejected.
+            if (bytes.Length > (int.MaxValue - (RequiredBitCount - 1)) / 8) {
                 throw new ArgumentOutOfRangeException(nameof(bytes));
             }
 
