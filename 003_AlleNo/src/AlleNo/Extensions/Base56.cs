@@ -52,6 +52,7 @@ namespace AlleNo.Extensions
         {
             input = input.Trim();
             input = input.Replace(separator, "");
+            input = input.Replace("@", "");
             input = System.Text.RegularExpressions.Regex.Replace(input, @"\s+", "");
             input = input.ToUpper();
 
