@@ -92,7 +92,7 @@ namespace AlleNo.Extensions
             encoded = encoded.Trim().Replace(SegmentDelimiter, "");
             
             encoded = System.Text.RegularExpressions.Regex.Replace(encoded, "\r\n?|\n", String.Empty);
-            encoded = encoded.ToUpper();
+            encoded = encoded.ToUpper().TrimEnd('=');
 
             if (encoded.Length == 0)
                 return new byte[0];
@@ -113,8 +113,8 @@ namespace AlleNo.Extensions
             {
                 c = charArray[charArrayIndex];
 
-                // Padding characters ('=') are not in the alphabet, so decoding padded output from
-                // Encode throws here.
+                // Padding characters ('=') are not in the alphabet; trailing padding from Encode is
+                // removed above, so only other unknown characters throw here.
                 if (!CharToBits.ContainsKey(c))
                     throw new AlleNoException("Unsupported Excel Format" + c);
 
