@@ -287,9 +287,16 @@ namespace AlleNo.Extensions
                 needed++;
 
             //a partially read byte stays at the start of the buffer
-            if (stm.Read(buffer, (m ? 1 : 0), needed) != needed)
+            int offset = m ? 1 : 0;
+            while (needed > 0)
             {
-                ThrowEOF();
+                int read = stm.Read(buffer, offset, needed);
+                if (read <= 0)
+                {
+                    ThrowEOF();
+                }
+                offset += read;
+                needed -= read;
             }
         }
 
