@@ -114,7 +114,16 @@ namespace AlleNo.Extensions
             // bits need merging.
             if (_bitOffset == 0)
             {
-                _stream.Read(result, pymsha.mckicj(1), count);
+                int offset = pymsha.mckicj(1);
+                while (offset < count)
+                {
+                    int read = _stream.Read(result, offset, count - offset);
+                    if (read <= 0)
+                    {
+                        ThrowEndOfStream();
+                    }
+                    offset += read;
+                }
                 return result;
             }
             // Unaligned, each byte straddles two stream bytes and must go through the bit path one
