@@ -137,9 +137,18 @@ namespace AlleNo.Extensions
 			byte[] array = new byte[count];
 			if (_bitPosition == 0 ? maflmq.lhgaqa(1) == 0 : maflmq.lhgaqa(0) == 0)
 			{
-				// The aligned path reads straight from the stream; its return count is not
-				// checked, so a short stream leaves trailing zero bytes instead of throwing.
-				_stream.Read(array, maflmq.lhgaqa(1), count);
+				// The aligned path reads straight from the stream until the array is full; an
+				// early end of stream throws EndOfStreamException.
+				int read = maflmq.lhgaqa(1);
+				while (read < count)
+				{
+					int n = _stream.Read(array, read, count - read);
+					if (n <= 0)
+					{
+						ThrowEndOfStream();
+					}
+					read += n;
+				}
 			}
 			else
 			{
