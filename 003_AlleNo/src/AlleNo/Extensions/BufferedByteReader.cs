@@ -16,7 +16,10 @@ namespace AlleNo.Extensions
 				while (count > this.available)
 				{
 					count -= this.available;
-					this.Fill();
+					if (!this.Fill())
+					{
+						return;
+					}
 				}
 				this.position += count;
 				this.available -= count;
