@@ -67,7 +67,7 @@ namespace AlleNo.Extensions
             {
                 // All other attributes come from the current font, so only Bold differs from what
                 // the cell shows now.
-                IFont fontFormatting = Workbook.FindFont(value, Font.Color, (short)Font.FontHeight, Font.FontName, Font.IsItalic, Font.IsStrikeout, Font.TypeOffset, Font.Underline);
+                IFont fontFormatting = SameColorOrNull(Workbook.FindFont(value, Font.Color, (short)Font.FontHeight, Font.FontName, Font.IsItalic, Font.IsStrikeout, Font.TypeOffset, Font.Underline));
                 if (fontFormatting != null)
                 {
                     ApplyFont(fontFormatting);
@@ -255,6 +255,17 @@ namespace AlleNo.Extensions
             newFont.TypeOffset = fromFont.TypeOffset;
             return newFont;
         }
+        private IFont SameColorOrNull(IFont found)
+        {
+            if (found is XSSFFont foundX && Font is XSSFFont currentX)
+            {
+                XSSFColor a = foundX.GetXSSFColor();
+                XSSFColor b = currentX.GetXSSFColor();
+                if ((a?.ARGBHex) != (b?.ARGBHex) || (a?.Tint ?? 0) != (b?.Tint ?? 0))
+                    return null;
+            }
+            return found;
+        }
         protected void SetFontColor(XSSFFont font, XSSFColor xcolor)
         {
             // Without an RGB value nothing is copied, and the new font keeps its default color.
@@ -283,7 +294,7 @@ namespace AlleNo.Extensions
             }
             else
             {
-                CellUtil.SetFont(Cell, font);
+                NPOI.SS.Util.CellUtil.SetFont(Cell, font);
             }
         }
     }
