@@ -72,7 +72,11 @@ namespace AlleNo.Extensions
                     NPOI.XSSF.Util.CellUtil.SetFont(poiCell, xssfWb, newFont);
                 }
                 else
+                {
+                    if (poiWorkBook is NPOI.HSSF.UserModel.HSSFWorkbook hssfWorkbook)
+                        newFont.Color = hssfWorkbook.GetCustomPalette().FindSimilarColor(rgb[0], rgb[1], rgb[2]).Indexed;
                     NPOI.SS.Util.CellUtil.SetFont(poiCell, newFont);
+                }
             }
         }
 
@@ -105,8 +109,13 @@ namespace AlleNo.Extensions
                             continue; // Not the same color; check next font.
                         }
                     }
-                    // Reached by a colour match, or by any non-XSSF font that passed the property
-                    // check.
+                    else if (poiWorkBook is NPOI.HSSF.UserModel.HSSFWorkbook hssfWorkbook
+                        && candidateFont.Color != hssfWorkbook.GetCustomPalette().FindSimilarColor(rgb[0], rgb[1], rgb[2]).Indexed)
+                    {
+                        continue; // Not the same color; check next font.
+                    }
+                    // Reached by a colour match, or by a font of another format that passed the
+                    // property check.
                     return candidateFont;
                 }
             }
