@@ -214,8 +214,8 @@ namespace AlleNo.Extensions
 
 		private void ApplyBackgroundColor(byte[] rgb)
 		{
-			// Skips the style change when the hex string already equals the current colour.
-			if (this.BackgroundColor == rgb.ToHexColor())
+			// Skips the style change when the cell is filled and the hex string already equals the current colour.
+			if (FillPattern != FillPattern.NoFill && this.BackgroundColor == rgb.ToHexColor())
 			{
 				return;
 			}
