@@ -26,14 +26,14 @@ namespace AlleNo.Extensions
             }
 
             gamma = qqytdz.bvtfwk(15) / (double)this.display.gammaGreen;
-            this.greenStep = (this.display.yMaxRed - this.display.yMinRed) / (float)this.range;
+            this.greenStep = (this.display.yMaxGreen - this.display.yMinGreen) / (float)this.range;
             for (int i = qqytdz.bvtfwh(1); i <= this.range; i += qqytdz.bvtfwh(0))
             {
                 this.greenTable[i] = this.display.maxGreenValue * (float)Math.Pow((double)i / (double)this.range, gamma);
             }
 
             gamma = qqytdz.bvtfwk(15) / (double)this.display.gammaBlue;
-            this.blueStep = (this.display.yMaxRed - this.display.yMinRed) / (float)this.range;
+            this.blueStep = (this.display.yMaxBlue - this.display.yMinBlue) / (float)this.range;
             for (int i = qqytdz.bvtfwh(1); i <= this.range; i += qqytdz.bvtfwh(0))
             {
                 this.blueTable[i] = this.display.maxBlueValue * (float)Math.Pow((double)i / (double)this.range, gamma);
