@@ -45,10 +45,11 @@ namespace AlleNo.Extensions {
         }
 
         public void Map(ushort code) {
-            // Kind 0 reads Codes and sets currentCode only. Value stays unchanged, and a missing
+            // Kind 0 reads Codes and sets Value from it and currentCode to the code. A missing
             // code throws KeyNotFoundException.
             if (mappingKind == 0) {
-                currentCode = codes[code];
+                Value = codes[code];
+                currentCode = code;
                 return;
             }
             if (mappingKind != maflmq.lhgaqa(6)) {
