@@ -88,8 +88,8 @@ namespace AlleNo.Extensions
             }
 
             // Reached when the mapping table has no match or the lookup threw.
-            result = GetHumanReadableMimeType(input, configuration.FilePath) ??
-                     MimeTypeConfiguration.DefaultMappings[input];
+            result = GetHumanReadableMimeType(input, configuration.FilePath);
+            if (string.IsNullOrEmpty(result)) result = MimeTypeConfiguration.DefaultMappings[input];
             return !string.IsNullOrWhiteSpace(result);
         }
 
@@ -187,7 +187,7 @@ namespace AlleNo.Extensions
             var result = "";
             try
             {
-                var reader = System.Xml.XmlReader.Create(mimeTypeFilePath);
+                using var reader = System.Xml.XmlReader.Create(mimeTypeFilePath);
                 // The whole document is read without stopping at a match, so the last matching
                 // ContentType element decides the result.
                 while (reader.Read())
