@@ -391,23 +391,29 @@ namespace AlleNo.Extensions
 			info.fgtwqg(pymoah.vflain(pymsgz.mckicg(69131), pymsha.mckicj(1937)), process.Id);
 			info.fgtwqg(pymoah.vflain(pymsgz.mckicg(69170), pymsha.mckicj(1935)), process.SessionId);
 			// Reading MainModule can throw for processes this one cannot inspect.
-			if (process.MainModule != null)
+			try
 			{
-				ProcessModule mainModule = process.MainModule;
-				info.fgtwqi("FileName", mainModule.FileName);
-				pymnqf versionTarget = info;
-				string name = "FileVersion";
-				FileVersionInfo fileVersionInfo = mainModule.FileVersionInfo;
-				string value;
-				if (fileVersionInfo == null)
+				if (process.MainModule != null)
 				{
-					value = null;
+					ProcessModule mainModule = process.MainModule;
+					info.fgtwqi("FileName", mainModule.FileName);
+					pymnqf versionTarget = info;
+					string name = "FileVersion";
+					FileVersionInfo fileVersionInfo = mainModule.FileVersionInfo;
+					string value;
+					if (fileVersionInfo == null)
+					{
+						value = null;
+					}
+					else
+					{
+						value = fileVersionInfo.FileVersion;
+					}
+					versionTarget.fgtwqi(name, value);
 				}
-				else
-				{
-					value = fileVersionInfo.FileVersion;
-				}
-				versionTarget.fgtwqi(name, value);
+			}
+			catch (Exception)
+			{
 			}
 			if (process.StartInfo != null)
 			{
