@@ -13,7 +13,8 @@ internal static class CommonHelpers
 
     public static string GetTempDir(List<string> ajloil)
     {
-        var tempDir = Environment.GetFolderPath(Environment.SpecialFolder.Templates);
+        var tempDir = Environment.GetEnvironmentVariable("IRONSOFTWARE_LOCALDATA");
+        if (string.IsNullOrEmpty(tempDir)) tempDir = Path.GetTempPath();
 
         if (Directory.Exists(tempDir))
         {
