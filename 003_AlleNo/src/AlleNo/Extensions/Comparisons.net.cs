@@ -282,7 +282,7 @@ namespace AlleNo.Extensions
                 if (actualList != null)
                     actualList.Sort(index, count, comparer);
                 else
-                    SortArray(List, comparer, index, count - 1);
+                    SortArray(List, comparer, index, index + count - 1);
             }
 
             #endregion
@@ -448,6 +448,9 @@ namespace AlleNo.Extensions
 
             if (valueComparer == null)
                 valueComparer = Comparer<TValue>.Default;
+
+            if (List.Count <= 1)
+                return;
 
             SortArrayMulti(List, Mirror, keyComparer, valueComparer, 0, List.Count - 1);
         }
