@@ -40,6 +40,7 @@ namespace AlleNo.Extensions
 				if (sink != null)
 				{
 					errorSink.Report(ViewErrorKind.OutOfRange);
+					return new X[0][];
 				}
 				else
 				{
