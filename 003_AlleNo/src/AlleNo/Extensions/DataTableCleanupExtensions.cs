@@ -8,7 +8,7 @@ namespace AlleNo.Extensions;
 internal static class DataTableCleanupExtensions
 {
     /// <summary>
-    /// Replaces all DBNull values in the DataTable with empty strings
+    /// Replaces all DBNull values in the DataTable columns that can hold a string with empty strings
     /// </summary>
     /// <param name="table">The DataTable to clean up</param>
     /// <returns>The same DataTable instance with DBNull values replaced</returns>
@@ -18,7 +18,7 @@ internal static class DataTableCleanupExtensions
         {
             // Every column is tested, so a table with no columns leaves each row as it is.
             for (int column = 0; column < table.Columns.Count; column++)
-                if (row[column] is DBNull)
+                if (row[column] is DBNull && table.Columns[column].DataType.IsAssignableFrom(typeof(string)))
                     row[column] = string.Empty;
         }
 
