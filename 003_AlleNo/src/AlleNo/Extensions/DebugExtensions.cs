@@ -169,6 +169,11 @@ namespace AlleNo.Extensions
         {
             get 
 	        {
+                if (this.env == null)
+                {
+                    return base.Message;
+                }
+
                 string message = string.Empty;
                 // Only the first argument is used by the format string; the found and required
                 // versions are not shown.
