@@ -48,14 +48,17 @@ namespace AlleNo.Extensions
             {
                 // The copy is built with a parameterless constructor, so the type must have one.
                 object result = Activator.CreateInstance(it.GetType());
-                // Only non-public instance fields are read, declared on this exact type.
-                FieldInfo[] fields = type.GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+                // All instance fields are read, walking from this type up through its base types.
+                for (Type t = type; t != null; t = t.BaseType)
+                {
+                FieldInfo[] fields = t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 for (int n = 0; n < fields.Length; n++)
                 {
                     FieldInfo field = fields[n];
                     object val = field.GetValue(it);
                     if (val != null)
                         field.SetValue(result, DCopy(val));
+                }
                 }
 
                 return result;
