@@ -190,7 +190,8 @@ namespace AlleNo.Extensions
                     {
                         if (directoryPath.EnumerateFiles("*.csproj").Count() > 0)
                         {
-                            if (FindFile(directoryPath.FullName, fileName, false).Count() > 0)
+                            var projectFiles = FindFile(directoryPath.FullName, fileName, false);
+                            if (projectFiles.Count() > 0)
                             {
                                 if (copyToBin)
                                 {
@@ -199,7 +200,7 @@ namespace AlleNo.Extensions
                                         // Copies the match from the project folder into the app
                                         // folder, then searches again with copying turned off so
                                         // this step cannot repeat.
-                                        File.Copy(Path.Combine(directoryPath.FullName, fileName), Path.Combine(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory), fileName));
+                                        File.Copy(projectFiles.First(), Path.Combine(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory), fileName));
 
                                         return FindFilePath(resourceName, false);
                                     }
