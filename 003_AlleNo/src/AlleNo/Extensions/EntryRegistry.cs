@@ -9,6 +9,6 @@ namespace AlleNo.Extensions
     /// </summary>
     internal static class EntryRegistry
     {
-        internal static readonly Dictionary<int, RegistryEntry> Entries;
+        internal static readonly Dictionary<int, RegistryEntry> Entries = new Dictionary<int, RegistryEntry>();
     }
 }
