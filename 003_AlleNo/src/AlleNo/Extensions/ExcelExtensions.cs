@@ -22,7 +22,7 @@ namespace AlleNo.Extensions
         private UInt32 h2;
         private UInt32 h3;
 
-        private readonly UInt32[] buffer;
+        private readonly UInt32[] buffer = new UInt32[16];
 
         private Byte[] mdata;
 
@@ -42,6 +42,11 @@ namespace AlleNo.Extensions
             UInt32 len, i;
 
             mdata = data;
+
+            h0 = 0x67452301;
+            h1 = 0xefcdab89;
+            h2 = 0x98badcfe;
+            h3 = 0x10325476;
 
             var hash_tail = md5_inittail();
 
