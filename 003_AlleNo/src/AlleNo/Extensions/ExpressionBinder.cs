@@ -330,6 +330,7 @@ namespace AlleNo.Extensions
       if (type.IsEnum && (int)type.FundamentalType > NumericTable.Get(9))
         type = GetPredefinedType((PredefinedType)NumericTable.Get(5));
 
+      CType operationType = type;
       ConstantValue one;
       switch ((int)type.FundamentalType - NumericTable.Get(0))
       {
@@ -338,7 +339,7 @@ namespace AlleNo.Extensions
         case 1:
         case 3:
         case 4:
-          type = GetPredefinedType((PredefinedType)NumericTable.Get(5));
+          operationType = GetPredefinedType((PredefinedType)NumericTable.Get(5));
           one = ConstantValue.FromInt32(NumericTable.Get(0));
           break;
         case 2:
@@ -369,7 +370,7 @@ namespace AlleNo.Extensions
           }
           return CreateUnaryOperatorForPredefinedMethodCall(expressionKind, method, type, value);
       }
-      return CreateScalarIncrement(expressionKind, flags, value, type, one, type);
+      return CreateScalarIncrement(expressionKind, flags, value, type, one, operationType);
     }
 
     private Expr CreateScalarIncrement(ExpressionKind expressionKind, ExpressionFlags flags, Expr value, CType type, ConstantValue one, CType operationType)
@@ -381,7 +382,7 @@ namespace AlleNo.Extensions
       ExprBinaryOp operation = ExprFactory.CreateBinaryOperator(expressionKind, operationType, value, ExprFactory.CreateConstant(constantType, one));
       operation.Flags |= flags;
       // The result is cast back to type only when it differs from the operation type.
-      // BindIncrementCore passes the same type for both, so that call never takes the cast.
+      // BindIncrementCore passes a wider operation type for the small fundamental types.
       if (object.ReferenceEquals(operationType, type))
         return operation;
       return MustCast(operation, type, (ConversionFlags)NumericTable.Get(0));
