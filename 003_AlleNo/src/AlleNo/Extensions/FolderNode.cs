@@ -91,8 +91,8 @@ namespace AlleNo.Extensions
                     flag = false;
                 }
             }
-            // This compares with entries.Count, which still includes entries marked as removed.
-            this.AllFlagged = (flag && this.flaggedEntryCount == this.entries.Count);
+            // This compares with entryCount, which counts only live entries.
+            this.AllFlagged = (flag && this.flaggedEntryCount == this.entryCount);
         }
 
         internal void AddEntry(pymqot entry)
@@ -189,11 +189,16 @@ namespace AlleNo.Extensions
 
         /// <summary>
         /// Zeroes the live count throughout the subtree, so GetEntryNames then returns null.
-        /// Entries in the tables are not marked, and flaggedEntryCount is left as it is.
+        /// Entries in the tables are marked as removed, and flaggedEntryCount is zeroed too.
         /// </summary>
         internal void Clear()
         {
             this.entryCount = 0;
+            this.flaggedEntryCount = 0;
+            foreach (object obj in this.entries.Values)
+            {
+                ((pymqot)obj).uumbvn = true;
+            }
             foreach (object obj in this.subFolders.Values)
             {
                 FolderNode folder = (FolderNode)obj;
