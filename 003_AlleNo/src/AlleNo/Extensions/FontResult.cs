@@ -122,7 +122,7 @@ namespace AlleNo.Extensions
                     return _CellRange.First().Style.Font.Height;
                 // Mixed heights fall back to the height of workbook font 0, cast to short to match
                 // this property's type.
-                return (short)_CellRange.WorkSheet.WorkBook.StyleSheet.GetFontAt(0).FontHeight;
+                return (short)(_CellRange.WorkSheet.WorkBook.StyleSheet.GetFontAt(0).FontHeight / 20);
             }
             set { _CellRange.ForEach(cellvar => cellvar.Style.Font.Height = value); }
         }
