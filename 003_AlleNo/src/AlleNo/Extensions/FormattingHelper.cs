@@ -99,6 +99,16 @@ namespace AlleNo.Extensions
                 return 0;
             }
 
+            // built-in slots below 11 keep their standard colours so new ones start at 11
+            while (colors.indexedColors.Count < 11)
+            {
+                int slot = colors.indexedColors.Count;
+                HSSFColor standard;
+                HSSFColor.GetIndexHash().TryGetValue(slot < 8 ? slot + 8 : slot, out standard);
+                byte[] std = standard != null ? standard.RGB : new byte[3];
+                colors.indexedColors.Add(new CT_RgbColor {rgb = new[] {(byte) 0, std[0], std[1], std[2]}});
+            }
+
             // add a new one if no index found
             colors.indexedColors.Add(new CT_RgbColor {rgb = new[] {(byte) 0, rgb[0], rgb[1], rgb[2]}});
             index = (short) (colors.indexedColors.Count - 1);
