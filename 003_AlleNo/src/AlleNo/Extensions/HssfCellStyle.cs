@@ -145,19 +145,19 @@ namespace AlleNo.Extensions
                 // on the change from the old pattern to the new one.
                 FillPattern fillPattern = this.FillPattern;
                 CellUtil.SetCellStyleProperty(this.Cell, "FillPattern", (NPOI.SS.UserModel.FillPattern)value);
-                // Leaving a solid fill: the foreground index is written back unchanged and the
-                // background index is cleared to 0.
+                // Leaving a solid fill: the foreground index is moved to the background slot and
+                // the foreground index is cleared to 0.
                 if (fillPattern == FillPattern.SolidForeground && value != FillPattern.SolidForeground)
                 {
-                    CellUtil.SetCellStyleProperty(this.Cell, "FillForegroundColor", this.Cell.CellStyle.FillForegroundColor);
-                    CellUtil.SetCellStyleProperty(this.Cell, "FillBackgroundColor", (short)0);
+                    CellUtil.SetCellStyleProperty(this.Cell, "FillBackgroundColor", this.Cell.CellStyle.FillForegroundColor);
+                    CellUtil.SetCellStyleProperty(this.Cell, "FillForegroundColor", (short)0);
                 }
                 else if (fillPattern != FillPattern.SolidForeground && value == FillPattern.SolidForeground)
                 {
-                    // Entering a solid fill: the background index is written back unchanged and
-                    // the foreground index is cleared to 0.
-                    CellUtil.SetCellStyleProperty(this.Cell, "FillBackgroundColor", this.Cell.CellStyle.FillBackgroundColor);
-                    CellUtil.SetCellStyleProperty(this.Cell, "FillForegroundColor", (short)0);
+                    // Entering a solid fill: the background index is moved to the foreground slot
+                    // and the background index is cleared to 0.
+                    CellUtil.SetCellStyleProperty(this.Cell, "FillForegroundColor", this.Cell.CellStyle.FillBackgroundColor);
+                    CellUtil.SetCellStyleProperty(this.Cell, "FillBackgroundColor", (short)0);
                 }
                 else
                 {
