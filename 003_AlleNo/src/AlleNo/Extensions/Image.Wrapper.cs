@@ -7,7 +7,7 @@ namespace AlleNo.Extensions
     using NPOI.SS.UserModel;
 
     /// <summary>
-    /// Wraps an NPOI picture; the position is captured once when the wrapper is built.
+    /// Wraps an NPOI picture; the position is read from the picture's anchor on each access.
     /// </summary>
     internal class Image : IImage
     {
@@ -42,7 +42,7 @@ namespace AlleNo.Extensions
         {
             get
             {
-                return _position;
+                return new Position(_npoiPicture.ClientAnchor);
             }
         }
 
