@@ -17,7 +17,7 @@ namespace AlleNo.Extensions
         internal ImageImpl(IPicture picture, int imageIndex)
         {
             this.picture = picture;
-            // The position is read from the anchor once here, so later resizes do not update it.
+            // The initial position is read from the anchor here; the Position property reads the current anchor.
             position = new Position(picture.ClientAnchor);
             this.imageIndex = imageIndex;
         }
@@ -34,7 +34,7 @@ namespace AlleNo.Extensions
 
         public Position Position
         {
-            get { return position; }
+            get { return new Position(picture.ClientAnchor); }
         }
 
         public ImageFormat ImageFormat
