@@ -115,9 +115,9 @@ namespace AlleNo.Extensions
 
             var bitmapWidth = bitmapHelper.vctfuh;
             var bitmapHeight = bitmapHelper.vctfui;
-            // This many bytes are skipped at the end of each row, after one byte has been read per
-            // column.
-            var rowSkip = bitmapHelper.vctfuj - bitmapWidth;
+            // This many bytes are skipped at the end of each row, after three bytes have been
+            // stepped over per column.
+            var rowSkip = bitmapHelper.vctfuj - bitmapWidth * 3;
             var bitmapScan0 = (byte*)bitmapHelper.vctfug.ToPointer();
 
             var instance = new ImageIntegral(bitmapWidth, bitmapHeight);
@@ -139,7 +139,7 @@ namespace AlleNo.Extensions
                     // around silently.
                     currentIntegralRow[currentBitmapRow, currentBitmapColumn] = sum + currentIntegralRow[currentBitmapRow - 1, currentBitmapColumn];
 
-                    bitmapScan0++;
+                    bitmapScan0 += 3;
                 }
 
                 bitmapScan0 += rowSkip;
