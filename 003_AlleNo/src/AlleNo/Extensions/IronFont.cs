@@ -166,7 +166,7 @@ namespace AlleNo.Extensions
         {
             get
             {
-                return assembledFont.Underline;
+                return (IronXL.Styles.FontUnderlineType)assembledFont.Underline;
             }
             set
             {
@@ -203,7 +203,7 @@ namespace AlleNo.Extensions
         {
             get
             {
-                return assembledFont.TypeOffset;
+                return (IronXL.Styles.FontScript)assembledFont.TypeOffset;
             }
             set
             {
