@@ -243,7 +243,7 @@ namespace AlleNo.Extensions
                 return name;
             }
 
-            string parameterReport = string.Join(", ", methodParams.Select(p => string.Format("{0}: {1}", p.Key, SerializeValue(p.Value))));
+            string parameterReport = string.Join(", ", methodParams.Select(p => string.Format("{0}: {1}", p.Key, p.Value)));
             return name + ", " + parameterReport;
         }
 
