@@ -112,7 +112,7 @@ namespace AlleNo.Extensions
             {
                 try
                 {
-                    using (var fileStream = new FileStream(zipPath, FileMode.Open))
+                    using (var fileStream = new FileStream(zipPath, FileMode.Open, FileAccess.Read))
                     {
                         using (var archive = new ZipArchive(fileStream))
                         {
