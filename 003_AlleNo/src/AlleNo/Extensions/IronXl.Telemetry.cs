@@ -107,8 +107,8 @@ namespace AlleNo.Extensions
         public void Dispose() => payvgt();
 
         /// <summary>
-        /// Pooled events are reset field by field; the property dictionary is cleared in place
-        /// before the reference is nulled.
+        /// Pooled events are reset field by field; the property dictionary reference is nulled
+        /// without clearing the dictionary.
         /// </summary>
         private static kqbkdo RentEvent()
         {
@@ -116,7 +116,7 @@ namespace AlleNo.Extensions
             {
                 pooled.plmksm = null;
                 pooled.plmksn = null;
-                pooled.plmkso?.Clear();
+                pooled.plmkso = null;
                 pooled.plmksp = default;
                 return pooled;
             }
