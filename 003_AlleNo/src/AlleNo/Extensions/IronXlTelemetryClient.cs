@@ -192,7 +192,7 @@ namespace AlleNo.Extensions
             {
                 item.pxlpvu = null;
                 item.pxlpvv = null;
-                item.pxlpvw?.Clear();
+                item.pxlpvw = null;
                 item.pxlpvx = default(DateTime);
                 return item;
             }
