@@ -59,8 +59,8 @@ namespace AlleNo.Extensions
         }
 
         /// <summary>
-        /// The name is written between quotes without escaping, so a name holding a quote or
-        /// backslash yields invalid JSON.
+        /// The name is written between quotes with escaping, so a name holding a quote or
+        /// backslash still yields valid JSON.
         /// </summary>
         public void WriteProperty(string name, object value)
         {
@@ -68,7 +68,7 @@ namespace AlleNo.Extensions
             {
                 throw new ArgumentNullException(pymoah.vflain(pymsgz.mckicg(126086), pymsha.mckicj(1800)));
             }
-            WriteUnescapedString(name);
+            WriteEscapedString(name);
             builder.Append(':');
             if (Indented)
             {
