@@ -88,7 +88,7 @@ namespace AlleNo.Extensions
                     WriteNewLine();
                     WriteIndent();
                 }
-                builder.Append("]");
+                builder.Append('}');
             }
         }
         public void WriteArray(JsonArray array)
