@@ -198,7 +198,7 @@ namespace AlleNo.Extensions
             {
                 evt.EventName = null;
                 evt.Environment = null;
-                evt.Data?.Clear();
+                evt.Data = null;
                 evt.Timestamp = default;
                 return evt;
             }
