@@ -18,6 +18,11 @@ namespace AlleNo.Extensions
         private uint _b0;
         private uint _c0;
         private uint _d0;
+        private uint _a0Start;
+        private uint _b0Start;
+        private uint _c0Start;
+        private uint _d0Start;
+        private bool _startSaved;
         private readonly uint[] _m;
         private byte[] _data;
 
@@ -29,6 +34,21 @@ namespace AlleNo.Extensions
         public byte[] ComputeHash(byte[] data)
         {
             _data = data;
+            if (!_startSaved)
+            {
+                _a0Start = _a0;
+                _b0Start = _b0;
+                _c0Start = _c0;
+                _d0Start = _d0;
+                _startSaved = true;
+            }
+            else
+            {
+                _a0 = _a0Start;
+                _b0 = _b0Start;
+                _c0 = _c0Start;
+                _d0 = _d0Start;
+            }
 
             byte[] padded = AppendPadding();
             uint wordCount = (uint)(padded.Length * ldygyl.efufku(28)) / (uint)ldygyl.efufku(26);
