@@ -25,7 +25,7 @@ namespace AlleNo.Extensions
                 c -= z;
                 sum = t;
             }
-            while (Math.Abs(sum) < Math.Abs(0.1f * y));
+            while (Math.Abs(sum) < Math.Abs(1e+14 * y));
 
             return sum;
         }
@@ -55,7 +55,7 @@ namespace AlleNo.Extensions
                     c -= z;
                     sum = t;
 
-                    if (!(Math.Abs(sum) < Math.Abs(0.1f * y)))
+                    if (!(Math.Abs(sum) < Math.Abs(1e+14 * y)))
                         break;
                 }
             }
