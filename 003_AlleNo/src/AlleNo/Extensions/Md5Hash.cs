@@ -26,6 +26,7 @@ namespace AlleNo.Extensions
             // The field keeps the caller's array; the shown code only reads it, so the input bytes
             // are never changed.
             input = data;
+            uint startA = stateA, startB = stateB, startC = stateC, startD = stateD;
 
             // Initialization
             byte[] message = PadMessage();
@@ -47,6 +48,7 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateB), 0, result, 4, 4);
             Array.Copy(BitConverter.GetBytes(stateC), 0, result, 8, 4);
             Array.Copy(BitConverter.GetBytes(stateD), 0, result, 12, 4);
+            stateA = startA; stateB = startB; stateC = startC; stateD = startD;
 
             return result;
         }
