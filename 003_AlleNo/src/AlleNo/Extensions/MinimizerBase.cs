@@ -71,9 +71,9 @@ internal abstract class MinimizerBase
                 return ExitCondition.LackOfProgress;
             }
 
-            // After more than 15 iterations, any drop in value from the last point is reported as
+            // After more than 15 iterations, any rise in value from the last point is reported as
             // lack of progress.
-            if (iterations > 15 && valueChange < 0.0)
+            if (iterations > 15 && valueChange > 0.0)
             {
                 return ExitCondition.LackOfProgress;
             }
