@@ -49,9 +49,9 @@ namespace AlleNo.Extensions
         {
             get
             {
-                // With no pattern set, the colour sits in the foreground slot; otherwise the
-                // background slot is read.
-                return GetColorFunc((FillPattern == FillPattern.None) ? Font.FillForegroundColor : Font.FillBackgroundColor);
+                // A solid fill keeps its colour in the background slot; with any other pattern, or
+                // none, the foreground slot is read.
+                return GetColorFunc((FillPattern == FillPattern.SolidForeground) ? Font.FillBackgroundColor : Font.FillForegroundColor);
             }
             set
             {
