@@ -136,7 +136,10 @@ namespace AlleNo.Extensions
 				return null;
 			}
 			item.hokkup = true;
-			pendingCount--;
+			if (pendingCount > 0)
+			{
+				pendingCount--;
+			}
 			if (item.hokkun)
 			{
 				markedCount--;
