@@ -238,9 +238,15 @@ namespace AlleNo.Extensions
 				childNode.MarkAllUsed();
 			}
 
-			// Clearing the counter is what makes HasUnused and GetUnusedNames report nothing for
+			foreach (qqyroy symbol in symbols.Values)
+			{
+				symbol.iqnicu = true;
+			}
+
+			// Clearing the counters is what makes HasUnused and GetUnusedNames report nothing for
 			// this node.
 			unusedCount = 0;
+			unusedFlaggedCount = 0;
 
 			if (ownSymbol != null)
 			{
