@@ -214,7 +214,7 @@ namespace AlleNo.Extensions
 
         /// <summary>
         /// Quoted chunks always stay strings, so "42" in quotes remains text. Unquoted chunks are
-        /// tried in order int, long, double, bool, using the current culture. For example, 42 gives
+        /// tried in order int, long, double (invariant culture), bool, using the current culture otherwise. For example, 42 gives
         /// int, 3000000000 gives long (above int.MaxValue), 1.5 gives double and true gives bool.
         /// Anything else stays a string.
         /// </summary>
@@ -233,7 +233,7 @@ namespace AlleNo.Extensions
                     return longResult;
 
                 double doubleResult;
-                if (double.TryParse(s, out doubleResult))
+                if (double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleResult))
                     return doubleResult;
 
                 bool boolResult;
