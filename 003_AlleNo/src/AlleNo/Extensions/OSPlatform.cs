@@ -80,8 +80,8 @@ namespace AlleNo.Extensions
 				if (osInfo.OsVersion.Revision > 0)
 					yield return osInfo.OsVersion.ToString(4);
 
-				// A zero minor skips the three-part form, so 11.0.1 yields only "11.0".
-				if (osInfo.OsVersion.Minor > 0)
+				// The three-part form needs a defined build; with a zero minor the build must be non-zero.
+				if (osInfo.OsVersion.Build >= 0 && (osInfo.OsVersion.Minor > 0 || osInfo.OsVersion.Build > 0))
 					yield return osInfo.OsVersion.ToString(3);
 
 				// The two-part form is always produced for a non-null info.
