@@ -72,7 +72,9 @@ namespace AlleNo.Extensions
                 if (!sourceArray.IsSZArray || !target.IsInterface)
                     return false;
 
-                var targetInterface = (ConstructedTypeSymbol)target;
+                var targetInterface = target as ConstructedTypeSymbol;
+                if (targetInterface == null)
+                    return false;
                 var typeArguments = targetInterface.TypeArguments;
                 if (typeArguments.Count != 1)
                     return false;
