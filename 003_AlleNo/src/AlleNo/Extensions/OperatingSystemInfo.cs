@@ -121,7 +121,7 @@ namespace AlleNo.Extensions
         }
 
         /// <summary>
-        /// Only the first VERSION_ID and PRETTY_NAME lines are used. Both must be present, or the
+        /// Only the first ID and VERSION_ID lines are used. Both must be present, or the
         /// method returns false with both outputs null.
         /// </summary>
         private static bool TryReadOsRelease(out string distribution, out Version version)
@@ -139,31 +139,31 @@ namespace AlleNo.Extensions
             string[] array2 = array;
             foreach (string text3 in array2)
             {
-                if (text == null && text3.StartsWith("VERSION_ID=", StringComparison.OrdinalIgnoreCase))
+                if (text == null && text3.StartsWith("ID=", StringComparison.OrdinalIgnoreCase))
                 {
-                    // 11 is the length of "VERSION_ID=". Surrounding double or single quotes are
+                    // 3 is the length of "ID=". Surrounding double or single quotes are
                     // trimmed, and "Server" is removed from the value.
-                    string text4 = text3.Substring(11);
+                    string text4 = text3.Substring(3);
                     text = text4.Trim('"', '\'');
                     text = text.Replace("Server", string.Empty);
                     text = Capitalize(text);
                 }
-                if (text2 == null && text3.StartsWith("PRETTY_NAME=", StringComparison.OrdinalIgnoreCase))
+                if (text2 == null && text3.StartsWith("VERSION_ID=", StringComparison.OrdinalIgnoreCase))
                 {
-                    // 12 is the length of "PRETTY_NAME=".
-                    string text5 = text3.Substring(12);
+                    // 11 is the length of "VERSION_ID=".
+                    string text5 = text3.Substring(11);
                     text2 = text5.Trim('"', '\'').Replace("Server", string.Empty);
                 }
             }
             if (text != null && text2 != null)
             {
-                // An empty value after trimming falls back to "linux", and an empty pretty name to
+                // An empty value after trimming falls back to "linux", and an empty version to
                 // "Linux".
                 distribution = (string.IsNullOrEmpty(text) ? "linux" : text);
                 text2 = (string.IsNullOrEmpty(text2) ? "Linux" : text2);
-                if (text2.IndexOf(" (", StringComparison.OrdinalIgnoreCase) < 0)
+                if (text2.IndexOf('.') < 0)
                 {
-                    text2 += " (LTS)";
+                    text2 += ".0";
                 }
                 if (Version.TryParse(text2, out version))
                 {
@@ -208,7 +208,7 @@ namespace AlleNo.Extensions
         }
 
         /// <summary>
-        /// The uname route is tried first, and the report route only if that fails. Null means
+        /// The command route is tried first, and the report route only if that fails. Null means
         /// neither gave a parsable version.
         /// </summary>
         private static Version GetMacOSVersion()
@@ -252,12 +252,12 @@ namespace AlleNo.Extensions
         }
 
         /// <summary>
-        /// Succeeds only when the whole trimmed output of "uname -r" parses as a Version.
+        /// Succeeds only when the whole trimmed output of "sw_vers -productVersion" parses as a Version.
         /// </summary>
         private static bool TryGetMacOSVersionFromCommand(out Version version)
         {
             Version empty = null;
-            string text = RunCommand("uname", "-r");
+            string text = RunCommand("sw_vers", "-productVersion");
             if (string.IsNullOrEmpty(text))
             {
                 version = empty;
@@ -282,44 +282,44 @@ namespace AlleNo.Extensions
                 switch (version.Minor)
                 {
                     case 15:
-                        return "Leap 15.2";
+                        return "Catalina";
                     case 14:
-                        return "Leap 15.1";
+                        return "Mojave";
                     case 13:
-                        return "Leap 15.0";
+                        return "High Sierra";
                     case 12:
-                        return "13.2";
+                        return "Sierra";
                     case 11:
-                        return "13.1";
+                        return "El Capitan";
                     case 10:
-                        return "12.3";
+                        return "Yosemite";
                     case 9:
-                        return "12.2";
+                        return "Mavericks";
                     case 8:
-                        return "12.1";
+                        return "Mountain Lion";
                     case 7:
-                        return "11.4";
+                        return "Lion";
                     case 6:
-                        return "11.3";
+                        return "Snow Leopard";
                     case 5:
-                        return "11.2";
+                        return "Leopard";
                     case 4:
-                        return "11.1";
+                        return "Tiger";
                     case 3:
-                        return "10.3";
+                        return "Panther";
                     case 2:
-                        return "10.2";
+                        return "Jaguar";
                     case 1:
-                        return "10.1";
+                        return "Puma";
                     case 0:
-                        return "10.0";
+                        return "Cheetah";
                     default:
                         return null;
                 }
             }
             if (major == 11)
             {
-                return "Leap 15.2";
+                return "Big Sur";
             }
             return null;
         }
