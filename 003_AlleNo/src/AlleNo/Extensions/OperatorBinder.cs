@@ -150,8 +150,8 @@ namespace AlleNo.Extensions
                 // fkglug is bypassed.
                 if ((object)IntermediateType != (object)ResultType)
                 {
-                    // The wrapper node is typed with IntermediateType, not ResultType.
-                    return fkglqw.pcqepb((fkglqx)fkgozg.fmodpn(34), IntermediateType, converted);
+                    // The wrapper node is typed with ResultType.
+                    return fkglqw.pcqepb((fkglqx)fkgozg.fmodpn(34), ResultType, converted);
                 }
 
                 return converted;
