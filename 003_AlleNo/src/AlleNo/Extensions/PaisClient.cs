@@ -325,10 +325,9 @@ namespace AlleNo.Extensions
             // The same separator is used in GetMethodName, so the key reads as one flat list:
             // type, method, then name:value pairs.
             string separator = " , ";
-            // Values go through ToSafeValue a second time here. An enum name that
-            // GetParameterValues already produced is a non-empty string, so it shows as true in
-            // the key. For example, "Ns.Book , Save , path:true , format:true".
-            string joined = string.Join(separator, parameters.Select((KeyValuePair<string, object> pair) => string.Format("{0}:{1}", pair.Key, ToSafeValue(pair.Value))));
+            // Values are used as GetParameterValues already produced them, so an enum keeps its
+            // name in the key. For example, "Ns.Book , Save , path:True , format:Pdf".
+            string joined = string.Join(separator, parameters.Select((KeyValuePair<string, object> pair) => string.Format("{0}:{1}", pair.Key, pair.Value)));
             return methodName + separator + joined;
         }
 
