@@ -184,7 +184,8 @@ namespace AlleNo.Extensions
                         // shared list must stay under the lock. Sub-results arrive in worker
                         // completion order, not index order, so outputProvider should give the
                         // same answer for any order and for any grouping.
-                        observedSubResults.Add(outputProvider(localResult.ToArray()));
+                        if (localResult.Count > 0)
+                            observedSubResults.Add(outputProvider(localResult.ToArray()));
                     }
                 });
 
@@ -253,7 +254,8 @@ namespace AlleNo.Extensions
                 {
                     lock (locker)
                     {
-                        observedSubResults.Add(outputProvider(localResult.ToArray()));
+                        if (localResult.Count > 0)
+                            observedSubResults.Add(outputProvider(localResult.ToArray()));
                     }
                 });
 
