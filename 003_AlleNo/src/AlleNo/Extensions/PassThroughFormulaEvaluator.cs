@@ -7,7 +7,7 @@ namespace AlleNo.Extensions;
 /// </summary>
 /// <remarks>
 /// This evaluator performs no formula calculation: cells are returned unchanged
-/// and their current type is reported as-is.
+/// and their current type, or cached result type for formula cells, is reported as-is.
 /// </remarks>
 internal sealed class PassThroughFormulaEvaluator : IFormulaEvaluator
 {
@@ -120,7 +120,9 @@ internal sealed class PassThroughFormulaEvaluator : IFormulaEvaluator
     /// Evaluates a formula cell and determines its resulting type.
     /// </summary>
     /// <param name="cell">The formula cell to evaluate</param>
-    /// <returns>The cell's current type, or Unknown if the cell is null</returns>
+    /// <returns>The cached result type for a formula cell, otherwise the cell's current type, or Unknown if the cell is null</returns>
     public CellType EvaluateFormulaCell(ICell cell) =>
-        cell?.CellType ?? CellType.Unknown;
+        cell == null ? CellType.Unknown
+        : cell.CellType == CellType.Formula ? cell.CachedFormulaResultType
+        : cell.CellType;
 }
