@@ -47,9 +47,9 @@ namespace AlleNo.Extensions
         {
             get
             {
-                // With a solid fill the visible color is held in the foreground slot; otherwise
-                // the background slot is read.
-                return FillPattern == FillPattern.SolidForeground ? _getColorFromWorkbook(PatternFormattingInternal.FillForegroundColor) : _getColorFromWorkbook(PatternFormattingInternal.FillBackgroundColor);
+                // With a solid fill the visible color is held in the background slot; otherwise
+                // the foreground slot is read.
+                return FillPattern == FillPattern.SolidForeground ? _getColorFromWorkbook(PatternFormattingInternal.FillBackgroundColor) : _getColorFromWorkbook(PatternFormattingInternal.FillForegroundColor);
             }
 
             set
