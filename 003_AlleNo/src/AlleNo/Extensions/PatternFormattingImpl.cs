@@ -79,10 +79,10 @@ namespace AlleNo.Extensions
         /// </summary>
         public string BackgroundColor
         {
-            // A solid fill shows its colour through the foreground slot, so reading the background
-            // of a solid cell returns the foreground index.
+            // A solid fill keeps its colour in the background slot; other patterns keep it in the
+            // foreground slot.
             get
-            { return colorGetter(FillPattern == FillPattern.SolidForeground ? CellStyle.FillForegroundColor : CellStyle.FillBackgroundColor); }
+            { return colorGetter(FillPattern == FillPattern.SolidForeground ? CellStyle.FillBackgroundColor : CellStyle.FillForegroundColor); }
             set
             {
                 // The colour index is resolved first, so a new palette entry is made even if the
@@ -96,7 +96,7 @@ namespace AlleNo.Extensions
                 {
                     FillPattern = FillPattern.SolidForeground;
                     // This writes the background slot after FillPattern switched to solid; the
-                    // getter reads the foreground slot for solid fills.
+                    // getter reads the background slot for solid fills.
                     CellStyle.FillBackgroundColor = colorIndex;
                 }
                 else
