@@ -218,7 +218,7 @@ namespace AlleNo.Extensions
             var methodName = GetMethodName(method);
             var safeParameters = ExtractMethodArguments(method, parameters);
             // The values are already reduced, so booleans pass through unchanged and an enum name,
-            // being a string, becomes True when not empty. A call with path "a.xlsx" and overwrite
+            // being a string, is kept as it is. A call with path "a.xlsx" and overwrite
             // false gives the key "Ns.Book.Save:path=True:overwrite=False".
             var key = BuildPerformanceKey(methodName, safeParameters);
 
@@ -242,7 +242,7 @@ namespace AlleNo.Extensions
             {
                 return methodName;
             }
-            var parametersList = string.Join(":", safeParameters.Select(kvp => $"{kvp.Key}={ToSafeValue(kvp.Value)}"));
+            var parametersList = string.Join(":", safeParameters.Select(kvp => $"{kvp.Key}={kvp.Value as string ?? ToSafeValue(kvp.Value)}"));
             return methodName + ":" + parametersList;
         }
 
