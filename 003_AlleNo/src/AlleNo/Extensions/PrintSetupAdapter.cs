@@ -92,9 +92,9 @@ namespace AlleNo.Extensions
                             break;
                     }
 
-                    // Writing an orientation on the binary format also forces scale back to 100
-                    // percent, discarding any earlier Scale.
-                    setupOld.Scale = 100;
+                    // Writing an orientation on the binary format falls back to a scale of 100
+                    // percent only when no Scale has been set, keeping any earlier Scale.
+                    if (setupOld.Scale == 0) setupOld.Scale = 100;
                     // Marks the stored printer settings as not valid so the orientation flags are
                     // the ones honoured.
                     setupOld.ValidSettings = false;
