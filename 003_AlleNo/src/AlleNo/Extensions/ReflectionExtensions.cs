@@ -126,6 +126,10 @@ namespace AlleNo.Extensions
                 {
                     firstAsMethodInfo = firstAsMethodInfo.GetGenericMethodDefinition();
                     secondAsMethodInfo = secondAsMethodInfo.GetGenericMethodDefinition();
+                    if (firstAsMethodInfo.Equals(secondAsMethodInfo))
+                    {
+                        return true;
+                    }
                     // Methods with different generic arities, such as M<T> and M<T, U>, never
                     // match.
                     if (firstAsMethodInfo.GetGenericArguments().Length != secondAsMethodInfo.GetGenericArguments().Length)
