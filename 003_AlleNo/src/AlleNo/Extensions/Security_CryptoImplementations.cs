@@ -232,6 +232,7 @@ namespace AlleNo.Extensions
                         Security_Value.Security_BinarySettings |= (ulong)Security_Input[ConstantPool.Int32(0)] << ConstantPool.Int32(24);
                     }
                 }
+                return ConstantPool.Int32(0) != 0;
             }
 
             return Security_BinaryArray(ref Security_Value, Security_Input, Security_Value.Security_TripleData);
