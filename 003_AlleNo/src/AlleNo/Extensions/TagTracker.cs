@@ -18,6 +18,7 @@ internal partial class TagTracker : IDisposable {
 	Timer? flushTimer;
 	int sendInterval = 565;
 	int flushInterval = 962;
+	int sending;
 	string? clientName;
 	TimeSpan timeout = TimeSpan.FromSeconds(60 * 5);
 	xlirmm? toolInfo;
@@ -171,7 +172,7 @@ internal partial class TagTracker : IDisposable {
 
 		var separator = "&";
 		var entries = tags;
-		var str = string.Join(separator, entries.Select(entry =>$"{entry.Key}:{ToTagValue(entry.Value)}"));
+		var str = string.Join(separator, entries.Select(entry =>$"{entry.Key}:{entry.Value}"));
 
 		return $"{name}&{str}";
 	}
@@ -348,20 +349,29 @@ internal partial class TagTracker : IDisposable {
 
 	private async Task SendPendingAsync()
 	{
-		// Each batch is removed from storage only after its own post succeeds. Failed batches stay
-		// for the next send tick.
-		var pending = xlirmh<xlirnd>.cqlcpx();
-		if (pending.Count == 0)
+		if (Interlocked.Exchange(ref sending, 1) == 1)
 			return;
-
-		IronSoftware.Logger.Log("[Tag Helper] Sending Tag logging data to the telemetry cloud", ConsoleColor.DarkYellow);
-		foreach (var batch in pending.Where(item => item.cygpjo != null))
+		try
 		{
-			if (await SendAsync(batch).ConfigureAwait(false))
-				batch.cqlcqh();
-		}
+			// Each batch is removed from storage only after its own post succeeds. Failed batches stay
+			// for the next send tick.
+			var pending = xlirmh<xlirnd>.cqlcpx();
+			if (pending.Count == 0)
+				return;
 
-		IronSoftware.Logger.Log("[Tag Helper] Telemetry sent", ConsoleColor.DarkYellow);
+			IronSoftware.Logger.Log("[Tag Helper] Sending Tag logging data to the telemetry cloud", ConsoleColor.DarkYellow);
+			foreach (var batch in pending.Where(item => item.cygpjo != null))
+			{
+				if (await SendAsync(batch).ConfigureAwait(false))
+					batch.cqlcqh();
+			}
+
+			IronSoftware.Logger.Log("[Tag Helper] Telemetry sent", ConsoleColor.DarkYellow);
+		}
+		finally
+		{
+			Interlocked.Exchange(ref sending, 0);
+		}
 	}
 
 	private async Task<bool> SendAsync(xlirnd batch)
