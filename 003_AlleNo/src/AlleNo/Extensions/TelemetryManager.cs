@@ -212,8 +212,8 @@ namespace AlleNo.Extensions
                 return methodKey;
             // Example: key "A.B.Save" with {path=true, overwrite=false} gives "A.B.Save,
             // path=True, overwrite=False". GetJsonValue runs again here on values that are already
-            // reduced.
-            var pairs = string.Join(", ", arg.Select(kv => $"{kv.Key}={GetJsonValue(kv.Value)}"));
+            // reduced, except strings, which keep an enum name as it is.
+            var pairs = string.Join(", ", arg.Select(kv => $"{kv.Key}={(kv.Value is string ? kv.Value : GetJsonValue(kv.Value))}"));
             return methodKey + ", " + pairs;
         }
 
