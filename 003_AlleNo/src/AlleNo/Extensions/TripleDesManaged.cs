@@ -58,9 +58,9 @@ namespace AlleNo.Extensions
 
         internal static byte[] Decrypt(byte[] key, byte[] buf)
         {
-            // Wrapped keys of 16, 24 or 32 bytes become 24, 32 or 40 bytes. The checks below also
+            // Wrapped keys of 8, 16, 24 or 32 bytes become 24, 32, 40 or 48 bytes. The checks below also
             // rely on at least 8 bytes remaining after the IV is stripped.
-            if (buf.Length != 40 && buf.Length != 32 && buf.Length != 24)
+            if (buf.Length != 48 && buf.Length != 40 && buf.Length != 32 && buf.Length != 24)
                 throw new CryptographicException("Invalid buffer size");
 
             using (var des = TripleDES.Create())
