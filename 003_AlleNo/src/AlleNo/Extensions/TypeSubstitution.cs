@@ -323,7 +323,7 @@ namespace AlleNo.Extensions
             {
                 return true;
             }
-            if (types.exsekf != patterns.exsekf)
+            if (types == null || patterns == null || types.exsekf != patterns.exsekf)
             {
                 return false;
             }
@@ -758,14 +758,18 @@ namespace AlleNo.Extensions
                 {
                     return typeParameters[ordinal];
                 }
-                qqypzd parameter = new qqypzd();
-                parameter.caxlif((qqypyu)qqytdz.bvtfwh(0));
-                parameter.jgixto(isMethodParameter);
-                // The ordinal is passed to both jgixtq and jgixts.
-                parameter.jgixtq(ordinal);
-                parameter.jgixts(ordinal);
-                qqyqbd typeParameter = CreateTypeParameter(parameter);
-                typeParameters.Add(typeParameter);
+                qqyqbd typeParameter = null;
+                for (int next = typeParameters.Count; next <= ordinal; next++)
+                {
+                    qqypzd parameter = new qqypzd();
+                    parameter.caxlif((qqypyu)qqytdz.bvtfwh(0));
+                    parameter.jgixto(isMethodParameter);
+                    // The ordinal is passed to both jgixtq and jgixts.
+                    parameter.jgixtq(next);
+                    parameter.jgixts(next);
+                    typeParameter = CreateTypeParameter(parameter);
+                    typeParameters.Add(typeParameter);
+                }
                 return typeParameter;
             }
         }
