@@ -25,7 +25,7 @@ namespace AlleNo.Extensions
             try
             {
                 var newUsageData = UsageData<UsageData>.ReadFromUserFile(projectId);
-                if (newUsageData != null && newUsageData.ApiCallCounts.Count == 0)
+                if (newUsageData != null && newUsageData.ApiCallCounts.Count > 0)
                 {
                     return new List<UsageData> { newUsageData };
                 }
