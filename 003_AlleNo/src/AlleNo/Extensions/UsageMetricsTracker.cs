@@ -128,8 +128,8 @@ internal partial class UsageMetricsTracker : IDisposable
                 throw new ArgumentException("[IPI] Invalid Webhook URL");
             }
 
-            // Only letters, digits, commas and whitespace are accepted.
-            if (value.Any(c => !char.IsLetterOrDigit(c) && c != ',' && !char.IsWhiteSpace(c)))
+            // Control characters are not accepted.
+            if (value.Any(c => char.IsControl(c)))
             {
                 throw new ArgumentException("[IPI] Webhook URL contains invalid characters");
             }
@@ -216,9 +216,9 @@ internal partial class UsageMetricsTracker : IDisposable
 
         string separator = ", ";
         IEnumerable<KeyValuePair<string, object>> pairs = parameters;
-        // Values are summarized again here, so a key holds only flags and enum names, e.g.
-        // "Ns.Type.Save, path=True, overwrite=False".
-        Func<KeyValuePair<string, object>, string> format = pair => $"{pair.Key}={SummarizeValue(pair.Value)}";
+        // Values other than already-summarized strings are summarized again here, so a key holds
+        // only flags and enum names, e.g. "Ns.Type.Save, path=True, overwrite=False".
+        Func<KeyValuePair<string, object>, string> format = pair => $"{pair.Key}={(pair.Value is string ? pair.Value : SummarizeValue(pair.Value))}";
         string joined = string.Join(separator, pairs.Select(format));
         string combined = methodName + ", " + joined;
         return combined;
@@ -537,9 +537,9 @@ internal partial class UsageMetricsTracker : IDisposable
             // failure.
             client.Timeout = SendTimeout;
             HttpContent content = new StringContent(json, Encoding.UTF8, "application/json");
-            // The environment variable takes precedence over the built-in endpoint; the configured
-            // webhook list is not consulted here.
-            string url = Environment.GetEnvironmentVariable(WebhookUrlVariable) ?? DefaultWebhookUrl;
+            // The environment variable takes precedence over the first configured webhook URL,
+            // which takes precedence over the built-in endpoint.
+            string url = Environment.GetEnvironmentVariable(WebhookUrlVariable) ?? _webhookUrls.FirstOrDefault(u => !string.IsNullOrWhiteSpace(u)) ?? DefaultWebhookUrl;
             HttpResponseMessage response = await client.PostAsync(url, content).ConfigureAwait(false);
             if (response.IsSuccessStatusCode)
             {
