@@ -46,6 +46,9 @@ internal class UsageSyncManager : IDisposable
 
     // Timer that collects the recorded usages into a stored batch
     private Timer? _batchTimer = null;
+
+    // Set to 1 while SyncData is running so overlapping ticks do not send the same batches
+    private int _syncRunning = 0;
     private string? _userEmail;
     private UsageProject? _usageProject;
 
@@ -276,22 +279,34 @@ internal class UsageSyncManager : IDisposable
     {
         IronSoftware.Logger.Log($"{nameof(UsageSyncManager)}::{nameof(SyncData)}()", ConsoleColor.DarkRed);
 
-        var batches = StoredItem<UsageBatch>.LoadAll();
-
-        // don't send if we don't have anything to send
-        if (batches.Count == 0)
+        if (Interlocked.CompareExchange(ref _syncRunning, 1, 0) != 0)
         {
             return;
         }
 
-        foreach (var batch in batches.Where(x => x.Usages != null))
+        try
         {
-            // Batches are sent one at a time. A batch is deleted only after it is accepted, and
-            // rejected or failed batches stay on disk for the next tick.
-            if (await SendBatch(batch).ConfigureAwait(false))
+            var batches = StoredItem<UsageBatch>.LoadAll();
+
+            // don't send if we don't have anything to send
+            if (batches.Count == 0)
             {
-                batch.Delete();
+                return;
             }
+
+            foreach (var batch in batches.Where(x => x.Usages != null))
+            {
+                // Batches are sent one at a time. A batch is deleted only after it is accepted, and
+                // rejected or failed batches stay on disk for the next tick.
+                if (await SendBatch(batch).ConfigureAwait(false))
+                {
+                    batch.Delete();
+                }
+            }
+        }
+        finally
+        {
+            Interlocked.Exchange(ref _syncRunning, 0);
         }
     }
 
