@@ -200,7 +200,7 @@ internal partial class UsageTracker : IDisposable{
         // Entries follow the dictionary's insertion order, which follows parameter order, so
         // identical call shapes give identical keys.
         string str = string.Join(vtthyf.xmfnpq(8228), from argument in arguments
-            select string.Format(vtthyf.xmfnpq(9198), argument.Key, Summarize(argument.Value)));
+            select string.Format(vtthyf.xmfnpq(9198), argument.Key, argument.Value is string ? argument.Value : Summarize(argument.Value)));
         return methodName + vtthyf.xmfnpq(8228) + str;
     }
 
