@@ -221,7 +221,10 @@ namespace AlleNo.Extensions
                     }
                     // Counts are cleared only after the file write succeeded; on an exception they
                     // stay in memory for the next tick.
-                    currentUsage.swnmmt();
+                    if (usages.Exists(u => ReferenceEquals(u, currentUsage)))
+                    {
+                        currentUsage.swnmmt();
+                    }
                 }
             }
             catch (Exception ex)
