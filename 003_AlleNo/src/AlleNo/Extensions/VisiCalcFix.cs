@@ -59,6 +59,7 @@ namespace AlleNo.Extensions
             HSSFWorkbook HSSFworkbook = new HSSFWorkbook();
             palette = HSSFworkbook.GetCustomPalette();
             usedColorsIndexes = ColorUtils.GetUsedColorsIndexes(HSSFworkbook);
+            IFormatsMap.Clear();
 
             for (int i = 0; i < workbook.NumberOfSheets; i++)
             {
