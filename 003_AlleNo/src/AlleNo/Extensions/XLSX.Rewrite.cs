@@ -154,7 +154,8 @@ namespace AlleNo.Extensions {
 					pympqw entry = entries[index] as pympqw;
 					if (entry != null) {
 						// Names are compared by reference, not by text.
-						if (!ReferenceEquals(names[index], entry.Name)) {
+						if (index >= names.Count ||
+							!ReferenceEquals(names[index], entry.Name)) {
 							return true;
 						}
 						// The name list ends before the chain does, so the chain counts as
