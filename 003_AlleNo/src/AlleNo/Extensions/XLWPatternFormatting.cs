@@ -19,8 +19,8 @@ namespace AlleNo.Extensions
             {
                 // If cell fill colour is solid, the foreground and background colours are swapped
                 return this.GetColor((this.FillPattern == FillPattern.SOLID_FOREGROUND) ? 
-                    this.Styles.FillForegroundColor : 
-                    this.Styles.FillBackgroundColor);
+                    this.Styles.FillBackgroundColor : 
+                    this.Styles.FillForegroundColor);
             }
             set
             {
