@@ -20,6 +20,13 @@ namespace AlleNo.Extensions
         uint c;
         uint d;
 
+        //Starting values, saved on the first call..
+        uint a0;
+        uint b0;
+        uint c0;
+        uint d0;
+        bool startSaved;
+
         readonly int[] s;
         readonly uint[] w;
 
@@ -33,11 +40,23 @@ namespace AlleNo.Extensions
         }
 
         /// <summary>
-        /// a through d are never reset here, so repeated calls on one instance carry their state
-        /// forward.
+        /// a through d are restored to their starting values here, so repeated calls on one
+        /// instance do not carry their state forward.
         /// </summary>
         public byte[] Transform(byte[] bytes)
         {
+            if (!startSaved)
+            {
+                a0 = a;
+                b0 = b;
+                c0 = c;
+                d0 = d;
+                startSaved = true;
+            }
+            a = a0;
+            b = b0;
+            c = c0;
+            d = d0;
             data = bytes;
             var padded = Pad();
 
