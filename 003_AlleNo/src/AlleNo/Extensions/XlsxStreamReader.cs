@@ -66,7 +66,7 @@ internal static class XlsxStreamReader
         public void Cell(string? cellReference, string? formattedValue, object? value,
             StreamValueKind kind, bool isFormula)
         {
-            var columnIndex = GetColumnIndex(cellReference);
+            var columnIndex = cellReference is null ? lastColumnIndex + 1 : GetColumnIndex(cellReference);
             // A repeated or decreasing column marks the row as out of order; the cell is still
             // added.
             if (columnIndex <= lastColumnIndex)
