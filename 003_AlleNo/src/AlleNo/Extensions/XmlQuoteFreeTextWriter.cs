@@ -121,10 +121,16 @@ namespace AlleNo.Extensions
                 string entity = null;
                 // Control characters other than tab, LF and CR, and every character above 0x7F,
                 // are written as hexadecimal character references. For example, 'é' becomes
-                // "&#xE9;". A surrogate pair becomes two such references, one for each half.
+                // "&#xE9;". A surrogate pair becomes one reference to its full code point.
                 if (c < ' ' && c != '\t' && c != '\n' && c != '\r')
                 {
                     useCharRef = true;
+                }
+                else if (char.IsHighSurrogate(c) && i + 1 < text.Length && char.IsLowSurrogate(text[i + 1]))
+                {
+                    num += WriteCodePointRef(char.ConvertToUtf32(c, text[i + 1]));
+                    i++;
+                    continue;
                 }
                 else if (c > '\u007F')
                 {
@@ -202,6 +208,17 @@ namespace AlleNo.Extensions
             WriteChar(';');
             // "&#x" and ";" add 4 to the hex digits. For example, 0x1F gives "&#x1F;", which is 6
             // characters.
+            return hex.Length + 4;
+        }
+
+        private int WriteCodePointRef(int codePoint)
+        {
+            WriteChar('&');
+            WriteChar('#');
+            string hex = codePoint.ToString("X", CultureInfo.InvariantCulture);
+            WriteChar('x');
+            WriteString(hex);
+            WriteChar(';');
             return hex.Length + 4;
         }
 
