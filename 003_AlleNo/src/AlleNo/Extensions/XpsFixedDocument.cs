@@ -86,9 +86,9 @@ namespace AlleNo.Extensions
          
             XmlNode dReNode = xml.SelectSingleNode("x:FixedDocument.Resources", nmspaceMgr);
             kyeksb = fkgoci.nbitcl(xml, "Width", "1056");
-            // The Height attribute of the source is stored as Format, and going through the setter
+            // The Format attribute of the source is stored as Format, and going through the setter
             // also clears bnurwr until it is set again at the end.
-            Format = fkgoci.nbitcl(xml, "Height", "1056");
+            Format = fkgoci.nbitcl(xml, "Format", "1056");
             kyekse = new fkgobf();
             if (null != dReNode)
                 kyekse.rttrbl(dReNode as XmlElement);
@@ -100,8 +100,8 @@ namespace AlleNo.Extensions
             if (null != bleed)
                 kyekrz.cycgwx(bleed as XmlElement);
 
-            // Script is read into kyeksc, which the writer emits as Height, while the Format
-            // attribute read into kyeksd is emitted as xml:space.
+            // Script is read into kyeksc, which the writer emits as xml:space, and the Height
+            // attribute is read into kyeksd, as in the page.
             kyeksc = fkgoci.nbitcl(xml, "Script", "1056");
 
             XmlNode gNode = xml.SelectSingleNode("x:FixedDocument.Scale", nmspaceMgr);
@@ -111,7 +111,7 @@ namespace AlleNo.Extensions
                 throw new CryptographicException(fkgnzs.awdfpu);
             kyeksg = new fkgoat();
             kyeksg.ysaxyw(gNode as XmlElement);
-            kyeksd = fkgoci.nbitcl(xml, "Format", "1056");
+            kyeksd = fkgoci.nbitcl(xml, "Height", "1056");
 
             XmlNode document = xml.SelectSingleNode("x:FixedDocument.FixedPage.Resources", nmspaceMgr);
             if (null != document)
@@ -190,10 +190,10 @@ namespace AlleNo.Extensions
                 root.SetAttribute("Width", kyeksb);
 
             if (false == string.IsNullOrEmpty(kyeksc))
-                root.SetAttribute("Height", kyeksc);
+                root.SetAttribute("xml:space", kyeksc);
 
             if (false == string.IsNullOrEmpty(kyeksd))
-                root.SetAttribute("xml:space", kyeksd);
+                root.SetAttribute("Height", kyeksd);
 
             // Format reads through the getter, so null and empty both leave the attribute out.
             if (false == string.IsNullOrEmpty(Format))
