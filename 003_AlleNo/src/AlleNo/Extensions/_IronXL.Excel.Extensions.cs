@@ -215,8 +215,10 @@ namespace AlleNo.Extensions
                         this.ToList().ForEach(cell => cell.AddValue(stringValue));
                 }
             }
+            else if (value is short || value is ushort || value is byte || value is sbyte || value is uint || value is ulong)
+                this.ToList().ForEach(cell => cell.AddValue(Convert.ToDouble(value)));
             else
-                this.ToList().ForEach(cell => cell.AddValue(null));
+                this.ToList().ForEach(cell => cell.AddValue(value.ToString()));
         }
 
         /// <summary>
