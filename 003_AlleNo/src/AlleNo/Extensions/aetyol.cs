@@ -153,7 +153,7 @@ namespace AlleNo.Extensions
             {
                 entry.xblotq = null;
                 entry.xblotr = null;
-                entry.xblots?.Clear();
+                entry.xblots = null;
                 entry.xblott = default;
                 return entry;
             }
