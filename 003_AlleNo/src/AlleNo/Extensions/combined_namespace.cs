@@ -250,6 +250,10 @@ namespace AlleNo.Extensions
         /// </summary>
         public byte[] ComputeHash(byte[] data)
         {
+            stateA = 1732584193u;
+            stateB = 4023233417u;
+            stateC = 2562383102u;
+            stateD = 271733878u;
             message = data;
             byte[] padded = Pad();
             // The padded length is always a multiple of 64 bytes, so wordCount / 16 is the exact
