@@ -29,6 +29,10 @@ namespace AlleNo.Extensions
         public byte[] xcpmuk(byte[] data)
         {
             message = data;
+            uint startA = stateA;
+            uint startB = stateB;
+            uint startC = stateC;
+            uint startD = stateD;
             byte[] padded = PadMessage();
             uint wordCount = (uint)(padded.Length * esasdq.repwcz(28)) / (uint)esasdq.repwcz(26);
             // Each pass loads one block into blockWords and then mixes it into the state, so the
@@ -45,6 +49,10 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateB), esasdq.repwcz(0), digest, esasdq.repwcz(7), esasdq.repwcz(7));
             Array.Copy(BitConverter.GetBytes(stateC), esasdq.repwcz(0), digest, esasdq.repwcz(28), esasdq.repwcz(7));
             Array.Copy(BitConverter.GetBytes(stateD), esasdq.repwcz(0), digest, esasdq.repwcz(20), esasdq.repwcz(7));
+            stateA = startA;
+            stateB = startB;
+            stateC = startC;
+            stateD = startD;
             return digest;
         }
         /// <summary>
