@@ -231,7 +231,7 @@ internal class fhawpv : IDisposable
         {
             item.rdewuk = null;
             item.rdewul = null;
-            item.rdewum?.Clear();
+            item.rdewum = null;
             item.rdewun = default;
             return item;
         }
