@@ -603,7 +603,7 @@ namespace AlleNo.Extensions
                 Type[] genericArguments = definition.GetGenericArguments();
                 for (int i = 0; i < typeSymbol.yiawqi().dnsxxu; i++)
                 {
-                    Type argument = genericArguments[i];
+                    Type argument = genericArguments[genericArguments.Length - typeSymbol.yiawqi().dnsxxu + i];
                     fkgluk parameter = typeSymbol.yiawqi()[i] as fkgluk;
                     if (parameter != null)
                     {
@@ -631,11 +631,11 @@ namespace AlleNo.Extensions
             if (type.BaseType != null)
             {
                 Type baseType = type.BaseType;
-                if (baseType.IsGenericType)
+                if (type.IsGenericType)
                 {
-                    // The base type is recorded by its generic definition, matching how every type
+                    // The base type is read from the generic definition, matching how every type
                     // symbol is stored.
-                    baseType = baseType.GetGenericTypeDefinition();
+                    baseType = type.GetGenericTypeDefinition().BaseType;
                 }
                 typeSymbol.yiawqm((fkgltw)fkglpk.uefhvg(baseType));
             }
