@@ -175,22 +175,31 @@ namespace AlleNo.Extensions
 					// from the stream.
 					glyphNames = new fkgmsu[glyphCount];
 					ushort[] nameIndices = reader.ytsxev(glyphCount);
+					int customCount = 0;
+					foreach (ushort index in nameIndices)
+					{
+						customCount = Math.Max(customCount, index - 257);
+					}
+					string[] customNames = new string[customCount];
+					for (int j = 0; j < customCount; j++)
+					{
+						byte count = reader.ytsxeh();
+						customNames[j] = reader.ytsxfg(count, Encoding.ASCII);
+					}
 					int i = 0;
 					while (i < glyphCount)
 					{
 						ushort nameIndex = nameIndices[i];
 						// Indices 0 to 257 select from the built-in 258-entry name table. Larger
-						// indices take the next length-prefixed ASCII string from the stream. For
-						// example, index 300 consumes a count byte and then that many bytes.
+						// indices select from the length-prefixed ASCII strings that follow the
+						// index array. For example, index 300 selects the string at position 42.
 						bool flag3 = nameIndex > 257;
 						string name;
 						if (flag3)
 						{
-							// The custom strings are consumed in glyph order, one per index above
-							// 257. Moving this read out of the loop or reordering the loop would
-							// misassign names.
-							byte count = reader.ytsxeh();
-							name = reader.ytsxfg(count, Encoding.ASCII);
+							// The custom strings were read above in table order, so index 258
+							// selects the first of them.
+							name = customNames[nameIndex - 258];
 						}
 						else
 						{
@@ -217,8 +226,8 @@ namespace AlleNo.Extensions
 		}
 
 		/// <summary>
-		/// Linear scan that returns the first entry whose eitxez equals glyphIndex. It returns null
-		/// when the array is null or has no match. Cost grows with the number of stored names.
+		/// Linear scan that returns the name of the entry at position glyphIndex. It returns null
+		/// when the array is null or has no such position. Cost grows with the number of stored names.
 		/// </summary>
 		public string? dewhem(int glyphIndex)
 		{
@@ -228,7 +237,7 @@ namespace AlleNo.Extensions
 				for (int i = 0; i < array.Length; i++)
 				{
 					fkgmsu glyph = array[i];
-					bool flag = glyph.eitxez == glyphIndex;
+					bool flag = i == glyphIndex;
 					if (flag)
 					{
 						return glyph.Name;
@@ -476,31 +485,31 @@ namespace AlleNo.Extensions
 			array[230] = "Zcaron";
 			array[231] = "zcaron";
 			array[232] = "brokenbar";
-			array[233] = "onesuperior";
-			array[234] = "twosuperior";
-			array[235] = "threesuperior";
-			array[236] = "twodotenleader";
-			array[237] = "onedotenleader";
-			array[238] = "zerowidthjoiner";
-			array[239] = "nobreakspace";
-			array[240] = "hyphensoft";
-			array[241] = "tab";
-			array[242] = "Euro";
-			array[243] = "threequartersemdash";
-			array[244] = "numbersignsans";
-			array[245] = "franc";
-			array[246] = "Yacute";
-			array[247] = "Yacutesmall";
-			array[248] = "parallel";
-			array[249] = "bar";
-			array[250] = "Gravesmall";
-			array[251] = "Acutesmall";
-			array[252] = "minus";
-			array[253] = "Caronsmall";
-			array[254] = "Dieresissmall";
-			array[255] = "Macronsmall";
-			array[256] = "Cedillasmall";
-			array[257] = "Readingdirectionmarksmall";
+			array[233] = "Eth";
+			array[234] = "eth";
+			array[235] = "Yacute";
+			array[236] = "yacute";
+			array[237] = "Thorn";
+			array[238] = "thorn";
+			array[239] = "minus";
+			array[240] = "multiply";
+			array[241] = "onesuperior";
+			array[242] = "twosuperior";
+			array[243] = "threesuperior";
+			array[244] = "onehalf";
+			array[245] = "onequarter";
+			array[246] = "threequarters";
+			array[247] = "franc";
+			array[248] = "Gbreve";
+			array[249] = "gbreve";
+			array[250] = "Idotaccent";
+			array[251] = "Scedilla";
+			array[252] = "scedilla";
+			array[253] = "Cacute";
+			array[254] = "cacute";
+			array[255] = "Ccaron";
+			array[256] = "ccaron";
+			array[257] = "dcroat";
 			fkgmsv.standardGlyphNames = array;
 		}
 
