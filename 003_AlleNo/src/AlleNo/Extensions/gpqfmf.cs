@@ -34,6 +34,7 @@ namespace AlleNo.Extensions
 
         private Timer sendTimer;
         private Timer auxiliaryTimer;
+        private int storedSendActive;
         private TimeSpan flushTimeout = TimeSpan.FromSeconds(5);
         #endregion
 
@@ -253,20 +254,31 @@ namespace AlleNo.Extensions
 
         private async Task SendStoredEventsAsync()
         {
-            IronSoftware.Logger.Log("Sending stored BrataLixAnalytics data...", ConsoleColor.DarkCyan);
-
-            var stored = gpqflh<gpqfmh>.rbtohf();
-            if (stored.Count == 0)
+            // Only one run at a time; a tick that arrives while a run is active is skipped.
+            if (Interlocked.CompareExchange(ref storedSendActive, 1, 0) != 0)
                 return;
 
-            // Batches with no event list are skipped. A batch is removed only after a successful
-            // post, so failed ones stay stored for the next tick.
-            foreach (var send in stored.Where(x => x.uwdpqx != null))
+            try
             {
-                if (await TrySendAsync(send).ConfigureAwait(false))
+                IronSoftware.Logger.Log("Sending stored BrataLixAnalytics data...", ConsoleColor.DarkCyan);
+
+                var stored = gpqflh<gpqfmh>.rbtohf();
+                if (stored.Count == 0)
+                    return;
+
+                // Batches with no event list are skipped. A batch is removed only after a successful
+                // post, so failed ones stay stored for the next tick.
+                foreach (var send in stored.Where(x => x.uwdpqx != null))
                 {
-                    send.rbtohp();
+                    if (await TrySendAsync(send).ConfigureAwait(false))
+                    {
+                        send.rbtohp();
+                    }
                 }
+            }
+            finally
+            {
+                Interlocked.Exchange(ref storedSendActive, 0);
             }
         }
 
