@@ -29,6 +29,10 @@ namespace AlleNo.Extensions
             uint wordCount;
             uint block;
             input = data;
+            var startA = stateA;
+            var startB = stateB;
+            var startC = stateC;
+            var startD = stateD;
             padded = Pad();
             wordCount = (uint)(padded.Length * imbfrd.jichoq(28)) / (uint)imbfrd.jichoq(26);
             for (block = (uint)imbfrd.jichoq(0); block < wordCount / (uint)imbfrd.jichoq(56); block += (uint)imbfrd.jichoq(1))
@@ -44,6 +48,10 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateB), imbfrd.jichoq(0), digest, imbfrd.jichoq(7), imbfrd.jichoq(7));
             Array.Copy(BitConverter.GetBytes(stateC), imbfrd.jichoq(0), digest, imbfrd.jichoq(28), imbfrd.jichoq(7));
             Array.Copy(BitConverter.GetBytes(stateD), imbfrd.jichoq(0), digest, imbfrd.jichoq(20), imbfrd.jichoq(7));
+            stateA = startA;
+            stateB = startB;
+            stateC = startC;
+            stateD = startD;
             return digest;
         }
 
