@@ -137,9 +137,9 @@ namespace AlleNo.Extensions
                     throw new ArgumentException(imbfrc.jichon(16467));
                 }
 
-                // Only letters, digits, whitespace and the separator character are accepted. Any
-                // other character rejects the whole value before anything is changed.
-                if (value.Any(c => !char.IsLetterOrDigit(c) && c != (char)imbfrd.jichoq(517) && !char.IsWhiteSpace(c)))
+                // Only letters, digits, whitespace, dots, colons and the separator character are
+                // accepted. Any other character rejects the whole value before anything is changed.
+                if (value.Any(c => !char.IsLetterOrDigit(c) && c != (char)imbfrd.jichoq(517) && c != '.' && c != ':' && !char.IsWhiteSpace(c)))
                 {
                     throw new ArgumentException(imbfrc.jichon(16430));
                 }
