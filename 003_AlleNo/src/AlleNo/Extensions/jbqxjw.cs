@@ -16,10 +16,9 @@ namespace AlleNo.Extensions
             string resolvedPath = sciwvr(libraryPath);
             try
             {
-                // OpenOrCreate does not truncate the file, so a shorter payload would leave the
-                // old trailing bytes in place.
-                using (var stream = new FileStream(resolvedPath, FileMode.OpenOrCreate,
-                                                   FileAccess.Write))
+                // The library file is opened read-only, as it is only the copy source.
+                using (var stream = new FileStream(resolvedPath, FileMode.Open,
+                                                   FileAccess.Read))
                 {
                     jbqxki.beoblw(stream, destinationPath);
                     return true;
@@ -159,7 +158,7 @@ namespace AlleNo.Extensions
                                         // retries once with copying turned off. That retry finds
                                         // the copy in an earlier step, and the false flag prevents
                                         // endless recursion.
-                                        File.Copy(Path.Combine(directory.FullName, fileName), Path.Combine(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory), fileName));
+                                        File.Copy(matches.First(), Path.Combine(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory), fileName));
                                         return sciwvr(libraryPath, false);
                                     }
                                     catch
