@@ -16,6 +16,11 @@ namespace AlleNo.Extensions
         private uint stateB;
         private uint stateC;
         private uint stateD;
+        private uint initialA;
+        private uint initialB;
+        private uint initialC;
+        private uint initialD;
+        private bool initialCaptured;
         private readonly uint[] blockWords;
         private byte[] message;
 
@@ -31,6 +36,12 @@ namespace AlleNo.Extensions
         public byte[] ksxdep(byte[] input)
         {
             message = input;
+            if (!initialCaptured)
+            {
+                initialA = stateA; initialB = stateB; initialC = stateC; initialD = stateD;
+                initialCaptured = true;
+            }
+            stateA = initialA; stateB = initialB; stateC = initialC; stateD = initialD;
             byte[] padded;
             uint wordCount, block;
 
