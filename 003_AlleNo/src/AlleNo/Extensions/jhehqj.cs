@@ -204,6 +204,7 @@ namespace AlleNo.Extensions
                     int indexResult = targetColors.indexedColors.FindIndex(candidate => jhehqa.ekpgej(candidate.rgb) == jhehqa.ekpgej(sourceColors.indexedColors[color.Indexed].rgb));
                     if (indexResult != -1)
                     {
+                        usedColorIndexes.Add((short)indexResult);
                         return new XSSFColor(color.RGB)
                         {
                             Indexed = (short)indexResult,
