@@ -34,13 +34,16 @@ namespace AlleNo.Extensions
         }
 
         /// <summary>
-        /// Ignores any message given to the constructor. It needs runtimeData, which the two
-        /// message-only constructors leave null, so reading Message on those instances throws.
+        /// Builds the text from the version values and runtimeData. The two message-only
+        /// constructors leave runtimeData null, so those instances return the message given to them.
         /// </summary>
         public override string Message
         {
             get
             {
+                if (runtimeData == null)
+                    return base.Message;
+
                 string result = "";
 
                 string versions = String.Format(koirlz.kqgmhs(23136), this.startVersionValue, this.runtimePackageVersion, this.startupFrameworkVersion);
