@@ -276,7 +276,10 @@ namespace AlleNo.Extensions
 				}
 				else if (ch <= maflmq.lhgaqa(431))
 				{
-					buffer.Append((char)maflmq.lhgaqa(352));
+					if (ch != maflmq.lhgaqa(287) && ch != '/')
+					{
+						buffer.Append((char)maflmq.lhgaqa(352));
+					}
 					buffer.Append(ch);
 				}
 				else if (ch == maflmq.lhgaqa(651))
