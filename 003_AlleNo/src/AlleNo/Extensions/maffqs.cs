@@ -57,7 +57,7 @@ namespace AlleNo.Extensions
 			{
 				return this;
 			}
-			if (other.lcmfvu != 0)
+			if (other.lcmfvu != 1)
 			{
 				return ncbfwr.tnbuya;
 			}
