@@ -690,9 +690,10 @@ namespace AlleNo.Extensions
 				Type[] genericArguments = genericTypeDefinition.GetGenericArguments();
 				// Constraints are set only after every type parameter exists, for the same reason
 				// as in miqtrg.
+				int inheritedCount = (namedType.plvmtk() ? namedType.plvmtl().plvmun().shomwk : 0);
 				for (int i = 0; i < namedType.plvmul().shomwk; i++)
 				{
-					Type argument = genericArguments[i];
+					Type argument = genericArguments[i + inheritedCount];
 					if (namedType.plvmul()[i] is mafhzl typeParameter)
 					{
 						typeParameter.mfjkcx.ulihtk(mafhzi.uhjvov(miqtru(argument.GetGenericParameterConstraints())));
@@ -716,13 +717,9 @@ namespace AlleNo.Extensions
 			namedType.plvmue(type.IsSealed);
 			if (type.BaseType != null)
 			{
-				Type baseType = type.BaseType;
-				// The base is recorded as its generic definition, so a base of List<int> maps to
-				// the List`1 symbol.
-				if (baseType.IsGenericType)
-				{
-					baseType = baseType.GetGenericTypeDefinition();
-				}
+				Type baseType = (type.IsGenericType ? type.GetGenericTypeDefinition() : type).BaseType;
+				// The base keeps its type arguments as written on this type's definition, so a
+				// base of List<int> maps to that constructed List`1.
 				namedType.plvmup((mafhyx)miqtrv(baseType));
 			}
 			namedType.plvmux(null);
