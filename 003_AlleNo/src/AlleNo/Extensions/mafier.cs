@@ -49,9 +49,9 @@ namespace AlleNo.Extensions
 			pattern = pattern.TrimStart(mafier.separators);
 			if (pattern.TrimEnd(mafier.separators).Length < pattern.Length)
 			{
-				// A trailing separator becomes a final "##" segment, so a pattern ending in a
+				// A trailing separator becomes a final any-depth segment, so a pattern ending in a
 				// separator keeps a last segment.
-				pattern = pattern.TrimEnd(mafier.separators) + "##";
+				pattern = pattern.TrimEnd(mafier.separators) + mafier.separators[0].ToString() + new string(wildcard, 2);
 			}
 			List<mafiel> segments = new List<mafiel>();
 			// A parent-folder segment is only accepted while every earlier segment was also a
