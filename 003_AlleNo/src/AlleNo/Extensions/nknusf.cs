@@ -42,9 +42,10 @@ namespace AlleNo.Extensions
         /// </returns>
         public byte[] vxlwgm(byte[] data)
         {
-            // The input is kept in a field, and the four state words carry whatever values they
-            // already hold into this call.
+            // The input is kept in a field, and the four state words are put back to their
+            // starting values after each call.
             message = data;
+            uint startA = stateA, startB = stateB, startC = stateC, startD = stateD;
             var padded = PadMessage();
             // Each 64-byte block gives 16 words, so the loop runs once for each block.
             var wordCount = (uint)(padded.Length * 8 / 32);
@@ -60,6 +61,7 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateB), 0, digest, 4, 4);
             Array.Copy(BitConverter.GetBytes(stateC), 0, digest, 8, 4);
             Array.Copy(BitConverter.GetBytes(stateD), 0, digest, 12, 4);
+            stateA = startA; stateB = startB; stateC = startC; stateD = startD;
             return digest;
         }
 
