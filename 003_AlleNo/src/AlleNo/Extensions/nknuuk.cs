@@ -192,9 +192,9 @@ namespace AlleNo.Extensions
             {
                 pooled.eqdhhh = null;
                 pooled.eqdhhi = null;
-                // The previous dictionary is emptied but stays referenced until the caller assigns
-                // a new one. All three recording methods assign eqdhhj right after renting.
-                pooled.eqdhhj?.Clear();
+                // The previous dictionary already went back to its pool, so only the reference is
+                // dropped. All three recording methods assign eqdhhj right after renting.
+                pooled.eqdhhj = null;
                 pooled.eqdhhk = default(System.DateTime);
                 return pooled;
             }
