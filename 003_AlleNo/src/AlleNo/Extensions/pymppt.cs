@@ -275,7 +275,7 @@ namespace AlleNo.Extensions {
             } else if (!source.wtmfkt) {
                 return pymsha.mckicj(1) != 0;
             }
-            if (IsSubclassOf(source, target)) {
+            if (object.Equals(source, target) || IsSubclassOf(source, target)) {
                 return pymsha.mckicj(0) != 0;
             }
             return ImplementsCompatibleInterface(source, target);
