@@ -34,6 +34,10 @@ internal sealed class qmdzgq
     public byte[] biyaat(byte[] data)
     {
         message = data;
+        uint initialA = stateA;
+        uint initialB = stateB;
+        uint initialC = stateC;
+        uint initialD = stateD;
         byte[] padded = PadMessage();
         // The word count comes from the padded length, which padding makes a whole number of
         // blocks.
@@ -50,6 +54,10 @@ internal sealed class qmdzgq
         Array.Copy(BitConverter.GetBytes(stateB), qmdzjx.akunde(0), digest, qmdzjx.akunde(7), qmdzjx.akunde(7));
         Array.Copy(BitConverter.GetBytes(stateC), qmdzjx.akunde(0), digest, qmdzjx.akunde(13), qmdzjx.akunde(7));
         Array.Copy(BitConverter.GetBytes(stateD), qmdzjx.akunde(0), digest, qmdzjx.akunde(33), qmdzjx.akunde(7));
+        stateA = initialA;
+        stateB = initialB;
+        stateC = initialC;
+        stateD = initialD;
         return digest;
     }
 
