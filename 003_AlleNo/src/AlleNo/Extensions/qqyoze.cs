@@ -158,11 +158,11 @@ namespace AlleNo.Extensions
             {
                 if (dir != null)
                 {
-                    // dir is reassigned only after this loop ends, so every pass tests the same
-                    // directory.
+                    // dir moves up to its parent after each pass, so every pass tests the next
+                    // level up.
                     for (var
                     upTo = 0;
-                    upTo < 4; ++upTo)
+                    dir != null && upTo < 4; ++upTo, dir = dir.Parent)
                     {
                         if (dir.EnumerateFiles(FilePath.qqytfo).Count() > 0)
                         {
@@ -171,8 +171,8 @@ namespace AlleNo.Extensions
 
                             if (foundFiles.Count() <= 0)
                             {
-                                // With no match here, the next pass repeats the same check on the
-                                // same directory.
+                                // With no match here, the next pass repeats the check one level
+                                // up.
                                 continue;
                             }
 
@@ -182,7 +182,7 @@ namespace AlleNo.Extensions
                                 {
                                     // On success the search restarts with trycopy false, so a
                                     // second copy attempt cannot recurse again.
-                                    File.Copy(Path.Combine(dir.FullName, fileName), Path.Combine(dir.FullName, Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory)));
+                                    File.Copy(foundFiles.First(), Path.Combine(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory), fileName));
                                     return FindFileInProject(path, false);
                                 }
                                 catch
@@ -195,8 +195,6 @@ namespace AlleNo.Extensions
                             throw new FileNotFoundException(FilePath.qqytfw + fileName + FilePath.qqytfx, fileName);
                         }
                     }
-
-                    dir = dir.Parent;
                 }
             }
             catch (FileNotFoundException ex)
