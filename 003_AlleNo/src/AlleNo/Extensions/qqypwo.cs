@@ -45,6 +45,8 @@ namespace AlleNo.Extensions
 			if ((object)targetType == (object)decimalType)
 			{
 				decimal converted;
+				try
+				{
 				switch ((int)sourceType.xjnliq - qqytdz.bvtfwh(0))
 				{
 				case 0:
@@ -80,6 +82,11 @@ namespace AlleNo.Extensions
 					converted = System.Convert.ToDecimal(value.bnxytn);
 					break;
 				default:
+					return null;
+				}
+				}
+				catch (System.OverflowException)
+				{
 					return null;
 				}
 				return qqypxp.hbumkm(decimalType, qqypwt.guccgf(converted));
