@@ -213,14 +213,14 @@ namespace AlleNo.Extensions
                 {
                     source = arguments.qffffz[index];
                 }
-                bool isExact = true;
+                bool isExact = false;
                 qqyqav wrappedTarget;
-                // A qqyqav target is unwrapped and switches this argument from exact to
-                // lower-bound inference. Unwrapping a qqyqav source does not change exactness.
+                // A qqyqav target is unwrapped and switches this argument from lower-bound to
+                // exact inference. Unwrapping a qqyqav source does not change exactness.
                 if ((wrappedTarget = target as qqyqav) != null)
                 {
                     target = wrappedTarget.igvwpd;
-                    isExact = false;
+                    isExact = true;
                 }
                 qqyqav wrappedSource;
                 if ((wrappedSource = source as qqyqav) != null)
@@ -1109,8 +1109,8 @@ namespace AlleNo.Extensions
                 return false;
             }
             UpperBoundTypeArgumentInference(
-                match,
-                constructedTarget);
+                source,
+                match);
             return true;
         }
 
