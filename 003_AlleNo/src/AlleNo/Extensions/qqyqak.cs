@@ -84,8 +84,18 @@ namespace AlleNo.Extensions
 			// in pxlqyo, and parameter references in the body read that field back.
 			qqypzr parameters = xcvvqe(lambda);
 			qqypzr body = uiptfe(lambda.ovpptn);
-			// The parameter-array argument is built from a null list.
-			qqypzr parameterArray = xcvvqn(null, (qqypwj)(uint)qqytdz.bvtfwh(644));
+			// The parameter-array argument is built from the parameter values stored in pxlqyo.
+			qqypzr parameterList = null;
+			qqypzr parameterLast = null;
+			for (qqypyx parameter = lambda.ovpptp.pxlqzn; parameter != null; parameter = parameter.pxlqzx)
+			{
+				qqypym local = parameter as qqypym;
+				if (local != null)
+				{
+					qqypxp.hbumlc(local.pxlqyo, ref parameterList, ref parameterLast);
+				}
+			}
+			qqypzr parameterArray = xcvvqn(parameterList, (qqypwj)(uint)qqytdz.bvtfwh(644));
 			qqypzr arguments = qqypxp.hbumld(body, parameterArray);
 			qqyqaa callInfo = qqypxp.hbumjv(null, constructedMethod);
 			qqypzk call = qqypxp.hbumjq((qqypxq)qqytdz.bvtfwh(1), returnType, arguments, callInfo, constructedMethod);
