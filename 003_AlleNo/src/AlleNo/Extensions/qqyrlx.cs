@@ -136,7 +136,7 @@ namespace AlleNo.Extensions
                     qqyrnf node = entry.kqwbtv;
                     // Nodes already written are skipped, which keeps a node from appearing twice
                     // across groups.
-                    if (node.nrunlc || !node.nrunlb)
+                    if (node.nrunlc || node.nrunlb)
                     {
                         continue;
                     }
