@@ -194,7 +194,7 @@ namespace AlleNo.Extensions
         public string gyfgwc(string functionName, Dictionary<string, object> parameters)
         {
             if (parameters == null || parameters.Count == 0) return functionName;
-            var value = string.Join(tmskab.vsvfkf(15088), parameters.Select(kvp => string.Format(tmskab.vsvfkf(14442), kvp.Key, gyfgwk(kvp.Value))));
+            var value = string.Join(tmskab.vsvfkf(15088), parameters.Select(kvp => string.Format(tmskab.vsvfkf(14442), kvp.Key, kvp.Value is string ? kvp.Value : gyfgwk(kvp.Value))));
             return functionName + tmskab.vsvfkf(15088) + value;
         }
 
