@@ -177,15 +177,11 @@ namespace AlleNo.Extensions
             if (eventPool.TryDequeue(out var event2))
             {
                 // Pooled events are reset before reuse so no name, category, properties or
-                // timestamp carry over from an earlier event. The old dictionary is cleared but
-                // kept attached.
+                // timestamp carry over from an earlier event. The old dictionary is detached, since
+                // it may already belong to another event through the dictionary pool.
                 event2.fuuvln = null;
                 event2.fuuvlo = null;
-                var dictionary = event2.fuuvlp;
-                if (dictionary != null)
-                {
-                    dictionary.Clear();
-                }
+                event2.fuuvlp = null;
 
                 event2.fuuvlq = default(System.DateTime);
                 return event2;
