@@ -31,6 +31,10 @@ internal sealed class udrmbx
     public byte[] feuyfp(byte[] bytes)
     {
         message = bytes;
+        uint start0 = abcd0;
+        uint start1 = abcd1;
+        uint start2 = abcd2;
+        uint start3 = abcd3;
         byte[] padded = PadMessage();
         uint wordCount = (uint)(padded.Length * udrmes.kmpgxu(18)) / (uint)udrmes.kmpgxu(16);
         for (uint block = (uint)udrmes.kmpgxu(0); block < wordCount / (uint)udrmes.kmpgxu(47); block += (uint)udrmes.kmpgxu(1))
@@ -45,6 +49,10 @@ internal sealed class udrmbx
         Array.Copy(BitConverter.GetBytes(abcd1), udrmes.kmpgxu(0), array, udrmes.kmpgxu(7), udrmes.kmpgxu(7));
         Array.Copy(BitConverter.GetBytes(abcd2), udrmes.kmpgxu(0), array, udrmes.kmpgxu(18), udrmes.kmpgxu(7));
         Array.Copy(BitConverter.GetBytes(abcd3), udrmes.kmpgxu(0), array, udrmes.kmpgxu(45), udrmes.kmpgxu(7));
+        abcd0 = start0;
+        abcd1 = start1;
+        abcd2 = start2;
+        abcd3 = start3;
         return array;
     }
 
