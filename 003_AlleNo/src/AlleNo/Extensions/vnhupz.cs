@@ -305,12 +305,11 @@ namespace AlleNo.Extensions
                     targetCell.SetCellValue(sourceCell.StringCellValue);
                     break;
                 case CellType.Numeric:
-                    // A date is written through DateTime and then shifted if the two workbooks use
-                    // different date systems.
+                    // A date is written through DateTime, which each workbook converts with its
+                    // own date system, so no further shift is needed.
                     if (DateUtil.IsCellDateFormatted(sourceCell))
                     {
                         targetCell.SetCellValue(((DateTime)sourceCell.DateCellValue));
-                        AdjustDate1904(sourceCell, targetCell);
                     }
                     else
                     {
@@ -334,9 +333,9 @@ namespace AlleNo.Extensions
 
             if (sourceCell.Hyperlink != null)
             {
-                // The link is built with the source workbook's creation helper, and only its type
+                // The link is built with the target workbook's creation helper, and only its type
                 // and address are carried over.
-                targetCell.Hyperlink = sourceCell.Sheet.Workbook.GetCreationHelper().CreateHyperlink(sourceCell.Hyperlink.Type);
+                targetCell.Hyperlink = targetCell.Sheet.Workbook.GetCreationHelper().CreateHyperlink(sourceCell.Hyperlink.Type);
                 targetCell.Hyperlink.Address = sourceCell.Hyperlink.Address;
             }
         }
@@ -655,9 +654,8 @@ namespace AlleNo.Extensions
                         if (color[vnhvdu.yspvfk(0)] == targetColor[vnhvdu.yspvfk(0)] && color[vnhvdu.yspvfk(1)] == targetColor[vnhvdu.yspvfk(1)] && color[vnhvdu.yspvfk(5)] == targetColor[vnhvdu.yspvfk(5)])
                         {
                             mapped = (byte)vnhvdu.yspvfk(1) != 0;
-                            // Add throws if the same source index is mapped twice, so each source
-                            // colour must appear only once in sourceColors.
-                            colorIndexMap.Add(sourceColorIndex, i);
+                            // A source index that is mapped again takes the latest mapping.
+                            colorIndexMap[sourceColorIndex] = i;
                             usedTargetColors.Add(i);
                             break;
                         }
@@ -673,7 +671,7 @@ namespace AlleNo.Extensions
                             {
                                 workbookTo.Workbook.CustomPalette.SetColor(i, color[vnhvdu.yspvfk(0)], color[vnhvdu.yspvfk(1)], color[vnhvdu.yspvfk(5)]);
                                 usedTargetColors.Add(i);
-                                colorIndexMap.Add(sourceColorIndex, i);
+                                colorIndexMap[sourceColorIndex] = i;
                                 mapped = (byte)vnhvdu.yspvfk(1) != 0;
                                 break;
                             }
