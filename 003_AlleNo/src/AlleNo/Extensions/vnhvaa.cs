@@ -29,11 +29,15 @@ namespace AlleNo.Extensions
 
 
         /// <summary>
-        /// The four state words are not reset here, so a second call on the same instance starts
-        /// from the previous result.
+        /// The four state words are put back to their starting values after each digest, so a
+        /// second call on the same instance starts from the same state.
         /// </summary>
         public byte[] fdqdcz(byte[] data)
         {
+            var startA = stateA;
+            var startB = stateB;
+            var startC = stateC;
+            var startD = stateD;
             message = data;
             var padded = PadMessage();
             // The number of blocks is taken from the padded length. PadMessage rounds that length
@@ -51,6 +55,10 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateB), vnhvdv.yspvfk(0), digest, vnhvdv.yspvfk(7), vnhvdv.yspvfk(7));
             Array.Copy(BitConverter.GetBytes(stateC), vnhvdv.yspvfk(0), digest, vnhvdv.yspvfk(32), vnhvdv.yspvfk(7));
             Array.Copy(BitConverter.GetBytes(stateD), vnhvdv.yspvfk(0), digest, vnhvdv.yspvfk(25), vnhvdv.yspvfk(7));
+            stateA = startA;
+            stateB = startB;
+            stateC = startC;
+            stateD = startD;
             return digest;
         }
 
