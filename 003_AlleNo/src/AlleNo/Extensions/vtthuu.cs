@@ -59,6 +59,10 @@ namespace AlleNo.Extensions
         public byte[] entcle(byte[] data)
         {
             message = data;
+            stateA = 0x67452301;
+            stateB = 0xEFCDAB89;
+            stateC = 0x98BADCFE;
+            stateD = 0x10325476;
 
             var padded = PadMessage();
             // Padding always yields a multiple of 64 bytes, so wordCount / 16 is an exact block
