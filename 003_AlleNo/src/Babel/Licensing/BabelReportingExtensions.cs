@@ -57,6 +57,7 @@ namespace Babel.Licensing
 
         private static void HookUnhandledException()
         {
+            AppDomain.CurrentDomain.UnhandledException -= OnAppUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += OnAppUnhandledException;
         }
 
