@@ -47,7 +47,7 @@ namespace IronPdf.Pdfium.Domain.Forms
                 vbuf = new byte[len];
                 len = Provider.FPDFAnnot_GetStringValue(Handle.Value, "V", vbuf, (uint)vbuf.Length);
             }
-            return len > 1 ? Encoding.Unicode.GetString(vbuf, 0, len) : null;
+            return len > 2 ? Encoding.Unicode.GetString(vbuf, 0, len - 2) : null;
         }
 
         public void Load(IPdfiumLoader loader)
