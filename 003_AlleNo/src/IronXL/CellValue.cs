@@ -47,11 +47,11 @@ namespace IronXL
                     // day.
                     if (TimeValue.Days > 0)
                     {
-                        return $"{TimeValue.Days}:{TimeValue:hh:mm:ss.fff}";
+                        return $"{TimeValue.Days}:{TimeValue:hh\\:mm\\:ss\\.fff}";
                     }
                     else
                     {
-                        return $"{TimeValue:hh:mm:ss.fff}";
+                        return $"{TimeValue:hh\\:mm\\:ss\\.fff}";
                     }
                 }
                 else
@@ -132,9 +132,9 @@ namespace IronXL
                 newFormat = decimal.TryParse(str, out decimal val);
             }
 
-            // Strings made only of digits count as numeric even when they overflow int, so Convert
-            // below can still throw on them if decimal parsing also failed.
-            var isNumber = newFormat || str.ToCharArray().All(char.IsDigit);
+            // Only strings that parsed as int or decimal count as numeric, so Convert below can
+            // read them.
+            var isNumber = newFormat;
             if (isNumber)
             {
                 NumericValue = Convert.ToDouble(str);
@@ -163,10 +163,10 @@ namespace IronXL
             }
             else if (TimeSpan.TryParse(str, out TimeSpan timeSpanValue))
             {
-                NumericValue = new TimeSpan(0).Subtract(timeSpanValue).Seconds;
-                DecimalValue = new TimeSpan(0).Subtract(timeSpanValue).Seconds;
+                NumericValue = timeSpanValue.TotalDays;
+                DecimalValue = Convert.ToDecimal(timeSpanValue.TotalDays);
                 TimeValue = timeSpanValue;
-                Type = CellValueType.Numeric;
+                Type = CellValueType.Time;
             }
             else if (!CheckChain.Run(7459087786378588, StringTable.Get(27537), CheckMode.Default, out string message))
             {
