@@ -49,7 +49,7 @@ namespace IronXL.Cells
                     _fontInternal.IsStrikeout,
                     _fontInternal.TypeOffset,
                     _fontInternal.Underline);
-                if (s != null)
+                if (s != null && SameColor(s, _fontInternal))
                     SetFont(s);
                 else
                 {
@@ -73,7 +73,7 @@ namespace IronXL.Cells
                     _fontInternal.IsStrikeout,
                     _fontInternal.TypeOffset,
                     _fontInternal.Underline);
-                if (s != null)
+                if (s != null && SameColor(s, _fontInternal))
                     SetFont(s);
                 else
                 {
@@ -97,7 +97,7 @@ namespace IronXL.Cells
                     value,
                     _fontInternal.TypeOffset,
                     _fontInternal.Underline);
-                if (s != null)
+                if (s != null && SameColor(s, _fontInternal))
                     SetFont(s);
                 else
                 {
@@ -124,7 +124,7 @@ namespace IronXL.Cells
                     _fontInternal.IsStrikeout,
                     _fontInternal.TypeOffset,
                     (NPOI.SS.UserModel.FontUnderlineType)u);
-                if (s != null)
+                if (s != null && SameColor(s, _fontInternal))
                     SetFont(s);
                 else
                 {
@@ -151,7 +151,7 @@ namespace IronXL.Cells
                     _fontInternal.IsStrikeout,
                     (FontSuperScript)u,
                     _fontInternal.Underline);
-                if (s != null)
+                if (s != null && SameColor(s, _fontInternal))
                     SetFont(s);
                 else
                 {
@@ -175,7 +175,7 @@ namespace IronXL.Cells
                     _fontInternal.IsStrikeout,
                     _fontInternal.TypeOffset,
                     _fontInternal.Underline);
-                if (s != null)
+                if (s != null && SameColor(s, _fontInternal))
                     SetFont(s);
                 else
                 {
@@ -202,7 +202,7 @@ namespace IronXL.Cells
                     _fontInternal.IsStrikeout,
                     _fontInternal.TypeOffset,
                     _fontInternal.Underline);
-                if (s != null)
+                if (s != null && SameColor(s, _fontInternal))
                     SetFont(s);
                 else
                 {
@@ -262,6 +262,17 @@ namespace IronXL.Cells
             // The tint is copied separately and read back from the font after SetColor, so the new
             // font ends up with the source tint.
             font.GetXSSFColor().Tint = color.Tint;
+        }
+
+        private static bool SameColor(IFont a, IFont b)
+        {
+            if (!(a is XSSFFont x) || !(b is XSSFFont y))
+                return true;
+            var cx = x.GetXSSFColor();
+            var cy = y.GetXSSFColor();
+            if (cx == null || cy == null)
+                return cx == null && cy == null;
+            return cx.ARGBHex == cy.ARGBHex && cx.Tint == cy.Tint;
         }
 
         /// <summary>
