@@ -69,9 +69,9 @@ namespace IronXL.Extensions
                 // order the arguments were written in.
                 int target = mqivpk(signature.hktdts, named.Name);
                 yexogo moved = parameterTypes[target];
-                for (int shift = position; shift < target; shift += yexryu.qobowp(0))
+                for (int shift = target; shift > position; shift -= yexryu.qobowp(0))
                 {
-                    reordered[shift + yexryu.qobowp(0)] = reordered[shift];
+                    reordered[shift] = reordered[shift - yexryu.qobowp(0)];
                 }
                 reordered[position] = moved;
             }
