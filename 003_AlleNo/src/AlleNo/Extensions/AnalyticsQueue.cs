@@ -252,9 +252,18 @@ namespace AlleNo.Extensions
                         "No analytics queue path chosen", ConsoleColor.Blue);
                 return;
             }
-            if (!Directory.Exists(QueuePath))
+            try
             {
-                Directory.CreateDirectory(QueuePath);
+                if (!Directory.Exists(QueuePath))
+                {
+                    Directory.CreateDirectory(QueuePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                IronSoftware.Logger.Log(
+                        "Error creating analytics queue path", ex, ConsoleColor.DarkBlue);
+                return;
             }
 
             string prefix = "Task-";
