@@ -79,6 +79,7 @@ namespace IronXL.Extensions
 
         private static void HookUnhandledException()
         {
+            AppDomain.CurrentDomain.UnhandledException -= new UnhandledExceptionEventHandler(DoUnhandledExitException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(DoUnhandledExitException);
         }
 

@@ -27,8 +27,8 @@ namespace IronXL.Extensions
             lock (logger)
             {
                 ExceptionLoggingExtensions.exceptionCustomization = customization;
-                // Each call adds another handler, so enabling reporting more than once makes every
-                // unhandled exception get reported once per call.
+                // The handler is removed before it is added again, so enabling reporting more than
+                // once still reports every unhandled exception only once.
                 HookUnhandledExceptions();
             }
 
@@ -55,6 +55,7 @@ namespace IronXL.Extensions
 
         private static void HookUnhandledExceptions()
         {
+            AppDomain.CurrentDomain.UnhandledException -= OnUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
         }
 
