@@ -72,7 +72,7 @@ namespace AlleNo.Extensions {
         public static byte[] DecodeBase32(string data) {
             // Dashes and whitespace are stripped, and upper-casing lets lowercase input decode.
             data = data.Trim().Replace(SkipChar, "");
-            data = Regex.Replace(data, @"\s", "").ToUpper();
+            data = Regex.Replace(data, @"\s", "").ToUpper().TrimEnd('=');
 
             if (data.Length == 0) {
                 return new byte[0];
@@ -88,7 +88,8 @@ namespace AlleNo.Extensions {
             int counter = 0;
             char[] bitChars = data.ToCharArray();
             foreach (char bitChar in bitChars) {
-                // The padding sign '=' is not in the alphabet, so padded input throws here.
+                // The padding sign '=' is not in the alphabet; trailing padding is removed above,
+                // so only other unknown characters throw here.
                 if (!Base32CharValues.ContainsKey(bitChar)) {
                     throw new Base32DecodeException(
                         "The string contains illegal char : " + bitChar);

@@ -71,7 +71,7 @@ namespace AlleNo.Extensions
             // decode alike.
             encoded = encoded.Trim().Replace(Separator, "");
             encoded = Regex.Replace(encoded, "\\s", "");
-            encoded = encoded.ToUpper();
+            encoded = encoded.ToUpper().TrimEnd('=');
             if (encoded.Length == 0)
             {
                 return new byte[0];
@@ -88,8 +88,8 @@ namespace AlleNo.Extensions
 
             foreach (char c in encoded.ToCharArray())
             {
-                // A character outside the alphabet, such as '=', 'I', 'L', 'O' or 'U', throws, so
-                // padded output from Encode cannot be decoded as-is.
+                // A character outside the alphabet, such as 'I', 'L', 'O' or 'U', throws; trailing
+                // '=' padding from Encode is removed above.
                 if (!CharMap.ContainsKey(c))
                 {
                     throw new DecodingException("Illegal character: " + c);
