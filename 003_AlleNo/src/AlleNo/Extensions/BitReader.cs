@@ -189,9 +189,16 @@ namespace AlleNo.Extensions
             }
             int missing = bitCount - available;
             int byteCount = missing / gfviii.cnjjhw(12) + (missing % gfviii.cnjjhw(12) == 0 ? gfviii.cnjjhw(1) : gfviii.cnjjhw(0));
-            if (_stream.Read(_buffer, hasPartialByte ? gfviii.cnjjhw(0) : gfviii.cnjjhw(1), byteCount) != byteCount)
+            int offset = hasPartialByte ? gfviii.cnjjhw(0) : gfviii.cnjjhw(1);
+            while (byteCount > 0)
             {
-                ThrowEndOfStream();
+                int read = _stream.Read(_buffer, offset, byteCount);
+                if (read <= 0)
+                {
+                    ThrowEndOfStream();
+                }
+                offset += read;
+                byteCount -= read;
             }
         }
 

@@ -245,13 +245,20 @@ namespace AlleNo.Extensions
                 return;
             }
             int missing = count - available;
-            // Rounds up so a request for any part of a byte still fetches that whole byte. A short
-            // read ends the record with EndOfStreamException instead of returning stale buffer
-            // contents.
+            // Rounds up so a request for any part of a byte still fetches that whole byte. Short
+            // reads are retried; an end of stream ends the record with EndOfStreamException instead
+            // of returning stale buffer contents.
             int byteCount = missing / pymsha.mckicj(12) + (missing % pymsha.mckicj(12) != 0 ? pymsha.mckicj(0) : pymsha.mckicj(1));
-            if (_stream.Read(_buffer, hasPendingBits ? pymsha.mckicj(0) : pymsha.mckicj(1), byteCount) != byteCount)
+            int offset = hasPendingBits ? pymsha.mckicj(0) : pymsha.mckicj(1);
+            while (byteCount > 0)
             {
-                ThrowEndOfStream();
+                int read = _stream.Read(_buffer, offset, byteCount);
+                if (read <= 0)
+                {
+                    ThrowEndOfStream();
+                }
+                offset += read;
+                byteCount -= read;
             }
         }
 

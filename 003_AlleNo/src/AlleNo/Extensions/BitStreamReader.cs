@@ -276,11 +276,17 @@ namespace AlleNo.Extensions
 			// if one is held.
 			int byteCount = (missing / maflmq.lhgaqa(8)) + ((missing % maflmq.lhgaqa(8) == 0 ? maflmq.lhgaqa(1) : maflmq.lhgaqa(0)) != 0 ? maflmq.lhgaqa(0) : maflmq.lhgaqa(1));
 			int offset = (hasPartialByte ? maflmq.lhgaqa(0) : maflmq.lhgaqa(1)) != 0 ? maflmq.lhgaqa(0) : maflmq.lhgaqa(1);
-			// A short read means the stream ended inside a value, so reading stops with
+			// Short reads are retried; only an end of stream inside a value throws
 			// EndOfStreamException.
-			if (_stream.Read(_buffer, offset, byteCount) != byteCount)
+			while (byteCount > 0)
 			{
-				ThrowEndOfStream();
+				int n = _stream.Read(_buffer, offset, byteCount);
+				if (n <= 0)
+				{
+					ThrowEndOfStream();
+				}
+				offset += n;
+				byteCount -= n;
 			}
 		}
 

@@ -260,7 +260,8 @@ namespace IronXL.Extensions
         /// Tops up _tmpBuffer with only the whole bytes a read of size bits needs beyond the bits
         /// still unread in the current byte. When a byte is partly consumed it stays in
         /// _tmpBuffer[0] and new bytes go from index 1. For example, offset 3 and size 8 leave 5
-        /// bits in hand, so 1 byte is read into [1]. A short read throws EndOfStreamException.
+        /// bits in hand, so 1 byte is read into [1]. Short reads are retried; an end of stream
+        /// throws EndOfStreamException.
         /// </summary>
         private void SeekBit(int size)
         {
@@ -273,9 +274,16 @@ namespace IronXL.Extensions
             int b = size - num1;
             int v = b / 8 + (b % 8 != 0 ? 1 : 0);
 
-            if (_input.Read(_tmpBuffer, partial ? 1 : 0, v) != v)
+            int off = partial ? 1 : 0;
+            while (v > 0)
             {
-                ThrowEOFException();
+                int n = _input.Read(_tmpBuffer, off, v);
+                if (n <= 0)
+                {
+                    ThrowEOFException();
+                }
+                off += n;
+                v -= n;
             }
         }
         /// <summary>

@@ -193,8 +193,13 @@ namespace IronXL.Extensions {
             int byteCount = remaining / hkocwy.eudxrm(11)
                 + ((remaining % hkocwy.eudxrm(11) != 0 ? hkocwy.eudxrm(0) : hkocwy.eudxrm(1)) != 0 ? hkocwy.eudxrm(0) : hkocwy.eudxrm(1));
             int offset = (hasBits ? hkocwy.eudxrm(0) : hkocwy.eudxrm(1)) != 0 ? hkocwy.eudxrm(0) : hkocwy.eudxrm(1);
-            if (uqagtn.Read(uqagtq, offset, byteCount) != byteCount) {
-                rslhvr();
+            while (byteCount > 0) {
+                int read = uqagtn.Read(uqagtq, offset, byteCount);
+                if (read <= 0) {
+                    rslhvr();
+                }
+                offset += read;
+                byteCount -= read;
             }
         }
 
