@@ -24,7 +24,10 @@ namespace AlleNo.Extensions
 			while (numBytes > this.bytesInBuffer)
 			{
 				numBytes -= this.bytesInBuffer;
-				this.FillInputBuffer();
+				if (!this.FillInputBuffer())
+				{
+					return;
+				}
 			}
 			this.position += numBytes;
 			this.bytesInBuffer -= numBytes;
