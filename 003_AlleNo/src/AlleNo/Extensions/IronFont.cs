@@ -69,7 +69,7 @@ namespace AlleNo.Extensions
             {
                 // Reuses an existing workbook font that differs only in the bold flag, so repeated
                 // changes do not add duplicate fonts to the workbook.
-                IFont font = assembledWorkBook.FindFont(
+                IFont font = SameColorOrNull(assembledWorkBook.FindFont(
                     value,
                     assembledFont.Color,
                     (short)assembledFont.FontHeight,
@@ -77,7 +77,7 @@ namespace AlleNo.Extensions
                     assembledFont.IsItalic,
                     assembledFont.IsStrikeout,
                     assembledFont.TypeOffset,
-                    assembledFont.Underline);
+                    assembledFont.Underline));
 
                 if (font != null)
                 {
@@ -337,6 +337,18 @@ namespace AlleNo.Extensions
             newFont.TypeOffset = font.TypeOffset;
 
             return newFont;
+        }
+
+        private IFont SameColorOrNull(IFont found)
+        {
+            if (found is XSSFFont foundX && assembledFont is XSSFFont currentX)
+            {
+                XSSFColor a = foundX.GetXSSFColor();
+                XSSFColor b = currentX.GetXSSFColor();
+                if ((a?.ARGBHex) != (b?.ARGBHex) || (a?.Tint ?? 0) != (b?.Tint ?? 0))
+                    return null;
+            }
+            return found;
         }
 
         /// <summary>

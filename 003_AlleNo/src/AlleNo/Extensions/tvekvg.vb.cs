@@ -64,7 +64,7 @@ namespace AlleNo.Extensions
             {
                 // Looks for an existing font equal to the current one except for the new bold
                 // value, so repeated edits reuse fonts instead of adding one per call.
-                IFont cellFont = Workbook.FindFont(value, Font.Color, (short)Font.FontHeight, Font.FontName, Font.IsItalic, Font.IsStrikeout, Font.TypeOffset, Font.Underline);
+                IFont cellFont = SameColorOrNull(Workbook.FindFont(value, Font.Color, (short)Font.FontHeight, Font.FontName, Font.IsItalic, Font.IsStrikeout, Font.TypeOffset, Font.Underline));
                 if (cellFont is object)
                 {
                     ApplyFont(cellFont);
@@ -252,6 +252,18 @@ namespace AlleNo.Extensions
             newFont.Charset = source.Charset;
             newFont.TypeOffset = source.TypeOffset;
             return newFont;
+        }
+
+        private IFont SameColorOrNull(IFont found)
+        {
+            if (found is XSSFFont foundX && Font is XSSFFont currentX)
+            {
+                XSSFColor a = foundX.GetXSSFColor();
+                XSSFColor b = currentX.GetXSSFColor();
+                if ((a?.ARGBHex) != (b?.ARGBHex) || (a?.Tint ?? 0) != (b?.Tint ?? 0))
+                    return null;
+            }
+            return found;
         }
 
         protected void CopyColor(XSSFFont font, XSSFColor color)

@@ -54,7 +54,7 @@ namespace IronXL.Extensions
 				short boldWeight = (short)(value ? hkocwy.eudxrm(50) : hkocwy.eudxrm(49));
 				// The lookup passes the current value of every other attribute, so a hit differs
 				// from the current font only in weight and the cell keeps its other settings.
-				hkoaxf existing = this.NpoiWorkbook.xraccc(boldWeight, this.CurrentFont.uaagyz, (short)this.CurrentFont.uaagyv, this.CurrentFont.uaagyu, this.CurrentFont.uaagyx, this.CurrentFont.uaagyy, this.CurrentFont.uaagza, this.CurrentFont.uaagzb);
+				hkoaxf existing = this.SameColorOrNull(this.NpoiWorkbook.xraccc(boldWeight, this.CurrentFont.uaagyz, (short)this.CurrentFont.uaagyv, this.CurrentFont.uaagyu, this.CurrentFont.uaagyx, this.CurrentFont.uaagyy, this.CurrentFont.uaagza, this.CurrentFont.uaagzb));
 				if (existing != null)
 				{
 					this.ApplyFont(existing);
@@ -222,6 +222,18 @@ namespace IronXL.Extensions
 			clone.uaagza = source.uaagza;
 			clone.uaagzf = source.uaagzf;
 			return clone;
+		}
+
+		private hkoaxf SameColorOrNull(hkoaxf found)
+		{
+			if (found is hkocqg foundX && this.CurrentFont is hkocqg currentX)
+			{
+				hkocpm a = foundX.kaenyi();
+				hkocpm b = currentX.kaenyi();
+				if (!System.Collections.StructuralComparisons.StructuralEqualityComparer.Equals(a?.RGB, b?.RGB) || (a?.dfafkw ?? 0) != (b?.dfafkw ?? 0))
+					return null;
+			}
+			return found;
 		}
 
 		/// <summary>

@@ -63,7 +63,7 @@ namespace IronXL.Extensions
                 var existingFont = TheFont.GetXssfWorkbook().FindFont(bold, TheFont.Color,
                     (short)TheFont.FontHeight, TheFont.FontName, TheFont.IsItalic,
                     TheFont.IsStrikeout, TheFont.TypeOffset, TheFont.Underline);
-                if (existingFont != null)
+                if (existingFont != null && SameColor(existingFont, TheFont))
                 {
                     // apply this existing style
                     ApplyStyle(existingFont);
@@ -257,6 +257,15 @@ namespace IronXL.Extensions
         }
 
         #region Private methods
+
+        private static bool SameColor(XSSFFont a, XSSFFont b)
+        {
+            var cx = a.GetXSSFColor();
+            var cy = b.GetXSSFColor();
+            if (cx == null || cy == null)
+                return cx == null && cy == null;
+            return cx.ARGBHex == cy.ARGBHex && cx.Tint == cy.Tint;
+        }
 
         private void ApplyStyle(XSSFFont font)
         {
