@@ -101,7 +101,10 @@ namespace AlleNo.Extensions
                     }
                 }
             }
-            // This is reached whenever any of the three XSSF checks above fails.
+            // This is reached whenever any of the three XSSF checks above fails; an HSSF copy gets
+            // the nearest palette colour.
+            if (eatnyv is NPOI.HSSF.UserModel.HSSFWorkbook hssfWorkbook)
+                copiedFont.Color = hssfWorkbook.GetCustomPalette().FindSimilarColor(color[0], color[1], color[2]).Indexed;
             NPOI.SS.Util.CellUtil.SetFont(eatnyu, copiedFont);
         }
 
@@ -131,8 +134,8 @@ namespace AlleNo.Extensions
                     iFont.TypeOffset == eatnyw.TypeOffset &&
                     iFont.Underline == eatnyw.Underline)
                 {
-                    // Colour is compared only for XSSF fonts. Any other font that matches the
-                    // attributes above is returned whatever its colour.
+                    // XSSF fonts are compared by RGB, HSSF fonts by the nearest palette index. A
+                    // font of another format that matches the attributes above is returned as is.
                     var xssfFont = iFont as XSSFFont;
                     if (xssfFont != null)
                     {
@@ -141,6 +144,11 @@ namespace AlleNo.Extensions
                         // match.
                         if (!string.Equals(hexColor, oldHexColor, StringComparison.OrdinalIgnoreCase))
                             continue;
+                    }
+                    else if (eatnyv is NPOI.HSSF.UserModel.HSSFWorkbook hssfWorkbook
+                        && iFont.Color != hssfWorkbook.GetCustomPalette().FindSimilarColor(color[0], color[1], color[2]).Indexed)
+                    {
+                        continue;
                     }
 
                     return iFont;

@@ -85,8 +85,8 @@ namespace AlleNo.Extensions
             }
             else
             {
-                // Only the XSSF branch applies the new color; on the CellUtil path the copied font
-                // keeps its old color.
+                // The XSSF branch sets the RGB color; on the CellUtil path an HSSF copy gets the
+                // nearest palette color.
                 IFont newFont = CopyFont(NativeFont);
                 if (Cell.CellStyle is XSSFCellStyle && newFont is XSSFFont newXssfFont && Workbook is XSSFWorkbook newFontWorkbook)
                 {
@@ -94,7 +94,11 @@ namespace AlleNo.Extensions
                     XSSFCellUtil.SetFont(Cell, newFontWorkbook, newFont);
                 }
                 else
+                {
+                    if (Workbook is NPOI.HSSF.UserModel.HSSFWorkbook hssfWorkbook)
+                        newFont.Color = hssfWorkbook.GetCustomPalette().FindSimilarColor(rgb[0], rgb[1], rgb[2]).Indexed;
                     CellUtil.SetFont(Cell, newFont);
+                }
             }
         }
 
@@ -118,13 +122,18 @@ namespace AlleNo.Extensions
                     && font.Underline == NativeFont.Underline)
                 {
 
-                    // Only XSSF fonts are compared by color; any other font that matches the
-                    // attributes is returned whatever its color.
+                    // XSSF fonts are compared by RGB, HSSF fonts by the nearest palette index; a
+                    // font of another format that matches the attributes is returned as is.
                     if (font is XSSFFont xssfFont)
                     {
                         string fontColorKey = GetColorKey(xssfFont.GetXSSFColor());
                         if (!string.Equals(colorKey, fontColorKey, StringComparison.Ordinal))
                             continue;
+                    }
+                    else if (Workbook is NPOI.HSSF.UserModel.HSSFWorkbook hssfWorkbook
+                        && font.Color != hssfWorkbook.GetCustomPalette().FindSimilarColor(rgb[0], rgb[1], rgb[2]).Indexed)
+                    {
+                        continue;
                     }
 
                     return font;
