@@ -501,7 +501,7 @@ namespace AlleNo.Extensions
             }
             try
             {
-                var reader = XmlReader.Create(filePath);
+                using var reader = XmlReader.Create(filePath);
                 while (reader.Read())
                 {
                     if (reader.Name.Equals(StringResources.Get(5762)))

@@ -70,7 +70,10 @@ internal class paisfh : paisfk {
                 return true;
             }
 
-            value = ReadXmlAppSetting(key, config?.FilePath) ?? System.Configuration.ConfigurationManager.AppSettings[key];
+            value = ReadXmlAppSetting(key, config?.FilePath);
+            if (string.IsNullOrEmpty(value)) {
+                value = System.Configuration.ConfigurationManager.AppSettings[key];
+            }
         } catch (Exception ex) {
             Logger.Log(paisfl.wxhjsy(12)
                 + key
@@ -169,7 +172,7 @@ internal class paisfh : paisfk {
         }
 
         try {
-            var reader = XmlReader.Create(path);
+            using var reader = XmlReader.Create(path);
             while (reader.Read()) {
                 if (reader.Name.Equals(paisfl.wxhjsy(448))) {
                     var att = reader.GetAttribute(paisfl.wxhjsy(452));
