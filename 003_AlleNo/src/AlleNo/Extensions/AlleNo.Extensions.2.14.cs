@@ -320,11 +320,17 @@ namespace AlleNo.Extensions
             details.AddString("Process Name", process.ProcessName);
             details.Add("Process ID", process.Id);
 
-            if (process.MainModule != null)
+            try
             {
-                var mainModule = process.MainModule;
-                details.AddString("Process File Name", mainModule.FileName);
-                details.AddString("Process File Version", mainModule.FileVersionInfo?.FileVersion);
+                if (process.MainModule != null)
+                {
+                    var mainModule = process.MainModule;
+                    details.AddString("Process File Name", mainModule.FileName);
+                    details.AddString("Process File Version", mainModule.FileVersionInfo?.FileVersion);
+                }
+            }
+            catch (Exception)
+            {
             }
 
             if (process.StartInfo != null)

@@ -613,13 +613,18 @@ namespace AlleNo.Extensions
             details.AddText("processName", process.ProcessName);
             details.Add("sessionId", process.SessionId);
 
-            // Reading MainModule can throw for processes the caller cannot inspect, so this method
-            // can fail before the guarded block below is reached.
-            if (process.MainModule != null)
+            // Reading MainModule can throw for processes the caller cannot inspect.
+            try
             {
-                var mainModule = process.MainModule;
-                details.AddText("mainModule", mainModule.FileName);
-                details.AddText("mainModuleVersion", mainModule.FileVersionInfo?.FileVersion);
+                if (process.MainModule != null)
+                {
+                    var mainModule = process.MainModule;
+                    details.AddText("mainModule", mainModule.FileName);
+                    details.AddText("mainModuleVersion", mainModule.FileVersionInfo?.FileVersion);
+                }
+            }
+            catch (Exception)
+            {
             }
 
             if (process.StartInfo != null)

@@ -459,13 +459,19 @@ namespace AlleNo.Extensions
             info.hujcfs(fkgjxv.ueyice(fkgozf.fmodpk(75543), fkgozg.fmodpn(2012)), process.ProcessName);
             info.hujcfq(fkgjxv.ueyice(fkgozf.fmodpk(75554), fkgozg.fmodpn(2013)), process.Id);
             info.hujcfq(fkgjxv.ueyice(fkgozf.fmodpk(75563), fkgozg.fmodpn(2014)), process.SessionId);
-            // MainModule, StartInfo and the memory counters are read outside the try, so an
-            // exception from them reaches the caller.
-            if (process.MainModule != null)
+            // Reading MainModule can throw for processes this one cannot inspect. StartInfo and the
+            // memory counters are read outside any try, so an exception from them reaches the caller.
+            try
             {
-                var mainModule = process.MainModule;
-                info.hujcfs(fkgjxv.ueyice(fkgozf.fmodpk(75591), fkgozg.fmodpn(369)), mainModule.FileName);
-                info.hujcfs(fkgjxv.ueyice(fkgozf.fmodpk(75614), fkgozg.fmodpn(2015)), mainModule.FileVersionInfo?.FileVersion);
+                if (process.MainModule != null)
+                {
+                    var mainModule = process.MainModule;
+                    info.hujcfs(fkgjxv.ueyice(fkgozf.fmodpk(75591), fkgozg.fmodpn(369)), mainModule.FileName);
+                    info.hujcfs(fkgjxv.ueyice(fkgozf.fmodpk(75614), fkgozg.fmodpn(2015)), mainModule.FileVersionInfo?.FileVersion);
+                }
+            }
+            catch (Exception)
+            {
             }
             if (process.StartInfo != null)
             {

@@ -411,13 +411,19 @@ namespace IronXL.Extensions {
             entry.hbbsqr("Process Name", process.ProcessName);
             entry.hbbsqp(hknzkg.nwhvvs(hkocxb.eudxrw("", 61117), hkocwy.eudxrm(1153)), process.SessionId);
 
-            if (process.MainModule != null)
+            try
             {
-                ProcessModule mainModule = process.MainModule;
+                if (process.MainModule != null)
+                {
+                    ProcessModule mainModule = process.MainModule;
 
-                entry.hbbsqr("Process File Name", mainModule.FileName);
-                FileVersionInfo versionInfo = mainModule.FileVersionInfo;
-                entry.hbbsqr("Process File Version", versionInfo == null ? null : versionInfo.FileVersion);
+                    entry.hbbsqr("Process File Name", mainModule.FileName);
+                    FileVersionInfo versionInfo = mainModule.FileVersionInfo;
+                    entry.hbbsqr("Process File Version", versionInfo == null ? null : versionInfo.FileVersion);
+                }
+            }
+            catch (Exception)
+            {
             }
 
             if (process.StartInfo != null) {

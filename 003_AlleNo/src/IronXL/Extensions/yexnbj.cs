@@ -452,16 +452,21 @@ namespace IronXL.Extensions
             b.nwvewz(yexnkv.crgplb(yexryt.qobowp(122088), yexryu.qobowp(1824)), process.Id);
             b.nwvewz(yexnkv.crgplb(yexryt.qobowp(122081), yexryu.qobowp(1825)), process.SessionId);
             b.nwvewy(yexnkv.crgplb(yexryt.qobowp(121989), yexryu.qobowp(1826)), process.ProcessName);
-            // Reading MainModule can itself throw for processes that can't be inspected. That
-            // happens before any try block.
-            ProcessModule mainModule = process.MainModule;
-            if ((mainModule != null ? yexryu.qobowp(1) : yexryu.qobowp(0)) == 0)
+            // Reading MainModule can itself throw for processes that can't be inspected.
+            try
             {
-                ProcessModule module = process.MainModule;
-                b.nwvewy(yexnkv.crgplb(yexryt.qobowp(122008), yexryu.qobowp(1827)), module.FileName);
-                FileVersionInfo versionInfo = module.FileVersionInfo;
-                string fileVersion = (versionInfo != null ? yexryu.qobowp(0) : yexryu.qobowp(1)) == 0 ? null : versionInfo.FileVersion;
-                b.nwvewy(yexnkv.crgplb(yexryt.qobowp(122019), yexryu.qobowp(1828)), fileVersion);
+                ProcessModule mainModule = process.MainModule;
+                if ((mainModule != null ? yexryu.qobowp(1) : yexryu.qobowp(0)) == 0)
+                {
+                    ProcessModule module = process.MainModule;
+                    b.nwvewy(yexnkv.crgplb(yexryt.qobowp(122008), yexryu.qobowp(1827)), module.FileName);
+                    FileVersionInfo versionInfo = module.FileVersionInfo;
+                    string fileVersion = (versionInfo != null ? yexryu.qobowp(0) : yexryu.qobowp(1)) == 0 ? null : versionInfo.FileVersion;
+                    b.nwvewy(yexnkv.crgplb(yexryt.qobowp(122019), yexryu.qobowp(1828)), fileVersion);
+                }
+            }
+            catch (Exception)
+            {
             }
 
             if ((process.StartInfo != null ? yexryu.qobowp(1) : yexryu.qobowp(0)) == 0)
