@@ -23,8 +23,8 @@ static class DataSetExtensions
 		foreach (DataRow row in dataTable.Rows)
 			for (int i = 0; i < dataTable.Columns.Count; i++)
 			{
-				// DBNull cells become empty strings.
-				if (row [i] is DBNull)
+				// DBNull cells in columns that can hold a string become empty strings.
+				if (row [i] is DBNull && dataTable.Columns [i].DataType.IsAssignableFrom (typeof (string)))
 					row [i] = string.Empty;
 			}
 

@@ -11,8 +11,8 @@ namespace AlleNo.Extensions
     internal static class ExtensionMethodKeeper
     {
         /// <summary>
-        /// Rows are changed in place and the same table is returned so calls can be chained. Each
-        /// column that holds DBNull must be able to accept a string.
+        /// Rows are changed in place and the same table is returned so calls can be chained. Columns
+        /// that cannot accept a string keep their DBNull values.
         /// </summary>
         public static DataTable ReplaceDbNull(this DataTable dataTable)
         {
@@ -20,7 +20,7 @@ namespace AlleNo.Extensions
             {
                 for (int i = 0; i < dataTable.Columns.Count; i++)
                 {
-                    if (dataTableRow[i] is DBNull)
+                    if (dataTableRow[i] is DBNull && dataTable.Columns[i].DataType.IsAssignableFrom(typeof(string)))
                     {
                         dataTableRow[i] = string.Empty;
                     }

@@ -23,15 +23,15 @@ namespace IronXL.Extensions
 	internal static class DataTableExtensions
 	{
 		/// <summary>
-		/// Replaces DBNull with an empty string in place, and returns the same table so calls can
-		/// be chained.
+		/// Replaces DBNull with an empty string in place in columns that can hold a string, and returns
+		/// the same table so calls can be chained.
 		/// </summary>
 		public static DataTable toEmpty(this DataTable dt)
 		{
 			foreach (DataRow dr in dt.Rows)
 			{
 				for (int i = 0; i < dt.Columns.Count; i += 1)
-					if (dr[i] is DBNull)
+					if (dr[i] is DBNull && dt.Columns[i].DataType.IsAssignableFrom(typeof(string)))
 						dr[i] = string.Empty;
 			}
 
