@@ -148,7 +148,7 @@ namespace AlleNo.Extensions
                                 try
                                 {
                                     File.Copy(
-                                        Path.Combine(directory.FullName, name),
+                                        GetAllFiles(directory.FullName, name, true).First(),
                                         Path.Combine(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory), name));
                                     return GetFilePath(filePath, false);
                                 }
