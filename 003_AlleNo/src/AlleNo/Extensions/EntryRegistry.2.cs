@@ -9,7 +9,7 @@ namespace AlleNo.Extensions
   internal sealed class EntryRegistry
   {
     static readonly IDictionary firstTable;
-    static readonly IDictionary entriesByKey;
+    static readonly IDictionary entriesByKey = new Hashtable();
     static readonly IDictionary thirdTable;
     /// <summary>
     /// Returns the built value of the entry registered under key, or null when no entry is
