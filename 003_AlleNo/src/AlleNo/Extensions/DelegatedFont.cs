@@ -148,7 +148,7 @@ internal class DelegatedFont : IFont
                 }
             }
             // The native height is cast to short to match the property type.
-            return (short)range.Workbook.NativeWorkbook.GetFontAt((short)0).FontHeight;
+            return (short)(range.Workbook.NativeWorkbook.GetFontAt((short)0).FontHeight / 20);
         }
 
         set => range.ForEachCell(cell => cell.Style.Font.Height = value);

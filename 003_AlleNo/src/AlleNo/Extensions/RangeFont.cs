@@ -136,7 +136,7 @@ internal class RangeFont : IFont
             }
 
             // The workbook font height is narrowed to short to match the property type.
-            return (short)range.vxnmqc.owbjvo.GetFontAt((short)esasdq.repwcz(0)).FontHeight;
+            return (short)(range.vxnmqc.owbjvo.GetFontAt((short)esasdq.repwcz(0)).FontHeight / 20);
         }
         set => esarpe.nuphcm(range, delegate (Cell cell)
         {

@@ -95,8 +95,8 @@ namespace AlleNo.Extensions
             // The fallback comes from the same source as Name, with the font's height narrowed to
             // short.
             get => range.beqefb.Count() != 0 ? range.beqefb.Select(cell => cell.Style.Font.Height).Distinct().Count() <= koirma.kqgmhv(0) ?
-                range.First().Style.Font.Height : (short)range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontHeight
-                : (short)range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontHeight;
+                range.First().Style.Font.Height : (short)(range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontHeight / 20)
+                : (short)(range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontHeight / 20);
             set => koircw.liybxs<IronXL.Cell>(range, cell => cell.Style.Font.Height = value);
         }
 

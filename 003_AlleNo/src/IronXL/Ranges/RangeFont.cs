@@ -97,7 +97,7 @@ namespace IronXL.Ranges
                     return _cells.First().Style.Font.Height;
                 }
                 // The workbook font height is cast to short to match the property type.
-                return (short)_cells.WorkBook._workbookInternal.GetFontAt(1).FontHeight;
+                return (short)(_cells.WorkBook._workbookInternal.GetFontAt(1).FontHeight / 20);
 
             }
             set => _cells.ForEach(x => x.Style.Font.Height = value);
