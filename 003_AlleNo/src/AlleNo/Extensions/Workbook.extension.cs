@@ -85,6 +85,16 @@ namespace AlleNo.Extensions
                 return 0;
             }
 
+            // built-in slots below 8 keep their standard colours so new ones start at 8
+            while (colors.indexedColors.Count < 8)
+            {
+                int slot = colors.indexedColors.Count;
+                HSSFColor standard;
+                HSSFColor.GetIndexHash().TryGetValue(slot + 8, out standard);
+                byte[] std = standard != null ? standard.RGB : new byte[3];
+                colors.indexedColors.Add(new CT_RgbColor { rgb = new byte[] { 0, std[0], std[1], std[2] } });
+            }
+
             // A zero alpha byte is prepended to form ARGB, for example FF0000 is stored as 00 FF
             // 00 00.
             colors.indexedColors.Add(new CT_RgbColor { rgb = new byte[] { 0, rgb[0], rgb[1], rgb[2] } });

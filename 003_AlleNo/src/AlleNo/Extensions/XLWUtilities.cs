@@ -88,6 +88,15 @@ namespace AlleNo.Extensions
             }
             else
             {
+                // built-in slots below 8 keep their standard colours so new ones start at 8
+                while (colorsheet.indexedColors.Count < 0x8)
+                {
+                    int slot = colorsheet.indexedColors.Count;
+                    HSSFColor standard;
+                    HSSFColor.GetIndexHash().TryGetValue(slot + 8, out standard);
+                    byte[] std = standard != null ? standard.RGB : new byte[3];
+                    colorsheet.indexedColors.Add(new CT_RgbColor() { rgb = new byte[] { 0, std[0], std[1], std[2] } });
+                }
                 colorsheet.indexedColors.Add(new CT_RgbColor() { rgb = new byte[] { 0, color[0], color[1], color[2] } });
                 var index = (short)(colorsheet.indexedColors.Count - 1);
                 wb.InternalColourIndices.Add(index);

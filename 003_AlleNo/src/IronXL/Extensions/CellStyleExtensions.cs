@@ -116,6 +116,16 @@ namespace IronXL.Extensions
             if (colors.indexedColors.Count >= 64)
                 return 0; //no free space. Color is not added.
 
+            // built-in slots below 9 keep their standard colours so new ones start at 9
+            while (colors.indexedColors.Count < 9)
+            {
+                int slot = colors.indexedColors.Count;
+                HSSFColor standard;
+                HSSFColor.GetIndexHash().TryGetValue(slot < 8 ? slot + 8 : slot, out standard);
+                byte[] std = standard != null ? standard.RGB : new byte[3];
+                colors.indexedColors.Add(new CT_RgbColor { rgb = new byte[] { 0, std[0], std[1], std[2] } });
+            }
+
             // current colors count in palette is less that maximum value. We can add one new color
             colors.indexedColors.Add(new CT_RgbColor { rgb = new byte[] { 0, rgb[0], rgb[1], rgb[2] } });
             // The new colour's index is its list position. With 20 entries before the add, it gets

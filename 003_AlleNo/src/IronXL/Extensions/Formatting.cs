@@ -90,6 +90,15 @@ namespace IronXL.Extensions
             // and colors collection is not yet reached its limit add a new color at the end
             if (colors.indexedColors.Count < 64)
             {
+                // built-in slots below 8 keep their standard colours so new ones start at 8
+                while (colors.indexedColors.Count < 8)
+                {
+                    int slot = colors.indexedColors.Count;
+                    NPOI.HSSF.Util.HSSFColor standard;
+                    NPOI.HSSF.Util.HSSFColor.GetIndexHash().TryGetValue(slot + 8, out standard);
+                    byte[] std = standard != null ? standard.RGB : new byte[3];
+                    colors.indexedColors.Add(new CT_RgbColor { rgb = new byte[] { 0, std[0], std[1], std[2] } });
+                }
                 colors.indexedColors.Add(new  CT_RgbColor { rgb = new byte[] { 0, colorRgb[0], colorRgb[1], colorRgb[2] }});
                 var colorIndex = (short)(colors.indexedColors.Count - 1);
                 book.WorkBook.Add(colorIndex);

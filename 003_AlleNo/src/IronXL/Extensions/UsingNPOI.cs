@@ -75,6 +75,16 @@ namespace IronXL.Extensions
                 }
             }
 
+            // built-in slots below 8 keep their standard colours so new ones start at 8
+            while (background.indexedColors.Count < 8)
+            {
+                int slot = background.indexedColors.Count;
+                HSSFColor standard;
+                HSSFColor.GetIndexHash().TryGetValue(slot + 8, out standard);
+                byte[] std = standard != null ? standard.RGB : new byte[3];
+                background.indexedColors.Add(new CT_RgbColor { rgb = new byte[] { 0, std[0], std[1], std[2] } });
+            }
+
             if (background.indexedColors.Count < 64)
                 background.indexedColors.Add(new CT_RgbColor
                 {
