@@ -280,6 +280,15 @@ namespace AlleNo.Extensions
             {
                 return 0;
             }
+            // built-in slots below 10 keep their standard colours so new ones start at 10
+            while (ctColor.indexedColors.Count < 10)
+            {
+                int slot = ctColor.indexedColors.Count;
+                HSSFColor standard;
+                HSSFColor.GetIndexHash().TryGetValue(slot < 8 ? slot + 8 : slot, out standard);
+                byte[] std = standard != null ? standard.RGB : new byte[3];
+                ctColor.indexedColors.Add(new CT_RgbColor() { rgb = new byte[] { 0, std[0], std[1], std[2] } });
+            }
             //last case, no empty space for new color. Create...
             ctColor.indexedColors.Add(new CT_RgbColor() { rgb = new byte[] { 0, colorCode[0], colorCode[1], colorCode[2] } });
             //...and save new index of the color
@@ -500,7 +509,6 @@ namespace AlleNo.Extensions
         internal NpoiImage(IPicture picture, int id)
         {
             _Picture = picture;
-            // The position is captured once from the anchor, so a later Resize does not update it.
             _Position = new Position(picture.ClientAnchor);
             _ID = id;
         }
@@ -509,7 +517,7 @@ namespace AlleNo.Extensions
 
         public int Id => _ID;
 
-        public Position Position => _Position;
+        public Position Position => new Position(_Picture.ClientAnchor);
 
         /// <summary>
         /// The engine's picture type value is cast straight to ImageFormat, so the two enums must
