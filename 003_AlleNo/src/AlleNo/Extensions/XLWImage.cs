@@ -8,7 +8,8 @@ using System.IO;
 namespace AlleNo.Extensions
 {
     /// <summary>
-    /// Exposes an embedded picture, fixing its id and position when the wrapper is built.
+    /// Exposes an embedded picture, fixing its id when the wrapper is built; the position is
+    /// read from the picture's anchor on each access.
     /// </summary>
     internal class XLWImage : IronXL.Drawing.Images.IImage
     {
@@ -19,14 +20,13 @@ namespace AlleNo.Extensions
         internal XLWImage(IPicture picture, int xlId)
         {
             Picture = picture;
-            // Position is captured once, so later resizes do not change the stored value.
             XlPosition = new IronXL.Drawing.Position(picture.ClientAnchor);
             XlId = xlId;
         }
         internal IPicture NpoiPicture => Picture;
 
         public int Id { get => XlId; }
-        public Position Position { get => XlPosition; }
+        public Position Position { get => new IronXL.Drawing.Position(Picture.ClientAnchor); }
         public IronXL.Drawing.Images.ImageFormat ImageFormat => (IronXL.Drawing.Images.ImageFormat)NpoiPicture.PictureData.PictureType;
         public byte[] Data => NpoiPicture.PictureData.Data;
 

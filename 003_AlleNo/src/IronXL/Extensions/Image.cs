@@ -56,7 +56,7 @@ namespace IronXL.Extensions
         {
             get
             {
-                return position;
+                return new Position(picture.ClientAnchor);
             }
         }
 

@@ -15,7 +15,6 @@ namespace IronXL.Extensions
         internal NPOIImage(SheetPicture picture, int id)
         {
             this.picture = picture;
-            // Position is taken from the anchor once here, so later resizes do not update it.
             position = new Position(picture.ClientAnchor);
             this.id = id;
         }
@@ -32,7 +31,7 @@ namespace IronXL.Extensions
 
         public Position Position
         {
-            get { return position; }
+            get { return new Position(picture.ClientAnchor); }
         }
 
         public ImageFormat ImageFormat
@@ -48,8 +47,8 @@ namespace IronXL.Extensions
 
         public void Resize()
         {
-            // Resizing goes to the underlying picture's anchor; Position above keeps the value
-            // read at construction.
+            // Resizing goes to the underlying picture's anchor, which Position above reads on
+            // each access.
             Picture.Resize();
         }
 

@@ -11,14 +11,12 @@ namespace IronXL.Drawing.Images
         private readonly IPicture _picture;
         
         /// <summary>
-        /// The given index is stored unchanged as Id, and Position is built from the picture's
-        /// client anchor.
+        /// The given index is stored unchanged as Id; Position is read from the picture's client
+        /// anchor on each access.
         /// </summary>
         internal Image(IPicture picture, int index)
         {
             _picture = picture;
-            
-            Position = new Position(picture.ClientAnchor);
             
             Id = index;
         }
@@ -33,7 +31,7 @@ namespace IronXL.Drawing.Images
         /// <summary>
         /// Get image position
         /// </summary>
-        public Position Position { get; }
+        public Position Position => new Position(_picture.ClientAnchor);
 
         /// <summary>
         /// Get the original format of image
