@@ -207,7 +207,7 @@ namespace AlleNo.Extensions
                 return methodName;
             }
 
-            var parameterText = string.Join("|", parameters.Select(parameter => $"{parameter.Key}:{Summarize(parameter.Value)}"));
+            var parameterText = string.Join("|", parameters.Select(parameter => $"{parameter.Key}:{(parameter.Value is string ? parameter.Value : Summarize(parameter.Value))}"));
             return $"{methodName}|{parameterText}";
         }
 

@@ -197,7 +197,7 @@ namespace AlleNo.Extensions
             if (metadata == null || metadata.Count == 0)
                 return name;
 
-            var details = string.Join("; ", metadata.Select(kvp => $"{kvp.Key}:{Summarize(kvp.Value)}"));
+            var details = string.Join("; ", metadata.Select(kvp => $"{kvp.Key}:{(kvp.Value is string ? kvp.Value : Summarize(kvp.Value))}"));
             return $"{name}; {details}";
         }
 

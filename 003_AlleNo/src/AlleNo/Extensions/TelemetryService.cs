@@ -241,9 +241,9 @@ namespace AlleNo.Extensions {
                 return methodFullName;
             }
 
-            // Values are reduced again here, so properties flattened from complex parameters still
-            // produce short keys such as "Sheet:true".
-            var paramsHash = string.Join(",", parameters.Select(kvp => $"{kvp.Key}:{SerializeParameter(kvp.Value)}"));
+            // Values already hold SerializeParameter results, so an enum name is kept as it is
+            // rather than reduced again to true.
+            var paramsHash = string.Join(",", parameters.Select(kvp => $"{kvp.Key}:{(kvp.Value is string ? kvp.Value : SerializeParameter(kvp.Value))}"));
             return $"{methodFullName},{paramsHash}";
         }
 

@@ -179,7 +179,7 @@ namespace AlleNo.Extensions
         {
             if (fields is null || fields.Count == 0)
                 return name;
-            string joined = string.Join(fbusjy.bbmefj(5151), fields.Select(field => string.Format(fbusjy.bbmefj(10963), field.Key, Summarize(field.Value))));
+            string joined = string.Join(fbusjy.bbmefj(5151), fields.Select(field => string.Format(fbusjy.bbmefj(10963), field.Key, field.Value is string ? field.Value : Summarize(field.Value))));
             return name + fbusjy.bbmefj(5151) + joined;
         }
 

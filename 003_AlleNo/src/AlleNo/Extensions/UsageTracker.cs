@@ -202,7 +202,7 @@ namespace AlleNo.Extensions
         /// </summary>
         public string BuildKey(string name, Dictionary<string, object> parameters)
         {
-            return (parameters != null && parameters.Count != 0) ? (name + Strings.Get(10190) + string.Join(Strings.Get(10190), parameters.Select((KeyValuePair<string, object> pair) => string.Format(Strings.Get(53333), pair.Key, NormalizeValue(pair.Value))))) : name;
+            return (parameters != null && parameters.Count != 0) ? (name + Strings.Get(10190) + string.Join(Strings.Get(10190), parameters.Select((KeyValuePair<string, object> pair) => string.Format(Strings.Get(53333), pair.Key, pair.Value is string ? pair.Value : NormalizeValue(pair.Value))))) : name;
         }
 
         public int GetCount(string name, Dictionary<string, object> parameters = null)

@@ -235,7 +235,7 @@ internal partial class epdflu : IDisposable
             return methodName;
         }
 
-        var joined = string.Join(epdfnd.vyicfx(61885), parameters.Select(kvp => string.Format(epdfnd.vyicfx(65390), kvp.Key, oyilpk(kvp.Value))));
+        var joined = string.Join(epdfnd.vyicfx(61885), parameters.Select(kvp => string.Format(epdfnd.vyicfx(65390), kvp.Key, kvp.Value is string ? kvp.Value : oyilpk(kvp.Value))));
         return $"{methodName}{epdfnd.vyicfx(61885)}{joined}";
     }
 

@@ -189,10 +189,10 @@ namespace AlleNo.Extensions
             {
                 return functionName;
             }
-            // Each value is run through aqlgfr again, so a bool stays a bool. For example, "N"
-            // with {a=true, b="Red"} gives "N&a=True&b=Red"; empty or null metadata gives just
-            // "N".
-            string query = string.Join("&", metadata.Select(kvp => $"{kvp.Key}={aqlgfr(kvp.Value)}"));
+            // Each value other than an enum name is run through aqlgfr again, so a bool stays a
+            // bool. For example, "N" with {a=true, b="Red"} gives "N&a=True&b=Red"; empty or null
+            // metadata gives just "N".
+            string query = string.Join("&", metadata.Select(kvp => $"{kvp.Key}={(kvp.Value is string ? kvp.Value : aqlgfr(kvp.Value))}"));
             return $"{functionName}&{query}";
         }
 

@@ -241,7 +241,7 @@ namespace AlleNo.Extensions
             // Pairs are joined in dictionary order. khlivu adds them in parameter order, so the
             // same call shape always produces the same key.
             var keyParams = string.Join(fhawrc.mftaas(20710),
-                arguments.Select(kvp => string.Format(fhawrc.mftaas(22166), kvp.Key, khlivx(kvp.Value))));
+                arguments.Select(kvp => string.Format(fhawrc.mftaas(22166), kvp.Key, kvp.Value is string ? kvp.Value : khlivx(kvp.Value))));
 
             return $"{methodName}{fhawrc.mftaas(20710)}{keyParams}";
         }

@@ -241,7 +241,7 @@ namespace AlleNo.Extensions
             // differ only in argument content but have the same presence summary produce the same
             // key.
             var parameterNamesString = string.Join(hashConcatenation,
-                parameters.Select(p => string.Format(imbfrc.jichon(17132), p.Key, SerializeValue(p.Value))));
+                parameters.Select(p => string.Format(imbfrc.jichon(17132), p.Key, p.Value is string ? p.Value : SerializeValue(p.Value))));
             return method + hashConcatenation + parameterNamesString;
         }
 

@@ -193,10 +193,10 @@ namespace AlleNo.Extensions
             // with a key that has a parameter suffix.
             if (parameters == null || parameters.Count == 0)
                 return key;
-            // Each entry is reduced by vyuvbt before joining. The key therefore depends only on
-            // whether an argument was set or non-empty, or on an enum's name, and never on the
-            // argument's actual value.
-            var joined = string.Join(nknuvr.gpkltt(17018), parameters.Select(kv => string.Format(nknuvr.gpkltt(17275), kv.Key, vyuvbt(kv.Value))));
+            // Each entry other than an enum name is reduced by vyuvbt before joining. The key
+            // therefore depends only on whether an argument was set or non-empty, or on an enum's
+            // name, and never on the argument's actual value.
+            var joined = string.Join(nknuvr.gpkltt(17018), parameters.Select(kv => string.Format(nknuvr.gpkltt(17275), kv.Key, kv.Value is string ? kv.Value : vyuvbt(kv.Value))));
 
             return key + nknuvr.gpkltt(17018) + joined;
 

@@ -201,11 +201,10 @@ namespace AlleNo.Extensions
             if (methodParameters == null || methodParameters.Count == 0)
                 return methodName;
 
-            // Values here pass through Flatten a second time. Strings are enumerable, so a
-            // non-empty string, including an enum name from NormalizeParameters, formats as True.
-            // Numbers also format as True, so calls differing only in such arguments share one
-            // key.
-            var formattedParameters = string.Join(",", methodParameters.Select(static parameter => $"{parameter.Key}:{udrmdl.Flatten(parameter.Value)}"));
+            // Values already hold Flatten results. An enum name from NormalizeParameters is kept
+            // as it is rather than flattened again to True. Numbers were reduced to True, so calls
+            // differing only in such arguments share one key.
+            var formattedParameters = string.Join(",", methodParameters.Select(static parameter => $"{parameter.Key}:{(parameter.Value is string ? parameter.Value : udrmdl.Flatten(parameter.Value))}"));
 
             return methodName + "," + formattedParameters;
         }
