@@ -27,6 +27,8 @@ namespace AlleNo.Extensions
         private static string[] contexts = new string[] { "ironpdf" };
         private Timer uploadTimer;
         private Timer aggregateTimer;
+        // Set to 1 while UploadAsync is running so overlapping ticks do not send the same batches
+        private int uploading;
         private string identifier;
         private kqbkdw product;
         private static readonly HttpClient httpClient = new HttpClient { Timeout = TimeSpan.FromSeconds(5) };
@@ -155,7 +157,7 @@ namespace AlleNo.Extensions
             if (parameterValues == null || parameterValues.Count == 0)
                 return methodName;
             var separator = ", ";
-            var joined = string.Join(separator, parameterValues.Select(pair => $"{pair.Key}: {MaskValue(pair.Value)}"));
+            var joined = string.Join(separator, parameterValues.Select(pair => $"{pair.Key}: {(pair.Value is string ? pair.Value : MaskValue(pair.Value))}"));
             return methodName + ", " + joined;
         }
 
@@ -340,17 +342,26 @@ namespace AlleNo.Extensions
 
         private async Task UploadAsync()
         {
-            var batches = kqbkdr<kqbkeo>.iyyvie();
-            if (batches.Count == 0)
+            if (Interlocked.CompareExchange(ref uploading, 1, 0) != 0)
                 return;
-
-            IronSoftware.Logger.Log("Uploading engine telemetry.", ConsoleColor.Cyan);
-            foreach (var batch in batches.Where(pending => pending.eaewpe != null))
+            try
             {
-                if (await SendAsync(batch).ConfigureAwait(false))
+                var batches = kqbkdr<kqbkeo>.iyyvie();
+                if (batches.Count == 0)
+                    return;
+
+                IronSoftware.Logger.Log("Uploading engine telemetry.", ConsoleColor.Cyan);
+                foreach (var batch in batches.Where(pending => pending.eaewpe != null))
                 {
-                    batch.iyyvio();
+                    if (await SendAsync(batch).ConfigureAwait(false))
+                    {
+                        batch.iyyvio();
+                    }
                 }
+            }
+            finally
+            {
+                Interlocked.Exchange(ref uploading, 0);
             }
         }
 
