@@ -16,7 +16,7 @@ internal class paisff {
     public static void kcdowq(string zipFileName, string destinationFolder) {
         lock (destinationFolder) {
             try {
-                using (FileStream zipFile = new FileStream(zipFileName, FileMode.Open)) {
+                using (FileStream zipFile = new FileStream(zipFileName, FileMode.Open, FileAccess.Read)) {
                     using (ZipArchive archive = new ZipArchive(zipFile, ZipArchiveMode.Read, false)) {
                         ReadOnlyCollection<ZipArchiveEntry> allFilesZippedList = archive.Entries;
 
