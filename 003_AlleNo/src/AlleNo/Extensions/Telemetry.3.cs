@@ -199,7 +199,7 @@ namespace AlleNo.Extensions
                 // Clear the reused object
                 item.Source = null;
                 item.Method = null;
-                item.Customproperties?.Clear();
+                item.Customproperties = null;
                 item.Timestamp = default;
                 return item;
             }

@@ -224,10 +224,9 @@ namespace AlleNo.Extensions
                 // Reset the message for reuse
                 message.AssemblyName = null;
                 message.FullName = null;
-                // The metrics dictionary is cleared here even though the caller replaces the
-                // reference right after. Clearing alters the dictionary object, which may also sit
-                // in the dictionary pool.
-                message.Metrics?.Clear();
+                // Only the reference to the metrics dictionary is dropped. The dictionary itself
+                // was returned to the dictionary pool by Recycle and may already be in use.
+                message.Metrics = null;
                 message.ReceiptDate = default;
                 return message;
             }

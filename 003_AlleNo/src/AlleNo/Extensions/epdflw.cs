@@ -207,7 +207,7 @@ namespace AlleNo.Extensions
                 // Reset object state for reuse
                 analyticsEvent.cuvamz = null;
                 analyticsEvent.cuvana = null;
-                analyticsEvent.cuvanb?.Clear();
+                analyticsEvent.cuvanb = null;
                 analyticsEvent.cuvanc = default(DateTime);
                 return analyticsEvent;
             }
