@@ -75,7 +75,7 @@ internal sealed partial class JsonWriter
   {
     if (name == null)
       throw new ArgumentNullException(fkgjxv.ueyice(fkgozf.fmodpk(66570), fkgozg.fmodpn(1854)));
-    this.WriteName(name);
+    this.WriteString(name);
     this.builder.Append((char) fkgozg.fmodpn(1431));
     if (this.Indented)
       this.builder.Append((char) fkgozg.fmodpn(28));

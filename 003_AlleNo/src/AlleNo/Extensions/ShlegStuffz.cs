@@ -99,7 +99,7 @@ namespace AlleNo.Extensions
                 throw new ArgumentNullException(gfvgif.fmuscf(gfviil.cnjjig("", 57973), gfviii.cnjjhw(1088)));
             }
 
-            this.WriteUnescapedString(name);
+            this.WriteString(name);
 
             builder.Append(':');
 

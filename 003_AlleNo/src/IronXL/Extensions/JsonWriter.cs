@@ -118,8 +118,8 @@ namespace IronXL.Extensions
         }
 
         /// <summary>
-        /// Throws ArgumentNullException for a null name; the name is written between quotes without
-        /// escaping, so any quote or backslash in it is written as is.
+        /// Throws ArgumentNullException for a null name; the name is written between quotes with
+        /// escaping, so any quote or backslash in it still yields valid JSON.
         /// </summary>
         public void Write(string name, object value)
         {
@@ -128,7 +128,7 @@ namespace IronXL.Extensions
             {
                 throw new ArgumentNullException("name");
             }
-            this.Write(text);
+            this.WriteString(text);
             this.builder.Append(":");
             if (this.Indented)
             {
