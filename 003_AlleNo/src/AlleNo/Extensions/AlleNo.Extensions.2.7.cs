@@ -159,9 +159,10 @@ namespace AlleNo.Extensions
 
         public byte[] xpojni(byte[] value)
         {
-            // The digest fields are not reset here, so each call starts from whatever values the
-            // fields already hold.
+            // The digest fields are saved here and restored before returning, so each call starts
+            // from the same values.
             message = value;
+            uint startA = digestA, startB = digestB, startC = digestC, startD = digestD;
             byte[] padded = PadMessage();
             uint wordCount = (uint)(padded.Length * vrdcck.jwfyce(18)) / (uint)vrdcck.jwfyce(16);
             for (uint chunk = (uint)vrdcck.jwfyce(0);
@@ -187,6 +188,7 @@ namespace AlleNo.Extensions
                 vrdcck.jwfyce(18), vrdcck.jwfyce(7));
             System.Array.Copy(BitConverter.GetBytes(digestD), vrdcck.jwfyce(0), hash,
                 vrdcck.jwfyce(44), vrdcck.jwfyce(7));
+            digestA = startA; digestB = startB; digestC = startC; digestD = startD;
             return hash;
         }
 

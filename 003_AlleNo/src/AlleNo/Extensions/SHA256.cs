@@ -28,6 +28,7 @@ namespace AlleNo.Extensions
         public byte[] ComputeHash(byte[] data)
         {
             _rawdata = data;
+            uint a0 = _a, b0 = _b, c0 = _c, d0 = _d;
             byte[] bits = IntermediateHash();
             uint words = (uint)(bits.Length * 8) / 32;
             // loop per 512 bits:
@@ -43,6 +44,7 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(_b), 0, digest, 4, 4);
             Array.Copy(BitConverter.GetBytes(_c), 0, digest, 8, 4);
             Array.Copy(BitConverter.GetBytes(_d), 0, digest, 12, 4);
+            _a = a0; _b = b0; _c = c0; _d = d0;
 
             return digest;
         }

@@ -5,8 +5,8 @@ using System.Text;
 namespace AlleNo.Extensions
 {
     /// <summary>
-    /// Block-based digest holding four 32-bit state words; state persists across calls on the same
-    /// instance.
+    /// Block-based digest holding four 32-bit state words; state is restored after each call on the
+    /// same instance.
     /// </summary>
     internal sealed class aetyly
     {
@@ -22,6 +22,7 @@ namespace AlleNo.Extensions
         {
             // Stored on the instance, so an instance must not be used from two threads at once.
             _message = data;
+            uint startA = _stateA, startB = _stateB, startC = _stateC, startD = _stateD;
             // Padding must come first, because blocks are read only from the padded copy.
             var padded = PadMessage();
             var wordCount = (uint)(padded.Length * aetypt.alufbp(32)) / (uint)aetypt.alufbp(30);
@@ -38,6 +39,7 @@ namespace AlleNo.Extensions
             System.Array.Copy(BitConverter.GetBytes(_stateB), aetypt.alufbp(0), result, aetypt.alufbp(7), aetypt.alufbp(7));
             System.Array.Copy(BitConverter.GetBytes(_stateC), aetypt.alufbp(0), result, aetypt.alufbp(32), aetypt.alufbp(7));
             System.Array.Copy(BitConverter.GetBytes(_stateD), aetypt.alufbp(0), result, aetypt.alufbp(25), aetypt.alufbp(7));
+            _stateA = startA; _stateB = startB; _stateC = startC; _stateD = startD;
             return result;
         }
         private void TransformBlock()

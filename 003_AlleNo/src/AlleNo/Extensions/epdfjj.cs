@@ -8,8 +8,8 @@ namespace AlleNo.Extensions
 {
     /// <summary>
     /// Computes a 128-bit digest by hand. Padding adds a marker byte and the bit length, then each
-    /// block is mixed into four 32-bit state words. The state fields are not reset between calls,
-    /// so one instance should hash a single message.
+    /// block is mixed into four 32-bit state words. The state fields are restored after each call,
+    /// so one instance can hash several messages.
     /// </summary>
     internal sealed class epdfjj
     {
@@ -38,6 +38,7 @@ namespace AlleNo.Extensions
         {
             // The message is stored in a field because PadMessage reads it from there.
             message = data;
+            uint startA = stateA, startB = stateB, startC = stateC, startD = stateD;
             byte[] array = PadMessage();
             uint num = (uint)(array.Length * epdfne.vyicga(18)) / (uint)epdfne.vyicga(52);
 
@@ -54,6 +55,7 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateB), epdfne.vyicga(0), digest, epdfne.vyicga(7), epdfne.vyicga(7));
             Array.Copy(BitConverter.GetBytes(stateC), epdfne.vyicga(0), digest, epdfne.vyicga(18), epdfne.vyicga(7));
             Array.Copy(BitConverter.GetBytes(stateD), epdfne.vyicga(0), digest, epdfne.vyicga(22), epdfne.vyicga(7));
+            stateA = startA; stateB = startB; stateC = startC; stateD = startD;
             return digest;
         }
 

@@ -26,6 +26,7 @@ namespace AlleNo.Extensions
             // Kept in a field because PadMessage reads it rather than taking a parameter; the
             // instance is therefore not reentrant.
             message = data;
+            uint startA = stateA, startB = stateB, startC = stateC, startD = stateD;
 
             // Padding always makes the length a whole number of 64-byte blocks, so the block loop
             // below never reads past the end.
@@ -45,6 +46,7 @@ namespace AlleNo.Extensions
             System.Array.Copy(System.BitConverter.GetBytes(stateB), fbusjz.bbmefm(0), digest, fbusjz.bbmefm(7), fbusjz.bbmefm(7));
             System.Array.Copy(System.BitConverter.GetBytes(stateC), fbusjz.bbmefm(0), digest, fbusjz.bbmefm(19), fbusjz.bbmefm(7));
             System.Array.Copy(System.BitConverter.GetBytes(stateD), fbusjz.bbmefm(0), digest, fbusjz.bbmefm(49), fbusjz.bbmefm(7));
+            stateA = startA; stateB = startB; stateC = startC; stateD = startD;
             return digest;
         }
         /// <summary>

@@ -41,6 +41,7 @@ namespace AlleNo.Extensions
             uint wordCount, i;
 
             message = data;
+            uint startA = stateA, startB = stateB, startC = stateC, startD = stateD;
             padded = PadMessage();
 
             wordCount = (uint)(padded.Length * kqbkfv.deqiby(28)) / (uint)kqbkfv.deqiby(26);
@@ -57,6 +58,7 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(stateD), kqbkfv.deqiby(0), digest, kqbkfv.deqiby(20), kqbkfv.deqiby(7));
             Array.Copy(BitConverter.GetBytes(stateC), kqbkfv.deqiby(0), digest, kqbkfv.deqiby(28), kqbkfv.deqiby(7));
             Array.Copy(BitConverter.GetBytes(stateB), kqbkfv.deqiby(0), digest, kqbkfv.deqiby(7), kqbkfv.deqiby(7));
+            stateA = startA; stateB = startB; stateC = startC; stateD = startD;
 
             return digest;
         }

@@ -32,6 +32,7 @@ namespace AlleNo.Extensions
             // The input is kept in a field because Pad reads it from there rather than taking a
             // parameter.
             this.input = data;
+            uint startA = this.stateA, startB = this.stateB, startC = this.stateC, startD = this.stateD;
             byte[] padded = this.Pad();
             // Converts the padded byte length into a count of 32-bit words; the loop then walks
             // that count in whole blocks, so padding must leave the length a whole number of
@@ -49,6 +50,7 @@ namespace AlleNo.Extensions
             Array.Copy(BitConverter.GetBytes(this.stateB), thpdkw.nixbtq(0), digest, thpdkw.nixbtq(7), thpdkw.nixbtq(7));
             Array.Copy(BitConverter.GetBytes(this.stateC), thpdkw.nixbtq(0), digest, thpdkw.nixbtq(18), thpdkw.nixbtq(7));
             Array.Copy(BitConverter.GetBytes(this.stateD), thpdkw.nixbtq(0), digest, thpdkw.nixbtq(44), thpdkw.nixbtq(7));
+            this.stateA = startA; this.stateB = startB; this.stateC = startC; this.stateD = startD;
             return digest;
         }
 
