@@ -173,7 +173,7 @@ namespace AlleNo.Extensions
             if (long.TryParse(s, out result2))
                 return (object)result2;
             double result3;
-            if (double.TryParse(s, out result3))
+            if (double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result3))
                 return (object)result3;
             bool result4;
             return bool.TryParse(s, out result4) ? (object)result4 : (object)s;

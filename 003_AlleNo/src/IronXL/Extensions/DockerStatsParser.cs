@@ -268,7 +268,7 @@ namespace IronXL.Extensions
             }
 
             double doubleValue;
-            if (double.TryParse(text, out doubleValue))
+            if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue))
             {
                 return doubleValue;
             }
