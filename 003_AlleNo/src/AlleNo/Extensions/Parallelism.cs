@@ -164,7 +164,8 @@ namespace AlleNo.Extensions
                         // localFinally callbacks from different workers can run concurrently, and
                         // List<T> is not thread-safe, so adding to the shared list is locked.
                         lock (syncRoot)
-                            subResults.Add(subResultsCollector(localData.ToArray()));
+                            if (localData.Count > 0)
+                                subResults.Add(subResultsCollector(localData.ToArray()));
                     });
             }
             // The final reduce sees one value per worker, in completion order, which can change
@@ -220,7 +221,8 @@ namespace AlleNo.Extensions
                 (localData) =>
                 {
                     lock (syncRoot)
-                        subResults.Add(subResultsCollector(localData.ToArray()));
+                        if (localData.Count > 0)
+                            subResults.Add(subResultsCollector(localData.ToArray()));
                 });
             return subResultsCollector(subResults.ToArray());
         }
