@@ -71,10 +71,9 @@ namespace AlleNo.Extensions
                                 hssfPrintSetup.Landscape = false;
                                 break;
                         }
-                        // Every HSSF orientation set overwrites Scale with 53 and clears
-                        // ValidSettings. A custom Scale must therefore be assigned after the
-                        // orientation.
-                        hssfPrintSetup.Scale = 53;
+                        // Every HSSF orientation set clears ValidSettings and falls back to a
+                        // Scale of 53 only when no Scale has been set, keeping any earlier Scale.
+                        if (hssfPrintSetup.Scale == 0) hssfPrintSetup.Scale = 53;
                         hssfPrintSetup.ValidSettings = false;
                         break;
                 }

@@ -90,9 +90,9 @@ namespace IronXL.Extensions
                         }
 
                         // Scale and ValidSettings are written after every orientation change in
-                        // the binary format, whichever case matched, so changing orientation also
-                        // overwrites any earlier Scale.
-                        binarySetup.Scale = (short) yexryu.qobowp(27);
+                        // the binary format, whichever case matched; Scale only when none has been
+                        // set, so changing orientation keeps any earlier Scale.
+                        if (binarySetup.Scale == 0) binarySetup.Scale = (short) yexryu.qobowp(27);
                         binarySetup.ValidSettings = yexryu.qobowp(1) != 0;
                         break;
                 }

@@ -350,7 +350,6 @@ namespace IronXL.Extensions
                                                                 hSSFPrintSetup.Landscape = true;
                                                                 break;
                                                 }
-                                                hSSFPrintSetup.Scale = 0;
                                                 hSSFPrintSetup.ValidSettings = false;
                                         }
                                 }

@@ -73,7 +73,7 @@ namespace IronXL.Printing
                                 x.Landscape = true;
                                 break;
                         }
-                        x.Scale = 25;
+                        if (x.Scale == 0) x.Scale = 25;
                         x.ValidSettings = false;
                     }
                 }
