@@ -85,6 +85,10 @@ namespace IronXL.Extensions
                     }
                     
                     secondMethod = secondMethod.GetGenericMethodDefinition();
+                    if (firstMethod == secondMethod)
+                    {
+                        return true;
+                    }
                 }
                 
                 if (firstMethod != secondMethod)
