@@ -21,6 +21,9 @@ internal partial class UsageMetricsTracker : IDisposable
     private readonly Dictionary<string, InvocationRecord> _records = [];
     private System.Threading.Timer _sendTimer;
     private System.Threading.Timer _flushTimer;
+
+    // Set to 1 while SendPendingAsync is running so overlapping ticks do not send the same batches
+    private int _sending;
     private int _sendIntervalMs = 10 * 1000;
     private int _flushIntervalMs = 10 * 1000;
     private string _productDomain;
@@ -449,8 +452,8 @@ internal partial class UsageMetricsTracker : IDisposable
 
     private void OnSendTimer(object state)
     {
-        // The returned task is discarded, so overlapping ticks can send the same pending batch
-        // twice when a send takes longer than the interval.
+        // The returned task is discarded. A tick that starts while an earlier send is still running
+        // returns at once, so the same pending batch is not sent twice.
         SendPendingAsync();
     }
 
@@ -496,22 +499,34 @@ internal partial class UsageMetricsTracker : IDisposable
     /// </summary>
     private async Task SendPendingAsync()
     {
-        IronSoftware.Logger.Log("[IPI] Send starting", ConsoleColor.Cyan);
-        List<InvocationBatch> pending = PersistentQueue<InvocationBatch>.GetPending();
-        if (pending.Count == 0)
+        if (System.Threading.Interlocked.CompareExchange(ref _sending, 1, 0) != 0)
         {
             return;
         }
 
-        // Batches without records are skipped here and stay in the queue.
-        foreach (InvocationBatch item in pending.Where(batch => batch.Records != null))
+        try
         {
-            // A batch is removed only after a successful response; failed batches are retried on
-            // the next tick.
-            if (await TrySendAsync(item).ConfigureAwait(false))
+            IronSoftware.Logger.Log("[IPI] Send starting", ConsoleColor.Cyan);
+            List<InvocationBatch> pending = PersistentQueue<InvocationBatch>.GetPending();
+            if (pending.Count == 0)
             {
-                item.Remove();
+                return;
             }
+
+            // Batches without records are skipped here and stay in the queue.
+            foreach (InvocationBatch item in pending.Where(batch => batch.Records != null))
+            {
+                // A batch is removed only after a successful response; failed batches are retried on
+                // the next tick.
+                if (await TrySendAsync(item).ConfigureAwait(false))
+                {
+                    item.Remove();
+                }
+            }
+        }
+        finally
+        {
+            System.Threading.Interlocked.Exchange(ref _sending, 0);
         }
     }
 
