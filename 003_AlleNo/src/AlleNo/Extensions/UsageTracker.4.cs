@@ -195,7 +195,10 @@ namespace AlleNo.Extensions
                     }
                     // Runs only after a successful write, inside the lock; if the write throws,
                     // the counts stay in memory for the next tick.
-                    currentRecord.lwnwbu();
+                    if (records.Exists(r => ReferenceEquals(r, currentRecord)))
+                    {
+                        currentRecord.lwnwbu();
+                    }
                 }
             }
             catch (Exception ex)
