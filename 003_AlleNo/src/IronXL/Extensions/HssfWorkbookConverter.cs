@@ -26,6 +26,7 @@ namespace IronXL.Extensions
 			HSSFWorkbook target = new HSSFWorkbook();
 			this.palette = target.GetCustomPalette();
 			this.usedColorIndexes = PaletteHelper.GetUsedColorIndexes(target);
+			this.dataFormats.Clear();
 			for (int num = 0; num < source.NumberOfSheets; num++)
 			{
 				HSSFSheet targetSheet = (HSSFSheet)target.CreateSheet(source.GetSheetAt(num).SheetName);

@@ -23,6 +23,7 @@ namespace IronXL.Extensions
         internal override NPOI.SS.UserModel.IWorkbook xxgbtt(NPOI.SS.UserModel.IWorkbook source)
         {
             var target = new hkocrl();
+            dataFormatMap.Clear();
 
             for (int i = 0; i < source.NumberOfSheets; i++)
             {
