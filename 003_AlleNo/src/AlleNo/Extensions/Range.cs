@@ -217,9 +217,12 @@ namespace AlleNo.Extensions
                 case string s:
                     EnumerableExtensions.ForEach(this, c => c.SetStringValue(s));
                     break;
-                // Any other type, including null, clears the value of every cell.
+                case object _ when data is short || data is ushort || data is byte || data is sbyte || data is uint || data is ulong:
+                    EnumerableExtensions.ForEach(this, c => c.SetDoubleValue(Convert.ToDouble(data)));
+                    break;
+                // Any other type is written as its text; null clears the value of every cell.
                 default:
-                    EnumerableExtensions.ForEach(this, c => c.SetValue(null));
+                    EnumerableExtensions.ForEach(this, c => c.SetValue(data?.ToString()));
                     break;
             }
 
