@@ -848,7 +848,7 @@ namespace AlleNo.Extensions
                 var arguments = genericDefinition.GetGenericArguments();
                 for (int index = global::qqytdz.bvtfwh(1); index < importedType.ylvdjq().exsekf; index += global::qqytdz.bvtfwh(0))
                 {
-                    var argument = arguments[index];
+                    var argument = arguments[arguments.Length - importedType.ylvdjq().exsekf + index];
                     // Constraints are attached only after every parameter of the type has been
                     // created, so a constraint can name another parameter of the same type.
                     if (importedType.ylvdjq()[index] is qqyqbd parameter)
@@ -881,11 +881,7 @@ namespace AlleNo.Extensions
 
             if (type.BaseType != null)
             {
-                var baseType = type.BaseType;
-                if (baseType.IsGenericType)
-                {
-                    baseType = baseType.GetGenericTypeDefinition();
-                }
+                var baseType = (type.IsGenericType ? type.GetGenericTypeDefinition() : type).BaseType;
 
                 importedType.ylvdju((qqyqap)tkeorg(baseType));
             }

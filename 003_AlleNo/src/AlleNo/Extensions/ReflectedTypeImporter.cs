@@ -635,7 +635,7 @@ namespace AlleNo.Extensions
                 // constraint can name any parameter of the type.
                 for (int i = 0; i < definition.mjoplu().sigeol; i++)
                 {
-                    Type argument = genericArguments[i];
+                    Type argument = genericArguments[genericArguments.Length - definition.mjoplu().sigeol + i];
                     if (definition.mjoplu()[i] is pymprx parameter)
                         parameter.wtmfkf.upwcyo(pympru.spocnh(ImportTypes(argument.GetGenericParameterConstraints())));
                 }
@@ -659,11 +659,9 @@ namespace AlleNo.Extensions
 
             if (type.BaseType != null)
             {
-                Type baseType = type.BaseType;
-                // The base type is imported as its generic definition, never as a constructed
-                // type.
-                if (baseType.IsGenericType)
-                    baseType = baseType.GetGenericTypeDefinition();
+                // The base is read from this type's definition, so it keeps the type arguments
+                // written there, such as List<int>.
+                Type baseType = (type.IsGenericType ? type.GetGenericTypeDefinition() : type).BaseType;
                 definition.mjoply((pymprj)ImportType(baseType));
             }
             definition.mjopmg(null);

@@ -838,7 +838,7 @@ namespace IronXL.Extensions
                 var parameters = definition.GetGenericArguments();
                 for (int i = 0; i < symbol.ptkqdk().roapeu; i++)
                 {
-                    var parameter = parameters[i];
+                    var parameter = parameters[parameters.Length - symbol.ptkqdk().roapeu + i];
                     if (symbol.ptkqdk()[i].pgfgpn())
                     {
                         symbol.ptkqdk()[i].pgfgpb().ifvoed().pwcimp(symbolTable.cebqnv(spemlk(parameter.GetGenericParameterConstraints())));
@@ -864,13 +864,9 @@ namespace IronXL.Extensions
             symbol.ptkqbs();
             if (type.BaseType != null)
             {
-                var baseType = type.BaseType;
-                // The base type is imported as its generic definition, so Base<int> links to the
-                // symbol for Base<T>.
-                if (baseType.IsGenericType)
-                {
-                    baseType = baseType.GetGenericTypeDefinition();
-                }
+                var baseType = (type.IsGenericType ? type.GetGenericTypeDefinition() : type).BaseType;
+                // The base keeps the type arguments written on this type's definition, so a base
+                // of Base<int> links to Base<T> constructed with int.
                 symbol.ptkqdo(spemll(baseType).pgfgov());
             }
             symbol.ptkqdw(typeFactory);
