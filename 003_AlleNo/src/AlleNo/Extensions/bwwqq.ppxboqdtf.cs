@@ -236,6 +236,7 @@ namespace AlleNo.Extensions
 
                         if (index != -1)
                         {
+                            availableIndexedColorsIndex.Add((short)index);
                             return new XSSFColor(wrapperXColor.RGB) { Indexed = ((short)index), IsAuto = wrapperXColor.IsAuto, Tint = wrapperXColor.Tint };
                         }
                         else

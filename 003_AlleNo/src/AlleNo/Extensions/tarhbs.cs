@@ -205,6 +205,7 @@ internal class tarhbs : tarhbp
 				int existingIndex = targetColors.indexedColors.FindIndex((CT_RgbColor color) => tarhbj.oeibea(color.rgb) == tarhbj.oeibea(sourceColors.indexedColors[source.Indexed].rgb));
 				if (existingIndex != -1)
 				{
+					usedColorIndexes.Add((short)existingIndex);
 					return new XSSFColor(source.RGB)
 					{
 						Indexed = (short)existingIndex,

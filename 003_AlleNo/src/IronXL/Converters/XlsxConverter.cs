@@ -230,6 +230,7 @@ namespace IronXL.Converters
                 var previousIndex = _destColors.indexedColors.FindIndex(x => x.rgb.ArgbByteArrayToHexString() == _sourceColors.indexedColors[color.Indexed].rgb.ArgbByteArrayToHexString());
                 if (previousIndex != -1)
                 {
+                    _destUsedColors.Add((short)previousIndex);
                     return new XSSFColor(color.RGB) { Indexed = (short)previousIndex, IsAuto = color.IsAuto, Tint = color.Tint };
                 }
 

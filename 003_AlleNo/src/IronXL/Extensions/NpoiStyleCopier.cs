@@ -188,6 +188,7 @@ namespace IronXL.Extensions
                     target_colors.indexedColors[color.Indexed].rgb));
             if (index != -1)
             {
+                updated.Add((short)index);
                 return new XSSFColor(color.RGB, destWb.GetStylesSource())
                 {
                     Indexed = (short) index,

@@ -220,6 +220,7 @@ namespace IronXL.Extensions
 
                 if (found != -1)
                 {
+                    usedColorIndexes.Add((short)found);
                     var foundCopy = new yexqqj(color.RGB, workbook.aprxzp())
                     {
                         Indexed = (short)found,
