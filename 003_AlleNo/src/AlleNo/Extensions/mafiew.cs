@@ -179,7 +179,7 @@ namespace AlleNo.Extensions
 				{
 					if (this.visitedNames != null)
 					{
-						return string.Join(" -> ", this.visitedNames);
+						return string.Join("/", this.visitedNames);
 					}
 					return null;
 				}
