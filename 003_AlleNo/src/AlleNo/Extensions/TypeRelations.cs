@@ -375,7 +375,7 @@ namespace AlleNo.Extensions
                 return false;
             }
 
-            if (IsDerivedClass(source, target))
+            if (object.Equals(source, target) || IsDerivedClass(source, target))
             {
                 return true;
             }

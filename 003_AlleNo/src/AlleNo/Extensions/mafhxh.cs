@@ -330,7 +330,7 @@ namespace AlleNo.Extensions
 			{
 				return maflmq.lhgaqa(1) != 0;
 			}
-			if (mafhxh.IsDerivedFrom(source, target))
+			if (object.Equals(source, target) || mafhxh.IsDerivedFrom(source, target))
 			{
 				return maflmq.lhgaqa(0) != 0;
 			}

@@ -344,7 +344,7 @@ namespace AlleNo.Extensions
             {
                 return qqytdz.bvtfwh(1) != 0;
             }
-            return qqypyz.IsSubclassOf(source, target) || qqypyz.ImplementsVariantInterface(source, target);
+            return object.Equals(source, target) || qqypyz.IsSubclassOf(source, target) || qqypyz.ImplementsVariantInterface(source, target);
         }
 
         public static bool spfwmz(qqyqaz source, qqyqaz target)
