@@ -254,6 +254,8 @@ namespace AlleNo.Extensions
             if (ReferenceEquals(targetType, decimalType))
             {
                 decimal converted;
+                try
+                {
                 switch (sourceType.Kind)
                 {
                     case NumericKind.SByte:
@@ -290,6 +292,11 @@ namespace AlleNo.Extensions
                         break;
                     default:
                         return null;
+                }
+                }
+                catch (OverflowException)
+                {
+                    return null;
                 }
                 constant = ConstantValue.CreateDecimal(converted);
                 LiteralExpression decimalLiteral = ExpressionFactory.Literal(decimalType, constant);

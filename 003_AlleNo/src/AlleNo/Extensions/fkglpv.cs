@@ -272,6 +272,8 @@ namespace AlleNo.Extensions
             if (object.ReferenceEquals(targetType, decimalType))
             {
                 decimal decimalValue;
+                try
+                {
                 switch ((int)sourceType.xcsnrk - fkgozg.fmodpn(0))
                 {
                     case 0:
@@ -308,6 +310,11 @@ namespace AlleNo.Extensions
                         break;
                     default:
                         return null;
+                }
+                }
+                catch (OverflowException)
+                {
+                    return null;
                 }
                 value = fkglqa.jnqaan(decimalValue);
                 return fkglqw.pcqepp(decimalType, value);

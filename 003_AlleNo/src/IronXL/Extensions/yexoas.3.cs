@@ -349,6 +349,8 @@ namespace IronXL.Extensions
 			if (object.ReferenceEquals(targetType, decimalType))
 			{
 				decimal amount;
+				try
+				{
 				switch ((int)sourceType.pgfgqh() - yexryu.qobowp(0))
 				{
 				case 0:
@@ -368,6 +370,11 @@ namespace IronXL.Extensions
 					amount = Convert.ToDecimal((float)constant.yetdjb.lnbwfb);
 					break;
 				default:
+					return null;
+				}
+				}
+				catch (OverflowException)
+				{
 					return null;
 				}
 				return this.jfareb.nbniia(decimalType, yexoax.xvsyjj(amount));
