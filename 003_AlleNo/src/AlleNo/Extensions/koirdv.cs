@@ -277,10 +277,9 @@ namespace AlleNo.Extensions
 
                     if (DateUtil.IsCellDateFormatted(sourceCell))
                     {
-                        // Dates are copied through DateTime and then corrected, because the stored
-                        // serial number depends on the workbook's date system.
+                        // Dates are copied through DateTime, which each workbook converts with its
+                        // own date system, so no further shift is needed.
                         targetCell.SetCellValue(sourceCell.DateCellValue.Value);
-                        AdjustDateSystem(sourceCell, targetCell);
                     }
                     else
                     {
@@ -305,9 +304,9 @@ namespace AlleNo.Extensions
 
             if (sourceCell.Hyperlink != null)
             {
-                // The hyperlink is built by the source workbook's creation helper; only its type
+                // The hyperlink is built by the target workbook's creation helper; only its type
                 // and address are carried over.
-                targetCell.Hyperlink = sourceCell.Sheet.Workbook.GetCreationHelper().CreateHyperlink(sourceCell.Hyperlink.Type);
+                targetCell.Hyperlink = targetCell.Sheet.Workbook.GetCreationHelper().CreateHyperlink(sourceCell.Hyperlink.Type);
                 targetCell.Hyperlink.Address = (sourceCell.Hyperlink.Address);
             }
         }

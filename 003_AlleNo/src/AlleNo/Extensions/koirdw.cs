@@ -181,9 +181,8 @@ namespace AlleNo.Extensions
                     if (sourceColor[0] == targetColor[0] && sourceColor[1] == targetColor[1] && sourceColor[2] == targetColor[2])
                     {
                         found = true;
-                        // Add throws if the colour index is already mapped, so one instance can
-                        // map a given source colour only once.
-                        colorIndexMap.Add(sourceColorIndex, targetColorIndex);
+                        // A source colour that is mapped again takes the latest mapping.
+                        colorIndexMap[sourceColorIndex] = targetColorIndex;
                         usedTargetColorIndexes.Add(targetColorIndex);
                         break;
                     }
@@ -199,7 +198,7 @@ namespace AlleNo.Extensions
                         {
                             targetWorkbook.Workbook.CustomPalette.SetColor(targetColorIndex, sourceColor[0], sourceColor[1], sourceColor[2]);
                             usedTargetColorIndexes.Add(targetColorIndex);
-                            colorIndexMap.Add(sourceColorIndex, targetColorIndex);
+                            colorIndexMap[sourceColorIndex] = targetColorIndex;
                             found = true;
                             break;
                         }

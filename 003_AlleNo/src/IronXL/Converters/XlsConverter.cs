@@ -169,9 +169,8 @@ namespace IronXL.Converters
                             palleteColor[2] == sourceColor[2])
                         {
                             needToAdd = false;
-                            // Each source index may be mapped only once, because Dictionary.Add
-                            // throws on a duplicate key.
-                            _colorsMap.Add(usedColorIndex, i);
+                            // A source index that is mapped again takes the latest mapping.
+                            _colorsMap[usedColorIndex] = i;
                             break;
                         }
                     }
@@ -187,7 +186,7 @@ namespace IronXL.Converters
                                 // Marks the slot as used so a later colour in this loop cannot
                                 // take it too.
                                 usedColors.Add(i);
-                                _colorsMap.Add(usedColorIndex, i);
+                                _colorsMap[usedColorIndex] = i;
                                 needToAdd = false;
                                 break;
                             }

@@ -204,10 +204,9 @@ namespace IronXL.Extensions
                 case CellType.Numeric:
                     if (DateUtil.IsCellDateFormatted(source))
                     {
+                        // The date is written as a DateTime, which each workbook converts with its
+                        // own calendar system, so no further shift is needed.
                         target.SetCellValue(source.DateCellValue);
-                        // The date is written first, and the serial is then shifted only if the
-                        // two workbooks use different calendar systems.
-                        AdjustDateWindowing(source, target);
                         break;
                     }
 
@@ -232,7 +231,7 @@ namespace IronXL.Extensions
             if (source.Hyperlink != null)
             {
 
-                target.Hyperlink = source.Sheet.Workbook.GetCreationHelper()
+                target.Hyperlink = target.Sheet.Workbook.GetCreationHelper()
                     .CreateHyperlink(source.Hyperlink.Type);
                 target.Hyperlink.Address = source.Hyperlink.Address;
             }

@@ -179,7 +179,7 @@ namespace IronXL.Extensions
 			}
 			if (source.Hyperlink != null)
 			{
-				target.Hyperlink = source.Sheet.Workbook.xraccu().qhagck(source.Hyperlink.Type);
+				target.Hyperlink = target.Sheet.Workbook.xraccu().qhagck(source.Hyperlink.Type);
 				target.Hyperlink.Address = source.Hyperlink.Address;
 			}
 		}

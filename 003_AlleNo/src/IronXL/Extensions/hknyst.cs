@@ -145,7 +145,7 @@ namespace IronXL.Extensions
 
                     usedIndices.Add(i);
 
-                    colorIndexMap.Add(customIndex, i);
+                    colorIndexMap[customIndex] = i;
 
                     found = true;
 
@@ -164,7 +164,7 @@ namespace IronXL.Extensions
 
                     usedIndices.Add(i);
 
-                    colorIndexMap.Add(customIndex, i);
+                    colorIndexMap[customIndex] = i;
 
                     found = true;
 

@@ -323,10 +323,9 @@ namespace IronXL.Extensions
                     if(oldColorRgb[yexryu.qobowp(0)] != newColorRgb[yexryu.qobowp(0)]) continue;
                     if(oldColorRgb[yexryu.qobowp(3)] != newColorRgb[yexryu.qobowp(3)]) continue;
 
-                    // Dictionary.Add throws if this old index is already mapped. Each source
-                    // colour may therefore be mapped only once per instance, and none may equal a
-                    // seeded key.
-                    colorMap.Add(oldColor , newColor);
+                    // An old index that is already mapped, or equals a seeded key, takes the
+                    // latest mapping.
+                    colorMap[oldColor] = newColor;
                     // Recorded as used so that a later unique colour is not written into this
                     // slot.
                     newCustomColors.Add(newColor);
@@ -343,7 +342,7 @@ namespace IronXL.Extensions
                         if(!newCustomColors.Contains(availableColor))
                         {
                             newWorkBook.Workbook.CustomPalette.sqgfex(availableColor , oldColorRgb[yexryu.qobowp(1)] , oldColorRgb[yexryu.qobowp(0)] , oldColorRgb[yexryu.qobowp(3)]);
-                            colorMap.Add(oldColor , availableColor);
+                            colorMap[oldColor] = availableColor;
                             newCustomColors.Add(availableColor);
                             uniqueColor = false;
                             break;
