@@ -106,7 +106,7 @@ namespace IronXL.Drawing.Charts
                     _categoryRangeAddress = valuesRange;
                     break;
                 case ChartType.Scatter:
-                    if (!categoriesAreNumbers)
+                    if (!valuesAreNumbers || !categoriesAreNumbers)
                     {
                         throw new ArgumentException(NUMERIC_FIRST_COLUMN_EXCEPTION_MESSAGE);
                     }
