@@ -381,12 +381,12 @@ namespace IronXL.Extensions
 			else
 			{
 				FirstCount = first.roapeu;
-				FirstItems = first.roapeu;
+				FirstItems = CopyItems(first);
 			}
 			if (second != null)
 			{
 				SecondCount = second.roapeu;
-				SecondItems = second.roapeu;
+				SecondItems = CopyItems(second);
 			}
 			else
 			{
@@ -394,6 +394,16 @@ namespace IronXL.Extensions
 				SecondItems = null;
 			}
 			Flags = flags;
+		}
+
+		private static yexogo[] CopyItems(yexogp list)
+		{
+			yexogo[] items = new yexogo[list.roapeu];
+			for (int index = 0; index < list.roapeu; index++)
+			{
+				items[index] = list[index];
+			}
+			return items;
 		}
 	}
 }
