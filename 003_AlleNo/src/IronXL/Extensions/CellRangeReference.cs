@@ -515,10 +515,10 @@ namespace IronXL.Extensions
             }
             for (Int32 i = name.Length - 1; i >= 0; i--)
             {
-                // Each letter maps to its position from 'A', so only upper-case A to Z give
-                // meaningful digits. "AB" gives 2 * 1 + 1 * 26 = 28, and "ZZ" gives 26 + 26 * 26 =
+                // Each letter is taken in upper case and maps to its position from 'A'. "AB" gives
+                // 2 * 1 + 1 * 26 = 28, and "ZZ" gives 26 + 26 * 26 =
                 // 702.
-                Int32 digit = name[i] - 'A' + 1;
+                Int32 digit = Char.ToUpperInvariant(name[i]) - 'A' + 1;
                 result += digit * multiplier;
                 multiplier *= 26;
             }
