@@ -251,7 +251,10 @@ namespace IronXL.Extensions
         internal static string GetColorByIndex(HSSFWorkbook hssfWorkbook, short index)
         {
             HSSFPalette palette = hssfWorkbook.GetCustomPalette();
-            var rgb = palette.GetColor(index).RGB;
+            var color = palette.GetColor(index);
+            if (color == null)
+                return null;
+            var rgb = color.RGB;
 
             return RgbByteArrayToHexstring(rgb);
         }
