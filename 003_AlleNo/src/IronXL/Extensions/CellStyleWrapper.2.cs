@@ -80,7 +80,7 @@ namespace IronXL.Extensions
                 {
                     yexqqe cellStyle = Cell.CellStyle as yexqqe;
                     string existingColor = null;
-                    byte[] rgb = cellStyle.itbhjr?.vcqoyn() ?? cellStyle.itbhjr?.RGB;
+                    byte[] rgb = cellStyle?.itbhjr?.vcqoyn() ?? cellStyle?.itbhjr?.RGB;
                     if (rgb != null) existingColor = yexmqw.trllkc(rgb);
                     List<string> lst = new List<string>(){yexryt.qobowp(29648), yexryt.qobowp(29668), yexryt.qobowp(29680)};
                     List<object> objs = new List<object>(){value, existingColor, null};
@@ -94,7 +94,7 @@ namespace IronXL.Extensions
                 {
                     yexqqe cellStyle = Cell.CellStyle as yexqqe;
                     string existingColor = null;
-                    byte[] rgb = cellStyle.itbhjq?.vcqoyn() ?? cellStyle.itbhjq?.RGB;
+                    byte[] rgb = cellStyle?.itbhjq?.vcqoyn() ?? cellStyle?.itbhjq?.RGB;
                     if (rgb != null) existingColor = yexmqw.trllkc(rgb);
                     List<string> lst = new List<string>(){yexryt.qobowp(29648), yexryt.qobowp(29680), yexryt.qobowp(29668)};
                     List<object> objs = new List<object>(){value, existingColor, null};
