@@ -202,11 +202,13 @@ namespace IronXL.Extensions
             colorsByName.Add("blue", Blue);
             colorsByName.Add("red", Red);
             colorsByName.Add("racingreen", RacingGreen);
+            colorsByName.Add("racinggreen", RacingGreen);
             colorsByName.Add("lightgreen", LightGreen);
             colorsByName.Add("lightblue", LightBlue);
             colorsByName.Add("yellow", Yellow);
             colorsByName.Add("pink", Pink);
             colorsByName.Add("turqoise", Turquoise);
+            colorsByName.Add("turquoise", Turquoise);
             colorsByName.Add("black", Black);
             colorsByName.Add("white", White);
             colorsByName.Add("brightblue", BrightBlue);
@@ -235,6 +237,7 @@ namespace IronXL.Extensions
             if (!colorsByName.ContainsKey("lightgreen")) colorsByName.Add("lightgreen", LightGreen2);
             colorsByName.Add("paleblue", PaleBlue);
             colorsByName.Add("lightturqoise", LightTurquoise);
+            colorsByName.Add("lightturquoise", LightTurquoise);
             colorsByName.Add("lavender", Lavender);
             colorsByName.Add("aqua", Aqua);
             colorsByName.Add("lime", Lime);
