@@ -85,7 +85,7 @@ namespace IronXL.Extensions
 
         protected override Formula TransformAssignmentStatement(AssignmentStatementFormula statement)
         {
-            return Transform(statement.Assignment.Left);
+            return Transform(statement.Assignment);
         }
 
         /// <summary>
