@@ -103,29 +103,29 @@ namespace IronXL.Extensions
             case Alpha2LanguageCode.IN:
                 return "hi-IN";
             case Alpha2LanguageCode.IQ:
-                return "ja-JP";
+                return "ar-IQ";
             case Alpha2LanguageCode.IR:
-                return "ja-JP";
+                return "fa-IR";
             case Alpha2LanguageCode.IS:
-                return "ja-JP";
+                return "is-IS";
             case Alpha2LanguageCode.IT:
-                return "ja-JP";
+                return "it-IT";
             case Alpha2LanguageCode.JM:
-                return "ja-JP";
+                return "en-JM";
             case Alpha2LanguageCode.JO:
-                return "ja-JP";
+                return "ar-JO";
             case Alpha2LanguageCode.JP:
                 return "ja-JP";
             case Alpha2LanguageCode.KE:
-                return "ja-JP";
+                return "sw-KE";
             case Alpha2LanguageCode.KG:
-                return "ja-JP";
+                return "ky-KG";
             case Alpha2LanguageCode.KH:
-                return "ja-JP";
+                return "km-KH";
             case Alpha2LanguageCode.KR:
-                return "ja-JP";
+                return "ko-KR";
             case Alpha2LanguageCode.KW:
-                return "ja-JP";
+                return "ar-KW";
             // Unlisted codes end here, so callers must be ready for the exception instead of a
             // null or empty name.
             default:
