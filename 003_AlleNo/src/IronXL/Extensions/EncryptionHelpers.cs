@@ -219,7 +219,7 @@ namespace IronXL.Extensions
             // prepare the counter encryption
             aes = Aes.Create();
             aes.Mode = CipherMode.ECB;
-            _cryptoTransform = aes.CreateEncryptor(key, hmacKey);
+            _cryptoTransform = aes.CreateEncryptor(key, new byte[BLOCK_SIZE]);
             _blockCounter = new byte[_keySize];
             _buffer = new byte[_keySize];
             _indexInCounter = BLOCK_SIZE;
