@@ -72,8 +72,7 @@ namespace IronXL.Extensions
                 }
                 else
                 {
-                    var time = baseTime;
-                    value = new DateTime((long)(time.Ticks + number));
+                    value = DateTime.FromOADate(number);
                 }
             }
             // Any value that is not a DateTime after the numeric branch throws
