@@ -25,9 +25,9 @@ namespace IronXL.Extensions
                     XElement element = current as XElement;
                     if (element != null)
                     {
-                        // Only elements whose Name equals Name are yielded; other nodes pass only
-                        // when Name is null.
-                        if (element.Name == Name)
+                        // Elements are yielded when Name is null or equals their name; other nodes
+                        // pass only when Name is null.
+                        if (Name == null || element.Name == Name)
                         {
                             yield return element.Node;
                         }
