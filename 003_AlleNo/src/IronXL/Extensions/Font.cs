@@ -214,10 +214,9 @@ namespace IronXL.Extensions
             get { return (short)TheFont.FontHeightInPoints; }
             set
             {
-                // FindFont is given the size scaled by ten while the new font gets the raw value,
-                // so a request of 12 searches for 120 and creates a 12-point font when none is
-                // found.
-                var heightPoints = (short)(value * 10);
+                // FindFont is given the size in twentieths of a point, the same unit as
+                // FontHeight, while the new font gets the raw value in points.
+                var heightPoints = (short)(value * 20);
                 // try to find already existing font
                 var existingFont = TheFont.GetXssfWorkbook().FindFont(TheFont.Boldweight, TheFont.Color,
                     heightPoints, TheFont.FontName, TheFont.IsItalic,
