@@ -126,7 +126,7 @@ set
             var packageErrors = new List<IVisioFilerResult>();
         // Candidates are tried in sorted order and the first successful read wins; later
         // candidates are never read.
-        foreach (VisioDocument part in VisioSorting.Sort((IEnumerable<IVisioPart>)processor.Content, type))
+        foreach (VisioDocument part in VisioSorting.Sort((IEnumerable<IVisioPart>)content, type))
             {
                 var result = VisioUtil.ReadPart(part, config, type, state);
                 if (result.IsSuccess())
