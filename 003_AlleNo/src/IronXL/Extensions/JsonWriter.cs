@@ -323,7 +323,7 @@ namespace IronXL.Extensions
         /// </summary>
         public static string FormatDateTime(DateTime time)
         {
-            return time.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffffffZ");
+            return time.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffffffZ", CultureInfo.InvariantCulture);
         }
 
         internal static string FormatTimeSpan(TimeSpan time)
