@@ -60,6 +60,7 @@ namespace IronXL.Extensions
                 else
                 {
                     log.xlkcbd(2, "#INFO :: S009MSODRAWING.MSODRAWING - corrupted data");
+                    count = (short)(i + 1);
                     i = count;
                 }
 
@@ -112,7 +113,7 @@ namespace IronXL.Extensions
         /// <param name="index"></param>
         public void Remove(int index)
         {
-            ranges.Remove(index);
+            ranges.RemoveAt(index);
 			count -= 1;
 		}
 		/// <summary>
