@@ -624,8 +624,8 @@ namespace IronXL.Extensions
 
         public DateTime? Created
         {
-            get => DocumentProperties.gfvkwl.nxwmfz;
-            set => DocumentProperties.gfvkwl.nxwmfz = value;
+            get => DocumentProperties.gfvkwl.nxwmge;
+            set => DocumentProperties.gfvkwl.nxwmge = value;
         }
 
         public DateTime? Modified
