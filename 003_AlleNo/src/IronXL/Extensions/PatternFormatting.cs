@@ -27,7 +27,7 @@ namespace IronXL.Extensions
                 {
                     // Setting a colour on an unfilled rule turns it solid, and the pattern setter
                     // then copies this colour into the background slot.
-                    _pattern.FillBackgroundColor = colorIndex;
+                    _pattern.FillForegroundColor = colorIndex;
                     FillPattern = Styles.FillPattern.Solid;
                 }
                 else
