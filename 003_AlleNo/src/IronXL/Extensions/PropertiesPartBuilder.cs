@@ -91,7 +91,7 @@ namespace IronXL.Extensions
             // The same namespace under the same element name returns the prefix it was given the
             // first time.
             string prefix = GetOrAddPrefix(element.Name, prefixBase, namespaceUri);
-            element.GetAttribute(yexryt.qobowp(268883), existing + prefix);
+            element.SetAttribute(yexryt.qobowp(268883), existing + prefix);
         }
 
         public XmlElement CreateElement1()
@@ -256,6 +256,7 @@ namespace IronXL.Extensions
                     contentElement.RemoveChild(valueElement);
                     valueElement = null;
                     valueText = null;
+                    return;
                 }
 
                 // The value element is created on demand and appended after every existing child
