@@ -426,7 +426,7 @@ namespace IronXL.Extensions
      throw new InvalidOperationException(StringDecoder.Decode(StringTable.Get(90947), NumberTable.Get(1283)));
     // Returns only the inner PKCS#1 RSAPrivateKey octets rather than the whole PKCS#8 wrapper, so
     // the output round-trips through ImportPrivateKey.
-    return PrivateKeyInfoFactory.CreatePrivateKeyInfo(_KeyPair.PrivateKey).PrivateKeyData.GetEncoded();
+    return PrivateKeyInfoFactory.CreatePrivateKeyInfo(_KeyPair.PrivateKey).PrivateKeyData.GetOctets();
    }
    /// <summary>
    /// Exports the private key when one is present and the public key otherwise, so the Key property
@@ -437,7 +437,7 @@ namespace IronXL.Extensions
     EnsureKey();
     if (_KeyPair.PrivateKey == null)
      return SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(_KeyPair.PublicKey).GetDerEncoded();
-    return PrivateKeyInfoFactory.CreatePrivateKeyInfo(_KeyPair.PrivateKey).PrivateKeyData.GetEncoded();
+    return PrivateKeyInfoFactory.CreatePrivateKeyInfo(_KeyPair.PrivateKey).PrivateKeyData.GetOctets();
    }
    private void SetObjectData(XmlReader xr)
    {
