@@ -162,7 +162,7 @@ namespace IronXL.Extensions {
             if ((methodReference != null)) {
                 statement.ilqfke = methodReference;
             }
-            if (target.lnpaqe) {
+            if (((target != null) && target.lnpaqe)) {
                 statement.ilqfke = value;
                 statement.qmhhvq();
             }
@@ -463,7 +463,7 @@ namespace IronXL.Extensions {
                 node.bgxnnd = info;
             }
             node.lnpaqc = ((yexoby)(yexryu.qobowp(0)));
-            if (method.lnpaqe) {
+            if (((method != null) && method.lnpaqe)) {
                 node.qmhhvq();
             }
             return node;
