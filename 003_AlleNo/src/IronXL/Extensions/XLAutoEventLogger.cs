@@ -135,9 +135,12 @@ namespace IronXL.Extensions
                     {
                         // A response that is not an HttpWebResponse leaves this block and the loop
                         // tries again. A non-OK status returns false at once, with no retry.
-                        if (CreateRequest(log).GetResponse() is HttpWebResponse webResponse)
+                        using (var response = CreateRequest(log).GetResponse())
                         {
-                            return webResponse.StatusCode == HttpStatusCode.OK;
+                            if (response is HttpWebResponse webResponse)
+                            {
+                                return webResponse.StatusCode == HttpStatusCode.OK;
+                            }
                         }
                     }
                     catch (WebException wex)
