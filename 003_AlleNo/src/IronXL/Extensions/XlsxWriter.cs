@@ -364,7 +364,7 @@ namespace IronXL.Extensions
                 else
                 {
                     WriteChar(Space);
-                    break;
+                    remaining--;
                 }
             }
 
