@@ -70,7 +70,7 @@ namespace IronXL.Extensions
 			target.Footer.pwieja = source.Footer.pwieja;
 			if (source.IsActive)
 			{
-				target.Workbook.xracbp(source.Workbook.xracbt(source));
+				target.Workbook.xracbp(targetIndex);
 			}
 			target.DisplayGridlines = source.DisplayGridlines;
 			target.PrintSetup.FitHeight = source.PrintSetup.FitHeight;
@@ -78,7 +78,7 @@ namespace IronXL.Extensions
 			target.PrintSetup.FitWidth = source.PrintSetup.FitWidth;
 			if (source.IsSelected)
 			{
-				target.Workbook.xracbo(source.Workbook.xracbt(source));
+				target.Workbook.xracbo(targetIndex);
 			}
 		}
 
