@@ -195,7 +195,7 @@ namespace IronXL.Extensions {
                 .mnqokk(
                     System.Text.Encoding.UTF8.GetBytes(
                         text), 0,
-                    text.Length);
+                    System.Text.Encoding.UTF8.GetByteCount(text));
 
             return System.Convert
                 .ToBase64String(hasher.ouqxah);
