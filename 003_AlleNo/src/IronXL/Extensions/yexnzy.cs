@@ -401,6 +401,8 @@ namespace IronXL.Extensions
                     return ConvertProperty(expression);
                 case yexocl.Field:
                     return ConvertField(expression);
+                case yexocl.Invoke:
+                    return ConvertInvoke(expression);
                 case yexocl.Lambda:
                     return ramoui(expression);
                 case yexocl.NewArrayInit:
@@ -585,7 +587,7 @@ namespace IronXL.Extensions
             yexogp parameterTypes = context.fvevgg(((yexode)info).hktdts, declaringSymbol, null);
             if (!declaringType.IsGenericType && !declaringType.IsNested)
                 declaringType = property.DeclaringType;
-            PropertyInfo[] properties = declaringType.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+            PropertyInfo[] properties = declaringType.GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
             for (int i = 0; i < properties.Length; i++)
             {
                 PropertyInfo candidate = properties[i];
