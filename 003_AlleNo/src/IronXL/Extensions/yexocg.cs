@@ -204,11 +204,11 @@ namespace IronXL.Extensions
                     }
 
                     // When no further source opens but continuing across sources is allowed, the
-                    // retry flag is reset and the read is attempted again.
+                    // retry flag is reset and reading stops, as no source is left to read from.
                     if (!MoveToNextSource() && _continueAcrossSources)
                     {
                         _retryEnabled = yexryu.qobowp(1) != 0;
-                        continue;
+                        break;
                     }
 
                     if (_currentSource != null)
