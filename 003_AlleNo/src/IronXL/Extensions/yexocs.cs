@@ -128,7 +128,7 @@ namespace IronXL.Extensions
             entry = member.zsb();
             // This is a reference comparison, so an entry whose name is an equal but distinct
             // instance is rejected.
-            if ((object)entry.yeyipv != (object)name)
+            if (entry == null || (object)entry.yeyipv != (object)name)
                 return null;
             // When an alternate id is configured, the alternate must have resolved, must pass
             // fohclk, and must point to this same entry. Otherwise the entry is rejected.
