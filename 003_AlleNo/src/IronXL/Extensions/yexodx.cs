@@ -267,7 +267,7 @@ internal sealed partial class yexodx
 		System.Array.Copy(second, 0, array, first.Length, second.Length);
 		return cebqnv(array);
 	}
-	public yexogp ztr(yexogp first, yexogp second) => cebqnv(first.roapeu, second.roapeu);
+	public yexogp ztr(yexogp first, yexogp second) => cebqnv(first.Items, second.Items);
 
 	
 	private struct ArrayKey : IEquatable<ArrayKey>
