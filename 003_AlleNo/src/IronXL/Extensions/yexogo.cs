@@ -443,12 +443,12 @@ namespace IronXL.Extensions
         }
 
         /// <summary>
-        /// Descriptors that are neither pointers nor of the two checked type codes all map to
+        /// Descriptors that are pointers or of the two checked type codes all map to
         /// jfydgd before any category is considered.
         /// </summary>
         public yexoaw pgfgqi()
         {
-            if (!this.IsPointerCompatible())
+            if (this.IsPointerCompatible())
             {
                 return yexoaw.jfydgd;
             }
