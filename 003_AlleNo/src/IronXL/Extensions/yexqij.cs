@@ -103,7 +103,7 @@ namespace IronXL.Extensions
 				{
 					writer.xqnwkc(this.secondChoiceDetail);
 				}
-				else
+				else if (this.secondChoiceFallback != null)
 				{
 					writer.xqnwkc(this.secondChoiceFallback);
 				}
