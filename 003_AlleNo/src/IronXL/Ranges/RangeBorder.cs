@@ -85,9 +85,8 @@ namespace IronXL.Ranges
                     // None rather than picking one.
                     if (_cells.PhysicalCells.Select(cell => _selector(cell).Type).Distinct().Count() <= 1)
                     {
-                        // This reads the first cell from the full range, not from PhysicalCells,
-                        // so it may not be the cell that was checked.
-                        return _cells.Select(cell => _selector(cell)).First().Type;
+                        // This reads the first cell from PhysicalCells, the same cells that were checked.
+                        return _cells.PhysicalCells.Select(cell => _selector(cell)).First().Type;
                     }
                 }
 
@@ -111,7 +110,7 @@ namespace IronXL.Ranges
                     // Same rule as Type: mixed colors, or no cells, yield an empty string.
                     if (_cells.PhysicalCells.Select(cell => _selector(cell).Color).Distinct().Count() <= 1)
                     {
-                        return _cells.Select(cell => _selector(cell)).First().Color;
+                        return _cells.PhysicalCells.Select(cell => _selector(cell)).First().Color;
                     }
                 }
 
