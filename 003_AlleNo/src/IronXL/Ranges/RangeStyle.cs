@@ -163,7 +163,7 @@ namespace IronXL.Ranges
             {
                 if (_cells.PhysicalCells.Any() && _cells.PhysicalCells.Select(cell => cell.Style.BackgroundColor).Distinct().Count() <= 1)
                 {
-                    return _cells.First().Style.BackgroundColor;
+                    return _cells.PhysicalCells.First().Style.BackgroundColor;
                 }
                 // White is returned when cells disagree or none exist, so a mixed block cannot be
                 // told apart from an all-white one by this value.
