@@ -107,8 +107,8 @@ namespace NativeLibraryLoader
             }
             else if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
             {
-                names = LibraryNames.Where(l => l.ToLower().Contains(".so"))
-                 .Concat(new[] { libraryName ?? "", libraryName + ".so.6" })
+                names = LibraryNames.Where(l => l.ToLower().Contains(".dylib"))
+                 .Concat(new[] { libraryName ?? "", libraryName + ".dylib" })
                  .Distinct()
                  .ToArray();
             }
