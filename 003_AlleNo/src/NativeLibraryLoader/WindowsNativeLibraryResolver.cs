@@ -23,8 +23,8 @@ namespace NativeLibraryLoader
             .ToArray();
 
             PathResolver defaultPath = new DefaultPathResolver();
-            // The subfolder is "win-amd64" in a 64-bit process, otherwise "win-x86".
-            var procBits = Environment.Is64BitProcess ? "amd64" : "x86";
+            // The subfolder is "win-x64" in a 64-bit process, otherwise "win-x86".
+            var procBits = Environment.Is64BitProcess ? "x64" : "x86";
             var osArch = $"win-{procBits}";
             var probeLocations = new List<string>();
             foreach (var dir in probingDirs)
