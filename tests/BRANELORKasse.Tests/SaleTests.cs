@@ -23,6 +23,7 @@ namespace BRANELORKasse.Tests
         public const uint ProduktA = 9701;
         public const uint ProduktB = 9702;
         public const uint ProduktC = 9703;
+        public const uint ProduktD = 9704;
 
         private readonly int modelId = Terminal.modelId;
         private readonly float maxVolume = Terminal.maxVolume;
@@ -52,6 +53,7 @@ namespace BRANELORKasse.Tests
             Sql("REPLACE INTO `products` SET `id`=@id, `number`='T-1', `name`='Testbeton A', `price`=100, `weight`=2300, `in_use`=1, `component1`=100, `component_count`=1", ProduktA);
             Sql("REPLACE INTO `products` SET `id`=@id, `number`='T-2', `name`='Testbeton B', `price`=120, `weight`=2300, `in_use`=1, `component1`=120, `component_count`=1", ProduktB);
             Sql("REPLACE INTO `products` SET `id`=@id, `number`='T-3', `name`='Testbeton C', `price`=45.50, `weight`=2300, `in_use`=1, `component1`=100, `component_count`=1", ProduktC);
+            Sql("REPLACE INTO `products` SET `id`=@id, `number`='T-4', `name`='Testbeton D', `price`=118.50, `weight`=2300, `in_use`=1, `component1`=100, `component_count`=1", ProduktD);
             if (User.ByNummer("7701") == null)
                 User.Create("7701", "7701", "Testkassierer", 0, false);
             Global.CurrentUser = User.ByNummer("7701");
@@ -189,6 +191,16 @@ namespace BRANELORKasse.Tests
             Assert.EndsWith(string.Format(" {0:C2}", order.Price), shown[0]);
             Assert.EndsWith(string.Format(" {0:C2}", order.VatPrice), shown[1]);
             Assert.EndsWith(string.Format(" {0:C2}", order.Sum), shown[2]);
+        }
+
+        [Fact]
+        public void ProductTile_ShowsGrossPriceRoundedToTheCent()
+        {
+            // 118.50 net at 19 % is 141.015 gross: the tile shows 141.02.
+            Click(Find<Control>(kasse, "btnAsGuest"));
+            var button = kasse.Controls.Find("pnlProdukte", true).First().Controls.OfType<ProductButton>().First(b => b.Produkt.Id == SaleFixture.ProduktD);
+
+            Assert.StartsWith(string.Format("{0} €/", 141.02), Find<Label>(button, "lblPrice").Text);
         }
 
         [Fact]

@@ -67,11 +67,11 @@ namespace BRANELOR.Kasse.Controls
 
             lblName.Text = name;
             lblNumber.Text = number;
-            // Gross = net × (1 + rate / 100), computed in float, rounded to two places and
-            // formatted in the current culture with no fixed number of decimals. Example: net 10
+            // Gross = net × (1 + rate / 100), computed in decimal, rounded half away from zero to
+            // two places and formatted in the current culture with no fixed number of decimals. Example: net 10
             // at rate 19 gives 11.9, shown under a German culture as "11,9 €/" plus the unit, not
             // "11,90".
-            lblPrice.Text = string.Format("{0} €/" + Core.volumeUnit, Math.Round((float)price * (1 + ((float)KaufProzess.Steuersatz / 100f)), 2));
+            lblPrice.Text = string.Format("{0} €/" + Core.volumeUnit, (double)Math.Round(price * (1 + ((decimal)KaufProzess.Steuersatz / 100m)), 2, MidpointRounding.AwayFromZero));
 
             // A null image keeps the placeholder set in InitializeComponent.
             if (image != null)
