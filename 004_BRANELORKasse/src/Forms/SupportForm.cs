@@ -2,6 +2,7 @@ using Valnezo;
 using Valnezo.LocalDatabase;
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -236,9 +237,6 @@ namespace BRANELOR.Kasse.Forms
 				Manager.Release(connection);
 			}
 			
-			for (int i = 0; i < 6; i++)
-				sql += sql;
-			
 			var regProperties = ExportProperties();
 			// Both values go into one form body. EncodeString leaves only ASCII characters, so the
 			// ASCII encoding below loses nothing.
@@ -250,8 +248,19 @@ namespace BRANELOR.Kasse.Forms
 			// ContentLength has to equal the byte count and be set before the request stream is
 			// opened.
 			httpWebRequest.ContentLength = postdata.Length;
-			using (var stream = httpWebRequest.GetRequestStream())
-				stream.Write(postdata, 0, postdata.Length);
+			try {
+				using (var stream = httpWebRequest.GetRequestStream())
+					stream.Write(postdata, 0, postdata.Length);
+				using (var response = httpWebRequest.GetResponse()) {
+				}
+			} catch (Exception exception) {
+				Valnezo.Log.Manager.Add("Program.Main", "An error occured while sending the support data", exception, Valnezo.Log.Type.Error);
+				MessageBox.Show(this,
+				                "Die Übermittlung an den Support ist fehlgeschlagen.",
+				                "Support",
+				                MessageBoxButtons.OK,
+				                MessageBoxIcon.Error);
+			}
 		}
 		
 		
@@ -308,11 +317,11 @@ namespace BRANELOR.Kasse.Forms
 		    StringBuilder sb = new StringBuilder();
 		    while (encodedString.Length > position){
 			    string block = encodedString.Substring(position).Length > blockSize ? encodedString.Substring(position, blockSize) : encodedString.Substring(position);
-			    // A full-length block may end inside a "%XX" escape. A '%' in its last four
-			    // characters marks the cut point. If the '%' sits at 65518, the block shrinks to
-			    // 65518 characters and the next block starts at that '%'.
-			    int offset = block.Length == blockSize ? block.IndexOf("%", block.Length - 4, StringComparison.InvariantCulture ) : -1;
-			    if (offset > -1) {
+			    // A full-length block may end inside a "%XX" escape or inside the escapes of one
+			    // multi-byte character. The block is then cut before that character and the next
+			    // block starts there.
+			    int offset = block.Length == blockSize ? SplitPoint(block) : -1;
+			    if (offset > 0) {
 				    block = encodedString.Substring(position).Length > offset ? encodedString.Substring(position, offset) : encodedString.Substring(position);
 			    }
 			    sb.Append(Uri.UnescapeDataString(block));
@@ -321,6 +330,18 @@ namespace BRANELOR.Kasse.Forms
 		    string toReturn = sb.ToString();
 		    return toReturn;
         }
+
+		private static int SplitPoint(string block){
+			int last = block.LastIndexOf('%');
+			int cut = last >= block.Length - 2 ? last : block.Length;
+			int hex;
+			while (cut >= 3 && block[cut - 3] == '%' && int.TryParse(block.Substring(cut - 2, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out hex) && hex >= 0x80) {
+				cut -= 3;
+				if (hex >= 0xC0)
+					break;
+			}
+			return cut;
+		}
 
 		Button button2;
 		Button button3;
@@ -335,6 +356,7 @@ namespace BRANELOR.Kasse.Forms
 					if (File.Exists(fileName)){
 						
 						string content = File.ReadAllText(fileName);
+						bool failed = false;
 						using (var connection = Manager.NewConnection){
 							try {
 								using (MySqlCommand command = new MySqlCommand()){
@@ -347,9 +369,17 @@ namespace BRANELOR.Kasse.Forms
 								}
 							} catch (Exception exception) {
 								Valnezo.Log.Manager.Add("Program.Main", "An error occured while executing the database import", exception, Valnezo.Log.Type.Error);
+								failed = true;
 							}
 							Manager.Release(connection);
 						}
+						if (failed)
+							MessageBox.Show(this,
+							                "Der Import ist fehlgeschlagen.",
+							                "Import",
+							                MessageBoxButtons.OK,
+							                MessageBoxIcon.Error );
+						else
 						MessageBox.Show(this,
 						                "Der Import wurde erfolgreich durchgeführt.\r\n\r\n" +
 						                "Damit die Änderungen greifen, muss die Software neugestartet werden.",
