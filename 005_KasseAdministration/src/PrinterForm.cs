@@ -230,15 +230,15 @@ namespace KasseAdministration
         private void SaveSettings(Object sender, EventArgs e) {
             Print.printBon = this.chkBondruck.Checked;
             if(this.chkBondruck.Checked) Print.bonPrinter = Convert.ToString(this.cmbBonPrinter.SelectedItem);
-            // Values are only taken from enabled, checked controls. Disabled branches keep
+            // Values are only taken from enabled controls. Disabled branches keep
             // whatever was stored before.
-            if (this.chkBonCopies.Enabled && this.chkBonCopies.Checked) Print.bonCopies = (int)this.numBonCopies.Value;
+            if (this.chkBonCopies.Enabled) Print.bonCopies = this.chkBonCopies.Checked ? (int)this.numBonCopies.Value : 0;
             if(this.chkBonCopyPrinter.Enabled) Print.bonCopyPrinterEnabled = this.chkBonCopyPrinter.Checked;
             if (this.chkBonCopyPrinter.Enabled && this.chkBonCopyPrinter.Checked) Print.bonCopyPrinter = Convert.ToString(this.cmbBonCopyPrinter.SelectedItem);
 
             if (this.chkLieferschein.Enabled) Print.printLieferschein = this.chkLieferschein.Checked;
             if (this.chkLieferschein.Enabled && this.chkLieferschein.Checked) Print.lieferscheinPrinter = Convert.ToString(this.cmbLieferscheinDrucker.SelectedItem);
-            if (this.chkLieferscheinCopies.Enabled && this.chkLieferscheinCopies.Checked) Print.lieferscheinCopies = (int)this.numLieferscheinCopies.Value;
+            if (this.chkLieferscheinCopies.Enabled) Print.lieferscheinCopies = this.chkLieferscheinCopies.Checked ? (int)this.numLieferscheinCopies.Value : 0;
             if (this.chkLieferscheinCopyPrinter.Enabled) Print.lieferscheinCopyPrinterEnabled = this.chkLieferscheinCopyPrinter.Checked;
             if (this.chkLieferscheinCopyPrinter.Enabled && this.chkLieferscheinCopyPrinter.Checked) Print.lieferscheinCopyPrinter = Convert.ToString(this.cmbLieferscheinCopyDrucker.SelectedItem);
 

@@ -173,6 +173,24 @@ namespace KasseAdministration.Tests
             Assert.Null(admin.CurrentPrinterForm);
         }
 
+        [Fact]
+        public void Drucker_KopienAbgewaehlt_SpeichertKeineKopien()
+        {
+            Configuration.Terminal.terminalId = (int)NeuesTerminal();
+            Configuration.License.features_copy_count = Configuration.License.featuresLieferschein = true;
+            Configuration.Print.printBon = Configuration.Print.printLieferschein = true;
+            Configuration.Print.bonCopies = 2;
+            Configuration.Print.lieferscheinCopies = 3;
+            Ui.Click(admin, "druckerToolStripMenuItem");
+            PrinterForm form = admin.CurrentPrinterForm;
+            Ui.Get<CheckBox>(form, "chkBonCopies").Checked = false;
+            Ui.Get<CheckBox>(form, "chkLieferscheinCopies").Checked = false;
+            Ui.Get<Button>(form, "btnSave").PerformClick();
+            Ui.Pump();
+
+            Assert.Equal(new[] { 0, 0 }, new[] { Configuration.Print.bonCopies, Configuration.Print.lieferscheinCopies });
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
