@@ -182,10 +182,11 @@ namespace UpdateManager
                 {
                     if (DsService != null)
                     {
-                        // Stop only requests the stop and does not wait for Stopped, so the file
-                        // writes that follow can still meet files locked by the exiting service;
-                        // WriteFileBytes falls back to an overwriting copy in that case.
+                        // Stop requests the stop and the wait below holds until the service
+                        // reports Stopped, so the file writes that follow do not meet files
+                        // still locked by the exiting service.
                         DsService.Stop();
+                        DsService.WaitForStatus(ServiceControllerStatus.Stopped);
                         DsService.Refresh();
                     }
                     System.Windows.Forms.Application.DoEvents();
@@ -235,8 +236,8 @@ namespace UpdateManager
                     System.Threading.Thread.Sleep(100);
                     // The UI thread polls every 100 ms and pumps messages so the window stays
                     // responsive while the updater runs. The form closes only after the updater
-                    // exits; if it fails to start, the exception is swallowed and the form stays
-                    // open with the button disabled.
+                    // exits; if it fails to start, the error is shown and the button is enabled
+                    // again.
                     while (!p.HasExited)
                     {
                         System.Threading.Thread.Sleep(100);
@@ -244,8 +245,10 @@ namespace UpdateManager
                     }
                     Close();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.ToString());
+                    button1.Enabled = true;
                 }
                 return;
             }
@@ -323,8 +326,10 @@ namespace UpdateManager
                     }
                     Close();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.ToString());
+                    button1.Enabled = true;
                 }
             }
         }

@@ -69,6 +69,12 @@ namespace UpdateManager
             status = ServiceControllerStatus.StopPending;
         }
 
+        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        {
+            for (Refresh(); status != desiredStatus; Refresh())
+                Thread.Sleep(100);
+        }
+
         public void Start()
         {
             // A stop still in progress is waited for, as mono-service would refuse the lock file held by it.
