@@ -170,9 +170,9 @@ namespace Valnezo
             Image result = new Bitmap(1, 1);
             if(data.Length > 0)
             {
-                // GDI+ needs the source stream to stay open for the image's lifetime; here it is
-                // disposed as soon as the image is created.
-                using (MemoryStream ms = new MemoryStream(data))
+                // GDI+ needs the source stream to stay open for the image's lifetime, so it is
+                // left open here and released together with the image.
+                MemoryStream ms = new MemoryStream(data);
                 {
                     result = Image.FromStream(ms);
                 }
