@@ -81,8 +81,8 @@ namespace Valnezo
         {
             get
             {
-                // (quantity * price + taxes) * (discount / 100)
-                return decimal.Round(((this.Menge * this.Produkt.Price) + this.Steuer) * this.Discount / 100, 2);
+                // (quantity * price) * (discount / 100)
+                return decimal.Round(this.Menge * this.Produkt.Price * this.Discount / 100, 2);
             }
         }
 
@@ -90,8 +90,8 @@ namespace Valnezo
         {
             get
             {
-                // (quantity * price + taxes) * ((100 - discount) / 100)
-                return decimal.Round(((this.Menge * this.Produkt.Price) + this.Steuer) * (100 - this.Discount) / 100, 2);
+                // (quantity * price) * ((100 - discount) / 100) + taxes
+                return decimal.Round((this.Menge * this.Produkt.Price) * (100 - this.Discount) / 100 + this.Steuer, 2);
             }
         }
 

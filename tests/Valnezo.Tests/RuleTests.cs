@@ -96,6 +96,8 @@ namespace Valnezo.Tests
 
             Assert.Equal(10m, kauf.Discount);
             Assert.Equal(34.20m, kauf.Steuer);
+            Assert.Equal(20m, kauf.DiscountValue);
+            Assert.Equal(214.20m, kauf.Gesamtpreis);
         }
 
         [Theory]
