@@ -291,8 +291,10 @@ namespace Valnezo.LocalDatabase.Tables
                         {
                             cmd.ExecuteNonQuery();
                             if (Cache.ContainsKey(OriginalId.Value)) Cache.Remove(OriginalId.Value);
-                            Deleted = true;
+                            // Dispose has to run before Deleted is set, because the setters
+                            // inside Dispose throw once Deleted is true.
                             Dispose();
+                            Deleted = true;
                         }
                         catch (Exception e)
                         {
@@ -427,8 +429,8 @@ namespace Valnezo.LocalDatabase.Tables
                 {
                     using (MySqlConnection conn = Manager.NewConnection)
                     {
-                        // A null connection throws no exception, so success stays false and the
-                        // loop retries without prompting.
+                        // A null connection throws after the release below, so the retry prompt
+                        // is shown.
                         if (conn != null)
                         {
                             using (MySqlCommand cmd = new MySqlCommand(@"SELECT id FROM `groups` WHERE `name` = 'Administratoren'", conn))
@@ -454,6 +456,7 @@ namespace Valnezo.LocalDatabase.Tables
                             }
                         }
                         Manager.Release(conn);
+                        if (conn == null) throw new InvalidOperationException("Keine Datenbankverbindung.");
                     }
                 }
                 catch
@@ -470,7 +473,7 @@ namespace Valnezo.LocalDatabase.Tables
 
         /// <summary>
         /// Blocks with a retry dialog until the insert succeeds. Returns false only if the user
-        /// cancels. A null connection makes the loop retry without any prompt.
+        /// cancels. A null connection also leads to the retry dialog.
         /// </summary>
         public static bool Create(string Name, bool einstellungen, bool kunden, bool produkte, bool kasse)
         {
@@ -499,6 +502,7 @@ namespace Valnezo.LocalDatabase.Tables
                             }
                         }
                         Manager.Release(conn);
+                        if (conn == null) throw new InvalidOperationException("Keine Datenbankverbindung.");
                     }
                 }
                 catch
