@@ -147,6 +147,25 @@ namespace Valnezo.Tests
             Assert.Equal(orders.Keys.OrderBy(k => k), LinkedOrders(bill.Id.Value).OrderBy(k => k));
         }
 
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void BillSync_DropsAnOrderLinkTheNewerSideNoLongerHas(bool changedLocally)
+        {
+            Configuration.Sync.syncBills = true;
+            Rechnung bill = NewBill(out var orders);
+            Rechnung.Sync();
+            ulong dropped = orders.Keys.First();
+            string newer = changedLocally ? TestDb.Local : TestDb.Remote;
+            TestDb.Exec(newer, "DELETE FROM bills2orders WHERE bills_id = @p0 AND orders_id = @p1", bill.Id, dropped);
+            TestDb.Exec(newer, "UPDATE bills SET tstamp = NOW() + INTERVAL 1 HOUR WHERE id = @p0", bill.Id);
+
+            Rechnung.Sync();
+
+            Assert.Equal(orders.Keys.Skip(1), LinkedOrders(bill.Id.Value).OrderBy(k => k));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar(TestDb.Local, "SELECT COUNT(*) FROM bills2orders WHERE bills_id = @p0 AND orders_id = @p1", bill.Id, dropped)));
+        }
+
         [Fact]
         public void ProductSync_BringsServerProductsWithThisTerminalsPrice()
         {

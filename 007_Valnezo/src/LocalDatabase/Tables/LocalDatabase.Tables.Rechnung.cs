@@ -128,6 +128,7 @@ namespace Valnezo.LocalDatabase.Tables
 					// TrackChanges is false at this point for both new and reused instances, so
 					// setting Id here does not set ChangesMade.
 					ret.Id = result.GetUInt64("id");
+					ret.OriginalId = id;
 
 					// A missing or NULL column throws inside the reader getter. Each field
 					// therefore falls back to its own default instead of failing the whole row.
@@ -136,7 +137,7 @@ namespace Valnezo.LocalDatabase.Tables
 					// Writes the field directly rather than the Html property, so loading neither
 					// checks Deleted nor marks a change.
 					try { ret.html = result.GetString("html"); } catch { ret.html = ""; }
-					try { ret.NumberOffset = result.GetUInt16("number_offset"); } catch { ret.NumberOffset = 0; }
+					try { ret.NumberOffset = result.GetUInt32("number_offset"); } catch { ret.NumberOffset = 0; }
 					try {
 						ret.NumberFormatted = result.GetString("number_formatted");
 					}
@@ -687,7 +688,7 @@ namespace Valnezo.LocalDatabase.Tables
 
 										if (localB2OIds.Count > 0)
 										{
-											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", localB2OIds) + ")", onlineCon2))
+											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", localB2OIds) + ")", localCon2))
 											{
 												b2oQuery.Parameters.AddWithValue("@bill", result.GetUInt32("id"));
 												Manager.DatabaseQuery(null, b2oQuery);
@@ -801,7 +802,7 @@ namespace Valnezo.LocalDatabase.Tables
 
 										if (localB2OIds.Count > 0)
 										{
-											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", localB2OIds) + ")", onlineCon2))
+											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", localB2OIds) + ")", localCon2))
 											{
 												b2oQuery.Parameters.AddWithValue("@bill", result.GetUInt32("id"));
 												Manager.DatabaseQuery(null, b2oQuery);
@@ -915,7 +916,7 @@ namespace Valnezo.LocalDatabase.Tables
 
 										if (onlineB2OIds.Count > 0)
 										{
-											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", onlineB2OIds) + ")", localCon2))
+											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", onlineB2OIds) + ")", onlineCon2))
 											{
 												b2oQuery.Parameters.AddWithValue("@bill", result.GetUInt32("id"));
 												Manager.DatabaseQuery(null, b2oQuery);
@@ -1027,7 +1028,7 @@ namespace Valnezo.LocalDatabase.Tables
 
 										if (onlineB2OIds.Count > 0)
 										{
-											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", onlineB2OIds) + ")", localCon2))
+											using (MySqlCommand b2oQuery = new MySqlCommand("DELETE FROM `bills2orders` WHERE bills_id = @bill AND orders_id IN (" + String.Join(", ", onlineB2OIds) + ")", onlineCon2))
 											{
 												b2oQuery.Parameters.AddWithValue("@bill", result.GetUInt32("id"));
 												Manager.DatabaseQuery(null, b2oQuery);
