@@ -344,8 +344,9 @@ namespace Valnezo.LocalDatabase.Tables
             byte[] Ergebnis = new byte[l];
             result.GetBytes(result.GetOrdinal("image"), 0, Ergebnis, 0, Convert.ToInt32(l));
             using (MemoryStream Stream = new MemoryStream(Ergebnis))
+            using (Image tmp = Image.FromStream(Stream))
             {
-              res.Image = Image.FromStream(Stream);
+              res.Image = new Bitmap(tmp);
             }
           }
           catch { }
@@ -1181,7 +1182,10 @@ namespace Valnezo.LocalDatabase.Tables
           }
         }
       }
-      catch (Exception) { }
+      catch (Exception ex)
+      {
+        Valnezo.Log.Manager.Add("Produkt.Sync", "Beim Synchronisieren der Produkte trat ein Fehler auf", ex, Valnezo.Log.Type.Error);
+      }
 
       // The flags are reset outside the try, so a failed sync does not block later runs.
       Manager.Syncing = Syncing = false;
