@@ -765,6 +765,9 @@ namespace Valnezo.LocalDatabase.Tables
 
                         // Release connection
                         Manager.Release(conn);
+
+                        // Treat a missing connection as a failed query
+                        if (conn == null) throw new InvalidOperationException("Keine Verbindung zur lokalen Datenbank.");
                     }
                 }
                 catch
@@ -836,6 +839,9 @@ namespace Valnezo.LocalDatabase.Tables
 
                         // Release connection
                         Manager.Release(conn);
+
+                        // Treat a missing connection as a failed query
+                        if (conn == null) throw new InvalidOperationException("Keine Verbindung zur lokalen Datenbank.");
                     }
                 }
                 catch
