@@ -74,7 +74,10 @@ namespace Valnezo.Log
 
             // Channels receive the same timestamp as the cached item.
             foreach (IOutputChannel channel in channels)
-                channel.Add(now, Module, Message, Exception, Type);
+                if (Exception == null)
+                    channel.Add(now, Module, Message, Type);
+                else
+                    channel.Add(now, Module, Message, Exception, Type);
         }
 
         /// <summary>
