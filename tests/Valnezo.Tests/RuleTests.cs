@@ -56,6 +56,22 @@ namespace Valnezo.Tests
             Assert.Equal(customerOffset + 1, Customer.NextCustomerNumber);
         }
 
+        [Fact]
+        public void CustomerAndDeliveryNumbers_StartAboveTheirOwnOffsets()
+        {
+            Configuration.Terminal.customerNumberFormat = Configuration.Terminal.deliveryNumberFormat = "%8";
+            uint customerOffset = Convert.ToUInt32(TestDb.Scalar(TestDb.Local, "SELECT IFNULL(MAX(number_offset), 0) FROM customer")) + 1000;
+            uint deliveryOffset = Convert.ToUInt32(TestDb.Scalar(TestDb.Local, "SELECT IFNULL(MAX(number_offset), 0) FROM orders")) + 1000;
+            Configuration.Terminal.customerNumberOffset = customerOffset;
+            Configuration.Terminal.deliveryNumberOffset = deliveryOffset;
+
+            Customer customer = TestDb.NewCustomer();
+            Bestellung order = TestDb.NewOrder(customer, TestDb.NewProduct(100), "");
+
+            Assert.Equal((customerOffset + 1).ToString("D8"), customer.NumberFormatted);
+            Assert.Equal((deliveryOffset + 1).ToString("D8"), order.NumberFormatted);
+        }
+
         public static IEnumerable<object[]> BillingPeriods()
         {
             DateTime now = DateTime.Now;
