@@ -121,7 +121,7 @@ internal class NpoiChart : IChart
                 }
                 throw new ArgumentException("Data for ColumnCharts needs to be Numeric. Use Scatter for a combination of Date & Numeric.");
             case ChartType.Scatter:
-                if (!seriesValuesNumeric)
+                if (!xValuesNumeric || !seriesValuesNumeric)
                 {
                     throw new ArgumentException("Data for ScatterCharts needs to be Numeric. Use Column/Bar for a combination of Category & Numeric.");
                 }

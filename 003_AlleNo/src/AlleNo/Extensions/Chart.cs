@@ -148,7 +148,7 @@ namespace AlleNo.Extensions
                     else throw new ArgumentException("Plotting of Bar chart depends on X value.");
                     break;
                 case ChartType.Scatter:
-                    if (cond2)
+                    if (cond1 && cond2)
                     {
                         var scatter = ((IScatterChartData<double, double>)GetChartData()).AddSeries(
                             DataSources.FromNumericCellRange(_worksheet.DefaultSheet, xAxisAddress.FirstAddress),
