@@ -1385,8 +1385,8 @@ namespace IronXL.Extensions
             // parameter itself.
             if (symbol.pgfgpn())
             {
-                yexogo[] items = symbol.pgfgpb().zva().roapeu;
-                for (int i = 0; i < items.Length; i++)
+                yexogp items = symbol.pgfgpb().zva();
+                for (int i = 0; i < items.roapeu; i++)
                 {
                     var item = items[i];
                     spemmf(item.ryuqvz);
