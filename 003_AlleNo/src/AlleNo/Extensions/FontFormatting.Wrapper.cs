@@ -46,8 +46,12 @@ namespace AlleNo.Extensions
                 // workbook's custom palette.
                 if (_workBook._workbook is HSSFWorkbook hssfWorkbook)
                 {
-                    return WorkBookExtension.ConvertByteArrayIntoRGB(hssfWorkbook.GetCustomPalette().GetColor(
-                                                                        FontFormattingInternal.FontColorIndex).RGB);
+                    var color = hssfWorkbook.GetCustomPalette().GetColor(FontFormattingInternal.FontColorIndex);
+                    if (color == null)
+                    {
+                        return null;
+                    }
+                    return WorkBookExtension.ConvertByteArrayIntoRGB(color.RGB);
                 }
                 else
                 {

@@ -226,8 +226,9 @@ namespace AlleNo.Extensions
         /// </returns>
         internal static string getColorHex(NPOI.HSSF.UserModel.HSSFWorkbook workbook, short colorIndex)
         {
-            // Any alpha is dropped; the palette colour is always returned as "#RRGGBB".
-            return workbook.GetCustomPalette().GetColor(colorIndex).RGB.ToRgbHex();
+            // Any alpha is dropped; the palette colour is returned as "#RRGGBB", or null when the
+            // palette has no entry for the index.
+            return workbook.GetCustomPalette().GetColor(colorIndex)?.RGB.ToRgbHex();
         }
 
         /// <summary>

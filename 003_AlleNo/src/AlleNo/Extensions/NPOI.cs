@@ -389,7 +389,11 @@ namespace AlleNo.Extensions
         internal static string GetColorCode(HSSFWorkbook workbook, short index)
         {
             // The palette entry's RGB bytes are turned into a "#RRGGBB" string.
-            var hssfColor = workbook.GetCustomPalette().GetColor(index).RGB;
+            var hssfColor = workbook.GetCustomPalette().GetColor(index)?.RGB;
+            if (hssfColor == null)
+            {
+                return null;
+            }
             return Byte2Hex(hssfColor);
         }       
 

@@ -28,7 +28,11 @@ namespace AlleNo.Extensions
             // properties throw.
             if (workbook is HSSFWorkbook hssfWorkbook)
             {
-                _getColorFromWorkbook = (i) => WorkBookExtension.ConvertByteArrayIntoRGB(hssfWorkbook.GetCustomPalette().GetColor(i).RGB);
+                _getColorFromWorkbook = (i) =>
+                {
+                    var color = hssfWorkbook.GetCustomPalette().GetColor(i);
+                    return color == null ? null : WorkBookExtension.ConvertByteArrayIntoRGB(color.RGB);
+                };
                 _getIndexFromWorkbook = (s) => WorkBookExtension.GetColorIdx(_workBook, WorkBookExtension.ConvertHexColorIntoRGB(s));
             }
             else if (workbook is XSSFWorkbook xssfWorkbook)

@@ -194,7 +194,12 @@ namespace AlleNo.Extensions
 
         internal static string ConvertIndexIntoRGB(HSSFWorkbook workbook, short index)
         {
-            return ConvertByteArrayIntoRGB(workbook.GetCustomPalette().GetColor(index).RGB);
+            var color = workbook.GetCustomPalette().GetColor(index);
+            if (color == null)
+            {
+                return null;
+            }
+            return ConvertByteArrayIntoRGB(color.RGB);
         }
 
         internal static string ConvertIndexIntoRGB(XSSFWorkbook workbook, short index)

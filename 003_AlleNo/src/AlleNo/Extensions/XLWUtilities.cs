@@ -177,7 +177,10 @@ namespace AlleNo.Extensions
 
 		internal static string GetStringColor(HSSFWorkbook wb, short colourIndex)
 		{
-			return GetStringColor(wb.GetCustomPalette().GetColor(colourIndex).RGB);
+			var colour = wb.GetCustomPalette().GetColor(colourIndex);
+			if (colour == null)
+				return null;
+			return GetStringColor(colour.RGB);
 		}
 
 		/// <summary>

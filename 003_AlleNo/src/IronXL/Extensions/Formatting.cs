@@ -114,7 +114,10 @@ namespace IronXL.Extensions
         internal static string GetHTMLColor(HSSFWorkbook xlw, short index) 
         {
             // Palette colours are 3-byte RGB, which the byte overload requires.
-            return GetHTMLColor(xlw.GetCustomPalette().GetColor(index).RGB);
+            var color = xlw.GetCustomPalette().GetColor(index);
+            if (color == null)
+                return null;
+            return GetHTMLColor(color.RGB);
         }
         /// <summary>
         /// Gets the string representation of the HTML color, ie "#AABBCC"

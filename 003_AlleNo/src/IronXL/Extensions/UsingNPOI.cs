@@ -163,7 +163,10 @@ namespace IronXL.Extensions
         /// <returns>the html string of the color in #RRGGBB format, in uppercase</returns>
         internal static string LookupColor(HSSFWorkbook workbook, short index)
         {
-            return GetHash(workbook.GetCustomPalette().GetColor(index).RGB);
+            var color = workbook.GetCustomPalette().GetColor(index);
+            if (color == null)
+                return null;
+            return GetHash(color.RGB);
         }
 
         /// <summary>
