@@ -97,7 +97,7 @@ namespace AlleNo.Extensions
 				{
 					var newCellStyle = PoiCell.CellStyle as NPOI.XSSF.UserModel.XSSFCellStyle;
 					string fgColor = null;
-					var fillData = newCellStyle.FillForegroundXSSFColor?.GetRgbWithTint() ?? newCellStyle.FillForegroundXSSFColor?.RGB;
+					var fillData = newCellStyle?.FillForegroundXSSFColor?.GetRgbWithTint() ?? newCellStyle?.FillForegroundXSSFColor?.RGB;
 					if (fillData != null) fgColor = fillData.ToHexColor();
 					var props = new Dictionary<string, object> {
 						{CellUtil.FILL_PATTERN, (NPOI.SS.UserModel.FillPattern)value },
@@ -111,7 +111,7 @@ namespace AlleNo.Extensions
 				{
 					var newCellStyle = PoiCell.CellStyle as NPOI.XSSF.UserModel.XSSFCellStyle;
 					string bgColor = null;
-					var fillData = newCellStyle.FillBackgroundXSSFColor?.GetRgbWithTint() ?? newCellStyle.FillBackgroundXSSFColor?.RGB;
+					var fillData = newCellStyle?.FillBackgroundXSSFColor?.GetRgbWithTint() ?? newCellStyle?.FillBackgroundXSSFColor?.RGB;
 					if (fillData != null) bgColor = fillData.ToHexColor();
 					var props = new Dictionary<string, object> {
 						{CellUtil.FILL_PATTERN, (NPOI.SS.UserModel.FillPattern)value },

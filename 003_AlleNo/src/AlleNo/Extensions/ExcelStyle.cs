@@ -194,7 +194,7 @@ namespace AlleNo.Extensions
                     var xssfCellStyle = Cell.CellStyle as XSSFCellStyle;
                     string color = null;
 
-                    var rgb = (xssfCellStyle.FillForegroundXSSFColor?.GetRgbWithTint() ?? (xssfCellStyle.FillForegroundXSSFColor)?.RGB);
+                    var rgb = (xssfCellStyle?.FillForegroundXSSFColor?.GetRgbWithTint() ?? (xssfCellStyle?.FillForegroundXSSFColor)?.RGB);
 
                     if (rgb != null)
                     {
@@ -214,7 +214,7 @@ namespace AlleNo.Extensions
                     var xssfCellStyle = Cell.CellStyle as XSSFCellStyle;
                     string color = null;
 
-                    var rgb = (xssfCellStyle.FillBackgroundXSSFColor?.GetRgbWithTint() ?? (xssfCellStyle.FillBackgroundXSSFColor)?.RGB);
+                    var rgb = (xssfCellStyle?.FillBackgroundXSSFColor?.GetRgbWithTint() ?? (xssfCellStyle?.FillBackgroundXSSFColor)?.RGB);
 
                     if (rgb != null)
                     {

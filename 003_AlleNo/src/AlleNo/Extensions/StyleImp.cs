@@ -90,8 +90,8 @@ namespace AlleNo.Extensions
                 {
                     var style = Cell.CellStyle as XSSFCellStyle;
                     string returnColor = null;
-                    var xssfColor = style.FillForegroundXSSFColor?.GetRgbWithTint() ??
-                                    style.FillForegroundXSSFColor?.RGB;
+                    var xssfColor = style?.FillForegroundXSSFColor?.GetRgbWithTint() ??
+                                    style?.FillForegroundXSSFColor?.RGB;
                     if (xssfColor != null)
                         returnColor = ColorHelper.ToHexString(xssfColor);
 
@@ -109,8 +109,8 @@ namespace AlleNo.Extensions
                 {
                     var style = Cell.CellStyle as XSSFCellStyle;
                     string returnColor = null;
-                    var xssfColor = style.FillBackgroundXSSFColor?.GetRgbWithTint() ??
-                                    style.FillBackgroundXSSFColor?.RGB;
+                    var xssfColor = style?.FillBackgroundXSSFColor?.GetRgbWithTint() ??
+                                    style?.FillBackgroundXSSFColor?.RGB;
                     if (xssfColor != null)
                         returnColor = ColorHelper.ToHexString(xssfColor);
 

@@ -166,7 +166,7 @@ namespace IronXL.Extensions
                     hkocph style = Cell.CellStyle as hkocph;
 
                     string fillForegroundColor = null;
-                    byte[] foregroundRGB = style.ovnqmk?.roksec() ?? style.ovnqmk?.RGB;
+                    byte[] foregroundRGB = style?.ovnqmk?.roksec() ?? style?.ovnqmk?.RGB;
                     if (foregroundRGB != null)
                     {
                         fillForegroundColor = hknysj.pdbvnp(foregroundRGB);
@@ -189,7 +189,7 @@ namespace IronXL.Extensions
                     hkocph style = Cell.CellStyle as hkocph;
 
                     string backgroundColor = null;
-                    byte[] backgroundRGB = style.ovnqmj?.roksec() ?? style.ovnqmj?.RGB;
+                    byte[] backgroundRGB = style?.ovnqmj?.roksec() ?? style?.ovnqmj?.RGB;
                     if (backgroundRGB != null)
                     {
                         backgroundColor = hknysj.pdbvnp(backgroundRGB);
