@@ -242,7 +242,7 @@ namespace AlleNo.Extensions
             // Converts to UTC first, and an Unspecified kind is treated as local. The escaped
             // colons are literal, so the culture's time separator is never used. Fractions are
             // dropped, so 14:30:05.7 UTC is written as 14:30:05 followed by Z.
-            return value.ToUniversalTime().ToString("yyyy-MM-ddTHH\\:mm\\:ssZ");
+            return value.ToUniversalTime().ToString("yyyy-MM-ddTHH\\:mm\\:ssZ", System.Globalization.CultureInfo.InvariantCulture);
         }
         internal static string FormatTimeSpan(System.TimeSpan value)
         {
