@@ -116,11 +116,11 @@ namespace AlleNo.Extensions
 
             // Copy active sheet
             if (sourceSheet.IsActive)
-                targetSheet.Workbook.SetActiveSheet(sourceSheet.Workbook.GetSheetIndex(sourceSheet));
+                targetSheet.Workbook.SetActiveSheet(targetSheetIndex);
 
             // Copy selected tab
             if (sourceSheet.IsSelected)
-                targetSheet.Workbook.SetSelectedTab(sourceSheet.Workbook.GetSheetIndex(sourceSheet));
+                targetSheet.Workbook.SetSelectedTab(targetSheetIndex);
         }
 
         /// <summary>

@@ -133,14 +133,12 @@ namespace AlleNo.Extensions
             sheetTo.DisplayGridlines = sheetFrom.DisplayGridlines;
             if (sheetFrom.IsActive)
             {
-                // The source sheet's index is applied to the target workbook, so the sheet orders
-                // of the two workbooks are assumed to match.
-                sheetTo.Workbook.SetActiveSheet(sheetFrom.Workbook.GetSheetIndex(sheetFrom));
+                sheetTo.Workbook.SetActiveSheet(targetSheetIndex);
             }
 
             if (sheetFrom.IsSelected)
             {
-                sheetTo.Workbook.SetSelectedTab(sheetFrom.Workbook.GetSheetIndex(sheetFrom));
+                sheetTo.Workbook.SetSelectedTab(targetSheetIndex);
             }
         }
 
