@@ -191,7 +191,7 @@ namespace AlleNo.Extensions
                 return string.Empty;
 
             gfvfyx digest = new gfvfyx(0);
-            digest.rsnjlg(Encoding.UTF8.GetBytes(text), 0, text.Length);
+            digest.rsnjlg(Encoding.UTF8.GetBytes(text), 0, Encoding.UTF8.GetByteCount(text));
             return Convert.ToBase64String(digest.bjkphi);
         }
     }

@@ -183,9 +183,7 @@ namespace IronXL.Extensions
 				return string.Empty;
 			}
 			yexnay hash = new yexnay(0);
-			// value.Length counts characters, not UTF-8 bytes, so for non-ASCII text fewer bytes
-			// than were encoded are hashed.
-			hash.uumajh(Encoding.UTF8.GetBytes(value), 0, value.Length);
+			hash.uumajh(Encoding.UTF8.GetBytes(value), 0, Encoding.UTF8.GetByteCount(value));
 			return Convert.ToBase64String(hash.fuqvsx);
 		}
 
