@@ -452,7 +452,7 @@ namespace AlleNo.Extensions
                 {
                     if (!(_rangeAddresses.Cells.Select(_func).Select(b => b.Type).Distinct().Count() > 1))
                     {
-                        return _rangeAddresses.Select(_func).First().Type;
+                        return _rangeAddresses.Cells.Select(_func).First().Type;
                     }
                 }
                 return BorderType.None;
@@ -467,7 +467,7 @@ namespace AlleNo.Extensions
                 // An empty collection, or cells whose colours differ, reports black.
                 if (_rangeAddresses.Cells.Any() && _rangeAddresses.Cells.Select(_func).Select(b => b.Color).Distinct().Count() <= 1)
                 {
-                    return _rangeAddresses.Select(_func).First().Color;
+                    return _rangeAddresses.Cells.Select(_func).First().Color;
                 }
                 
                 return "#000000";

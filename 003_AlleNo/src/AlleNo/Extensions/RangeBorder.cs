@@ -42,7 +42,7 @@ namespace AlleNo.Extensions
                 // range with no cells, report None.
                 if (_range.seyith.Count() != 0 && _range.seyith.Select(cell => _getBorder(cell).Type).Distinct().Count() <= 1)
                 {
-                    return _range.Select(_getBorder).First().Type;
+                    return _range.seyith.Select(_getBorder).First().Type;
                 }
                 return IronXL.Styles.BorderType.None;
             }
@@ -57,7 +57,7 @@ namespace AlleNo.Extensions
                 // range is empty, it falls back to "#000000" instead of null.
                 if (_range.seyith.Count() != 0 && _range.seyith.Select(cell => _getBorder(cell).Color).Distinct().Count() <= 1)
                 {
-                    return _range.Select(_getBorder).First().Color;
+                    return _range.seyith.Select(_getBorder).First().Color;
                 }
                 return "#000000";
             }
