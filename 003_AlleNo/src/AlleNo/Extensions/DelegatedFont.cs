@@ -89,7 +89,7 @@ internal class DelegatedFont : IFont
                 // read falls through to None.
                 if (range.TemporaryRange.Select(cell => cell.Style.Font.Underline).Distinct().Count() <= 1)
                 {
-                    return range.First().Style.Font.Underline;
+                    return range.TemporaryRange.First().Style.Font.Underline;
                 }
             }
             return FontUnderlineType.None;
@@ -107,7 +107,7 @@ internal class DelegatedFont : IFont
             {
                 if (range.TemporaryRange.Select(cell => cell.Style.Font.FontScript).Distinct().Count() <= 1)
                 {
-                    return range.First().Style.Font.FontScript;
+                    return range.TemporaryRange.First().Style.Font.FontScript;
                 }
             }
             return FontScript.None;
@@ -125,7 +125,7 @@ internal class DelegatedFont : IFont
             {
                 if (range.TemporaryRange.Select(cell => cell.Style.Font.Name).Distinct().Count() <= 1)
                 {
-                    return range.First().Style.Font.Name;
+                    return range.TemporaryRange.First().Style.Font.Name;
                 }
             }
             // A mixed or empty range reports the workbook's font at index 0 as the default name.
@@ -144,7 +144,7 @@ internal class DelegatedFont : IFont
             {
                 if (range.TemporaryRange.Select(cell => cell.Style.Font.Height).Distinct().Count() <= 1)
                 {
-                    return range.First().Style.Font.Height;
+                    return range.TemporaryRange.First().Style.Font.Height;
                 }
             }
             // The native height is cast to short to match the property type.
@@ -163,7 +163,7 @@ internal class DelegatedFont : IFont
             {
                 if (range.TemporaryRange.Select(cell => cell.Style.Font.Color).Distinct().Count() <= 1)
                 {
-                    return range.First().Style.Font.Color;
+                    return range.TemporaryRange.First().Style.Font.Color;
                 }
             }
             // A mixed or empty range reads as black.

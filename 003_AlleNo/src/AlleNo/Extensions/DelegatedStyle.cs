@@ -246,7 +246,7 @@ internal class DelegatedStyle : IStyle
             {
                 if (range.TemporaryRange.Select(cell => cell.Style.BackgroundColor).Distinct().Count() <= 1)
                 {
-                    return range.First().Style.BackgroundColor;
+                    return range.TemporaryRange.First().Style.BackgroundColor;
                 }
             }
             // A mixed or empty range reads as white.

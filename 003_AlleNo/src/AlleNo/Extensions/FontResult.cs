@@ -74,7 +74,7 @@ namespace AlleNo.Extensions
                 // the first cell speaks for the whole range; the Count() != 0 check keeps First()
                 // from running on an empty range. Mixed underlines fall back to None.
                 if (_CellRange._CellRangeCells.Count() != 0 && _CellRange._CellRangeCells.Select(cellvar => cellvar.Style.Font.Underline).Distinct().Count() <= 1)
-                    return _CellRange.First().Style.Font.Underline;
+                    return _CellRange._CellRangeCells.First().Style.Font.Underline;
                 return FontUnderlineType.None;
             }
             set { _CellRange.ForEach(cellvar => cellvar.Style.Font.Underline = value); }
@@ -89,7 +89,7 @@ namespace AlleNo.Extensions
             {
                 // The same agreement rule as Underline; mixed scripts report None.
                 if (_CellRange._CellRangeCells.Count() != 0 && _CellRange._CellRangeCells.Select(cellvar => cellvar.Style.Font.FontScript).Distinct().Count() <= 1)
-                    return _CellRange.First().Style.Font.FontScript;
+                    return _CellRange._CellRangeCells.First().Style.Font.FontScript;
                 return FontScript.None;
             }
             set { _CellRange.ForEach(cellvar => cellvar.Style.Font.FontScript = value); }
@@ -103,7 +103,7 @@ namespace AlleNo.Extensions
             get
             {
                 if (_CellRange._CellRangeCells.Count() != 0 && _CellRange._CellRangeCells.Select(cellvar => cellvar.Style.Font.Name).Distinct().Count() <= 1)
-                    return _CellRange.First().Style.Font.Name;
+                    return _CellRange._CellRangeCells.First().Style.Font.Name;
                 // Mixed or empty ranges report the workbook's font at index 0 rather than an empty
                 // name.
                 return _CellRange.WorkSheet.WorkBook.StyleSheet.GetFontAt(0).FontName;
@@ -119,7 +119,7 @@ namespace AlleNo.Extensions
             get
             {
                 if (_CellRange._CellRangeCells.Count() != 0 && _CellRange._CellRangeCells.Select(cellvar => cellvar.Style.Font.Height).Distinct().Count() <= 1)
-                    return _CellRange.First().Style.Font.Height;
+                    return _CellRange._CellRangeCells.First().Style.Font.Height;
                 // Mixed heights fall back to the height of workbook font 0, cast to short to match
                 // this property's type.
                 return (short)(_CellRange.WorkSheet.WorkBook.StyleSheet.GetFontAt(0).FontHeight / 20);
@@ -136,7 +136,7 @@ namespace AlleNo.Extensions
             get
             {
                 if (_CellRange._CellRangeCells.Count() != 0 && _CellRange._CellRangeCells.Select(cellvar => cellvar.Style.Font.Color).Distinct().Count() <= 1)
-                    return _CellRange.First().Style.Font.Color;
+                    return _CellRange._CellRangeCells.First().Style.Font.Color;
                 // An empty string here means the cells disagree or the range is empty, not that a
                 // colour is set to blank.
                 return "";

@@ -79,7 +79,7 @@ internal class RangeFont : IFont
             // bound from esasdq.repwcz(1). Mixed or empty ranges take the fallback below.
             if (range.vxnmqd.Count() != 0 && range.vxnmqd.Select(cell => cell.Style.Font.Underline).Distinct().Count() <= esasdq.repwcz(1))
             {
-                return range.First().Style.Font.Underline;
+                return range.vxnmqd.First().Style.Font.Underline;
             }
 
             return (FontUnderlineType)(short)esasdq.repwcz(0);
@@ -96,7 +96,7 @@ internal class RangeFont : IFont
         {
             if (range.vxnmqd.Count() != 0 && range.vxnmqd.Select(cell => cell.Style.Font.FontScript).Distinct().Count() <= esasdq.repwcz(1))
             {
-                return range.First().Style.Font.FontScript;
+                return range.vxnmqd.First().Style.Font.FontScript;
             }
 
             return (FontScript)esasdq.repwcz(0);
@@ -113,7 +113,7 @@ internal class RangeFont : IFont
         {
             if (range.vxnmqd.Count() != 0 && range.vxnmqd.Select(cell => cell.Style.Font.Name).Distinct().Count() <= esasdq.repwcz(1))
             {
-                return range.First().Style.Font.Name;
+                return range.vxnmqd.First().Style.Font.Name;
             }
 
             // The fallback reads the font at the index given by esasdq.repwcz(0) in the workbook
@@ -132,7 +132,7 @@ internal class RangeFont : IFont
         {
             if (range.vxnmqd.Count() != 0 && range.vxnmqd.Select(cell => cell.Style.Font.Height).Distinct().Count() <= esasdq.repwcz(1))
             {
-                return range.First().Style.Font.Height;
+                return range.vxnmqd.First().Style.Font.Height;
             }
 
             // The workbook font height is narrowed to short to match the property type.
@@ -150,7 +150,7 @@ internal class RangeFont : IFont
         {
             if (range.vxnmqd.Count() != 0 && range.vxnmqd.Select(cell => cell.Style.Font.Color).Distinct().Count() <= esasdq.repwcz(1))
             {
-                return range.First().Style.Font.Color;
+                return range.vxnmqd.First().Style.Font.Color;
             }
 
             return esasdp.repwcw(23608);

@@ -62,7 +62,7 @@ namespace AlleNo.Extensions
             // fixed fallback value is returned. A mixed selection therefore reads the same as
             // cells that really hold the fallback.
             get => range.beqefb.Count() != 0 ? range.beqefb.Select(cell => cell.Style.Font.Underline).Distinct().Count() <= koirma.kqgmhv(0) ?
-                range.First().Style.Font.Underline : (FontUnderlineType)(short)koirma.kqgmhv(1) : (FontUnderlineType)(short)koirma.kqgmhv(1);
+                range.beqefb.First().Style.Font.Underline : (FontUnderlineType)(short)koirma.kqgmhv(1) : (FontUnderlineType)(short)koirma.kqgmhv(1);
             set => koircw.liybxs<IronXL.Cell>(range, cell => cell.Style.Font.Underline = value);
         }
         /// <summary>
@@ -71,7 +71,7 @@ namespace AlleNo.Extensions
         public FontScript FontScript
         {
             get => range.beqefb.Count() != 0 ? range.beqefb.Select(cell => cell.Style.Font.FontScript).Distinct().Count() <= koirma.kqgmhv(0) ?
-                range.First().Style.Font.FontScript : (FontScript)koirma.kqgmhv(1) : (FontScript)koirma.kqgmhv(1);
+                range.beqefb.First().Style.Font.FontScript : (FontScript)koirma.kqgmhv(1) : (FontScript)koirma.kqgmhv(1);
             set => koircw.liybxs<IronXL.Cell>(range, cell => cell.Style.Font.FontScript = value);
         }
         /// <summary>
@@ -83,7 +83,7 @@ namespace AlleNo.Extensions
             // by range.beqefa.fkmfjf. The default therefore follows that object rather than a
             // fixed string.
             get => range.beqefb.Count() != 0 ? range.beqefb.Select(cell => cell.Style.Font.Name).Distinct().Count() <= koirma.kqgmhv(0) ?
-                range.First().Style.Font.Name : range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontName :
+                range.beqefb.First().Style.Font.Name : range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontName :
                 range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontName;
             set => koircw.liybxs<IronXL.Cell>(range, cell => cell.Style.Font.Name = value);
         }
@@ -95,7 +95,7 @@ namespace AlleNo.Extensions
             // The fallback comes from the same source as Name, with the font's height narrowed to
             // short.
             get => range.beqefb.Count() != 0 ? range.beqefb.Select(cell => cell.Style.Font.Height).Distinct().Count() <= koirma.kqgmhv(0) ?
-                range.First().Style.Font.Height : (short)(range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontHeight / 20)
+                range.beqefb.First().Style.Font.Height : (short)(range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontHeight / 20)
                 : (short)(range.beqefa.fkmfjf.GetFontAt((short)koirma.kqgmhv(1)).FontHeight / 20);
             set => koircw.liybxs<IronXL.Cell>(range, cell => cell.Style.Font.Height = value);
         }
@@ -109,7 +109,7 @@ namespace AlleNo.Extensions
             // "#FF0000" on another count as two values, and the read falls back to "#000000". An
             // empty selection also reads "#000000".
             get => range.beqefb.Count() != 0 ? range.beqefb.Select(cell => cell.Style.Font.Color).Distinct().Count() <= koirma.kqgmhv(0) ?
-                range.First().Style.Font.Color : "#000000" : "#000000";
+                range.beqefb.First().Style.Font.Color : "#000000" : "#000000";
             // Routed through SetColor so that the property and the method write in the same way.
             set => SetColor(value);
         }
@@ -286,7 +286,7 @@ namespace AlleNo.Extensions
             // As with the font colour, colour strings that differ only in case count as a
             // mismatch. Empty or mixed selections read "#FFFFFF".
             get => range.beqefb.Count != 0 ? range.beqefb.Select(cell => cell.Style.BackgroundColor).Distinct().Count() <= koirma.kqgmhv(0) ?
-                range.First().Style.BackgroundColor : "#FFFFFF" : "#FFFFFF";
+                range.beqefb.First().Style.BackgroundColor : "#FFFFFF" : "#FFFFFF";
             // Routed through SetBackgroundColor so that the property and the method write in the
             // same way.
             set => SetBackgroundColor(value);

@@ -12,8 +12,7 @@ namespace IronXL.Ranges
     internal class RangeFont : IFont
     {
         /// <summary>
-        /// Getters read only PhysicalCells, while setters and the value returned on agreement go
-        /// through _cells itself.
+        /// Getters read only PhysicalCells, while setters go through _cells itself.
         /// </summary>
         private readonly CellsInternal _cells;
 
@@ -49,9 +48,8 @@ namespace IronXL.Ranges
                 // or no physical cells, reports None.
                 if (_cells.PhysicalCells.Count() != 0 && _cells.PhysicalCells.Select(cell => cell.Style.Font.Underline).Distinct().Count() <= 1)
                 {
-                    // Returns the first cell of _cells, not the first physical cell, as the shared
-                    // value.
-                    return _cells.First().Style.Font.Underline;                    
+                    // Returns the first physical cell, one of the cells checked, as the shared value.
+                    return _cells.PhysicalCells.First().Style.Font.Underline;                    
                 }   
                 return FontUnderlineType.None;
             }
@@ -67,7 +65,7 @@ namespace IronXL.Ranges
             {
                 if (_cells.PhysicalCells.Count() != 0 && _cells.PhysicalCells.Select(cell => cell.Style.Font.FontScript).Distinct().Count() <= 1)
                 {
-                    return _cells.First().Style.Font.FontScript;
+                    return _cells.PhysicalCells.First().Style.Font.FontScript;
                 }
                 return FontScript.None;
             }
@@ -79,7 +77,7 @@ namespace IronXL.Ranges
             {
                 if (_cells.PhysicalCells.Count() != 0 && _cells.PhysicalCells.Select(cell => cell.Style.Font.Name).Distinct().Count() <= 1)
                 {
-                    return _cells.First().Style.Font.Name;
+                    return _cells.PhysicalCells.First().Style.Font.Name;
                 }
                 // Falls back to the workbook font at index 1 when cells disagree or none are
                 // physical.
@@ -94,7 +92,7 @@ namespace IronXL.Ranges
             {
                 if (_cells.PhysicalCells.Count() != 0 && _cells.PhysicalCells.Select(cell => cell.Style.Font.Height).Distinct().Count() <= 1)
                 {
-                    return _cells.First().Style.Font.Height;
+                    return _cells.PhysicalCells.First().Style.Font.Height;
                 }
                 // The workbook font height is cast to short to match the property type.
                 return (short)(_cells.WorkBook._workbookInternal.GetFontAt(1).FontHeight / 20);
@@ -115,7 +113,7 @@ namespace IronXL.Ranges
             {
                 if (_cells.PhysicalCells.Count() != 0 && _cells.PhysicalCells.Select(cell => cell.Style.Font.Color).Distinct().Count() <= 1)
                 {
-                    return _cells.First().Style.Font.Color;
+                    return _cells.PhysicalCells.First().Style.Font.Color;
                 }
                 // Mixed or empty ranges report black rather than any single cell's colour.
                 return "#000000";
