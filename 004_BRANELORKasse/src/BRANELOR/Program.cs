@@ -359,10 +359,9 @@ namespace BRANELOR
                                         var buffer = new byte[bufferSize];
                                         reader.GetBytes(reader.GetOrdinal("logo"), 0, buffer, 0, (int)bufferSize);
 
-                                        using (var ms = new MemoryStream(buffer))
-                                        {
-                                            image = Image.FromStream(ms);
-                                        }
+                                        // GDI+ needs the source stream to stay open for the
+                                        // image's lifetime, so it is not disposed here.
+                                        image = Image.FromStream(new MemoryStream(buffer));
                                     }
                                     catch (Exception ex)
                                     {
