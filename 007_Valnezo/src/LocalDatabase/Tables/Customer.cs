@@ -1067,8 +1067,8 @@ namespace Valnezo.LocalDatabase.Tables
 							{
 								Cache.Remove( OriginalId.Value );
 							}
-							Deleted = true;
 							Dispose();
+							Deleted = true;
 						}
 						catch( Exception ex )
 						{
