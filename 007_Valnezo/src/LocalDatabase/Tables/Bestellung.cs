@@ -1509,6 +1509,7 @@ namespace Valnezo.LocalDatabase.Tables
                             }
                         }
                         Manager.Release(connection);
+                        if (connection == null) throw new InvalidOperationException("Keine Verbindung zur lokalen Datenbank.");
                     }
                 }
                 catch

@@ -1719,6 +1719,7 @@ namespace Valnezo.LocalDatabase.Tables
 
 						}
 						Manager.Release( connection );
+						if( null == connection ) throw new InvalidOperationException( "Keine Verbindung zur lokalen Datenbank." );
                     }
 				}
 				catch( Exception ex )

@@ -1155,6 +1155,7 @@ namespace Valnezo.LocalDatabase.Tables
 							}
 						}
 						Manager.Release(con);
+						if (con is null) throw new InvalidOperationException("Keine Verbindung zur lokalen Datenbank.");
 					}
 				}
 				catch
@@ -1227,6 +1228,7 @@ namespace Valnezo.LocalDatabase.Tables
 							}
 						}
 						Manager.Release(con);
+						if (con is null) throw new InvalidOperationException("Keine Verbindung zur lokalen Datenbank.");
 					}
 				}
 				catch
