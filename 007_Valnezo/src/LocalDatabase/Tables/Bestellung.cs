@@ -168,6 +168,7 @@ namespace Valnezo.LocalDatabase.Tables
                     // A record marked Deleted throws here. The outer catch then logs a warning and
                     // returns null, but the instance stays in the cache.
                     record.Id = id;
+                    record.OriginalId = id;
 
                     // Each column is read on its own. A missing, NULL or out-of-range value falls
                     // back to a default instead of failing the whole row.
@@ -330,7 +331,7 @@ namespace Valnezo.LocalDatabase.Tables
 
                     try
                     {
-                        record.NumberOffset = result.GetUInt16("number_offset");
+                        record.NumberOffset = result.GetUInt32("number_offset");
                     }
                     catch
                     {

@@ -664,7 +664,7 @@ namespace Valnezo.LocalDatabase.Tables
 					{
 						instance.NumberFormatted = String.Empty;
 					}
-					try { instance.NumberOffset = result.GetUInt16( "number_offset" ); }
+					try { instance.NumberOffset = result.GetUInt32( "number_offset" ); }
 					catch { instance.NumberOffset = 0; }
 					try { instance.MayBuyOnCredit = ( result.GetUInt16( "may_buy_on_credit" ) > 0 ); }
 					catch { instance.MayBuyOnCredit = false; }
