@@ -1361,7 +1361,7 @@ namespace Valnezo.LocalDatabase.Tables
             }
             catch (Exception e)
             {
-                
+                Valnezo.Log.Manager.Add("Bestellung.Sync", "Beim Synchronisieren der Bestellungen trat ein Fehler auf", e, Valnezo.Log.Type.Error);
             }
             // The outer catch swallows all errors, so this line is always reached and both flags
             // are always cleared, even after a failed sync.

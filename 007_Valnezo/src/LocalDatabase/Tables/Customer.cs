@@ -1179,7 +1179,7 @@ namespace Valnezo.LocalDatabase.Tables
 		/// <summary>
 		/// Two-way sync of the customer table between the local and remote database. Returns at
 		/// once if a sync is already running, sync is paused, or customer sync is disabled in the
-		/// configuration. Any exception aborts the remaining steps silently, and the Syncing flags
+		/// configuration. Any exception aborts the remaining steps and is logged, and the Syncing flags
 		/// are reset afterwards in either case.
 		/// </summary>
 		public static void Sync()
@@ -1611,8 +1611,9 @@ namespace Valnezo.LocalDatabase.Tables
 					}
 				}
 			}
-			catch( Exception )
+			catch( Exception ex )
 			{
+				Valnezo.Log.Manager.Add( "Customer.Sync", "Beim Synchronisieren der Kunden trat ein Fehler auf", ex, Valnezo.Log.Type.Error );
 			}
 
 			Manager.Syncing = Syncing = false;

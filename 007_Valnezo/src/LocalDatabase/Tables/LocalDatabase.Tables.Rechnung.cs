@@ -475,7 +475,7 @@ namespace Valnezo.LocalDatabase.Tables
 		/// <summary>
 		/// Two-way sync of bills and their bills2orders links between the local and remote
 		/// databases. Newer rows overwrite older ones by tstamp, and ids present on one side only
-		/// are inserted into the other. Any exception ends the whole run silently, and the flags
+		/// are inserted into the other. Any exception ends the whole run and is logged, and the flags
 		/// are still reset afterwards.
 		/// </summary>
 		public static void Sync()
@@ -1058,8 +1058,9 @@ namespace Valnezo.LocalDatabase.Tables
 					}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Valnezo.Log.Manager.Add("Rechnung.Sync", "Beim Synchronisieren der Rechnungen trat ein Fehler auf", ex, Valnezo.Log.Type.Error);
 			}
 
 			// Also clears Manager.Syncing, which this method never sets itself.

@@ -202,7 +202,7 @@ namespace Valnezo.LocalDatabase.Tables
         /// <summary>
         /// Mirrors the server's models table in three steps. It updates local rows the server has
         /// changed, inserts rows the local copy lacks, then deletes local rows the server no longer
-        /// has. Any failure is swallowed and the flags are still reset.
+        /// has. Any failure is logged and the flags are still reset.
         /// </summary>
         public static void Sync()
         {
@@ -340,8 +340,9 @@ namespace Valnezo.LocalDatabase.Tables
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Valnezo.Log.Manager.Add("Model.Sync", "Beim Synchronisieren der Modelle trat ein Fehler auf", ex, Valnezo.Log.Type.Error);
             }
 
             // Reached even after a swallowed error, so a later Sync is never blocked by a stale
