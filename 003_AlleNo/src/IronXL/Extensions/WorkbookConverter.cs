@@ -83,11 +83,11 @@ namespace IronXL.Extensions
             target.PrintSetup.FitWidth = source.PrintSetup.FitWidth;
             target.DisplayGridlines = source.DisplayGridlines;
             if (source.IsActive)
-                target.Workbook.SetActiveSheet(source.Workbook.GetSheetIndex(source));
+                target.Workbook.SetActiveSheet(target.Workbook.GetSheetIndex(target));
             // Tab selection is copied only for a selected source sheet and is never cleared on the
             // target.
             if (!source.IsSelected) return;
-            target.Workbook.SetSelectedTab(source.Workbook.GetSheetIndex(source));
+            target.Workbook.SetSelectedTab(target.Workbook.GetSheetIndex(target));
         }
 
         /// <summary>
