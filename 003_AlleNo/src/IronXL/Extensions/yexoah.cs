@@ -1400,7 +1400,7 @@ namespace IronXL.Extensions
             var methods = filter.TargetType.GetRuntimeMethods().Where(filter.IsConversion);
             foreach (var method in methods)
             {
-                spemlu(method, typeSymbol, method.Name == "toString" ? yexoch.Explicit : yexoch.Implicit);
+                spemlu(method, typeSymbol, method.Name == "op_Explicit" ? yexoch.Explicit : yexoch.Implicit);
             }
         }
 
