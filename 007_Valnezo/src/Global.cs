@@ -172,10 +172,7 @@ namespace Valnezo
             {
                 // GDI+ needs the source stream to stay open for the image's lifetime, so it is
                 // left open here and released together with the image.
-                MemoryStream ms = new MemoryStream(data);
-                {
-                    result = Image.FromStream(ms);
-                }
+                result = Image.FromStream(new MemoryStream(data));
             }
             return result;
         }

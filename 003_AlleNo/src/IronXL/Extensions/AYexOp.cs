@@ -381,12 +381,12 @@ namespace IronXL.Extensions
 			else
 			{
 				FirstCount = first.roapeu;
-				FirstItems = CopyItems(first);
+				FirstItems = (yexogo[])first.Items.Clone();
 			}
 			if (second != null)
 			{
 				SecondCount = second.roapeu;
-				SecondItems = CopyItems(second);
+				SecondItems = (yexogo[])second.Items.Clone();
 			}
 			else
 			{
@@ -394,16 +394,6 @@ namespace IronXL.Extensions
 				SecondItems = null;
 			}
 			Flags = flags;
-		}
-
-		private static yexogo[] CopyItems(yexogp list)
-		{
-			yexogo[] items = new yexogo[list.roapeu];
-			for (int index = 0; index < list.roapeu; index++)
-			{
-				items[index] = list[index];
-			}
-			return items;
 		}
 	}
 }
