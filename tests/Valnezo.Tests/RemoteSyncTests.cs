@@ -226,7 +226,7 @@ namespace Valnezo.Tests
             using (var form = new Forms.RechnungForm(new System.Collections.Generic.List<Bills.Manager.OrderCollection> { collection }))
             {
                 form.Show();
-                Invoke(form, "DataGridView1_SelectionChanged");
+                Invoke(form, "DgvRechnungen_SelectionChanged");
                 Invoke(form, "Abrechnen");
                 Invoke(form, "Email");
             }

@@ -23,43 +23,43 @@ namespace Valnezo.Forms
         private void InitializeComponent()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.dgvRechnungen = new System.Windows.Forms.DataGridView();
             this.colCustNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colBillNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colBetrag = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowserVorschau = new System.Windows.Forms.WebBrowser();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            this.pnlButtons = new System.Windows.Forms.Panel();
+            this.btnSchliessen = new System.Windows.Forms.Button();
+            this.btnAbrechnen = new System.Windows.Forms.Button();
+            this.btnEmail = new System.Windows.Forms.Button();
+            this.btnDrucken = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvRechnungen)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
-            // dataGridView1
+            // dgvRechnungen
             // 
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
-            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgvRechnungen.AllowUserToAddRows = false;
+            this.dgvRechnungen.AllowUserToDeleteRows = false;
+            this.dgvRechnungen.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvRechnungen.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colCustNo,
             this.colBillNo,
             this.colBetrag});
-            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGridView1.Location = new System.Drawing.Point(0, 0);
-            this.dataGridView1.MultiSelect = false;
-            this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.ReadOnly = true;
-            this.dataGridView1.RowHeadersVisible = false;
-            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.Size = new System.Drawing.Size(362, 647);
-            this.dataGridView1.TabIndex = 2;
+            this.dgvRechnungen.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvRechnungen.Location = new System.Drawing.Point(0, 0);
+            this.dgvRechnungen.MultiSelect = false;
+            this.dgvRechnungen.Name = "dgvRechnungen";
+            this.dgvRechnungen.ReadOnly = true;
+            this.dgvRechnungen.RowHeadersVisible = false;
+            this.dgvRechnungen.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvRechnungen.Size = new System.Drawing.Size(362, 647);
+            this.dgvRechnungen.TabIndex = 2;
             // 
             // colCustNo
             // 
@@ -86,15 +86,15 @@ namespace Valnezo.Forms
             this.colBetrag.ReadOnly = true;
             this.colBetrag.Width = 63;
             // 
-            // webBrowser1
+            // webBrowserVorschau
             // 
-            this.webBrowser1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.webBrowserVorschau.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.webBrowser1.Location = new System.Drawing.Point(0, 0);
-            this.webBrowser1.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowser1.Name = "webBrowser1";
-            this.webBrowser1.Size = new System.Drawing.Size(720, 647);
-            this.webBrowser1.TabIndex = 3;
+            this.webBrowserVorschau.Location = new System.Drawing.Point(0, 0);
+            this.webBrowserVorschau.MinimumSize = new System.Drawing.Size(20, 20);
+            this.webBrowserVorschau.Name = "webBrowserVorschau";
+            this.webBrowserVorschau.Size = new System.Drawing.Size(720, 647);
+            this.webBrowserVorschau.TabIndex = 3;
             // 
             // splitContainer1
             // 
@@ -104,67 +104,67 @@ namespace Valnezo.Forms
             // 
             // splitContainer1.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.dataGridView1);
+            this.splitContainer1.Panel1.Controls.Add(this.dgvRechnungen);
             // 
             // splitContainer1.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.panel1);
-            this.splitContainer1.Panel2.Controls.Add(this.webBrowser1);
+            this.splitContainer1.Panel2.Controls.Add(this.pnlButtons);
+            this.splitContainer1.Panel2.Controls.Add(this.webBrowserVorschau);
             this.splitContainer1.Size = new System.Drawing.Size(1086, 647);
             this.splitContainer1.SplitterDistance = 362;
             this.splitContainer1.TabIndex = 4;
             // 
-            // panel1
+            // pnlButtons
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel1.BackColor = System.Drawing.Color.White;
-            this.panel1.Controls.Add(this.button4);
-            this.panel1.Controls.Add(this.button3);
-            this.panel1.Controls.Add(this.button2);
-            this.panel1.Controls.Add(this.button1);
-            this.panel1.Location = new System.Drawing.Point(214, 589);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(483, 37);
-            this.panel1.TabIndex = 5;
+            this.pnlButtons.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlButtons.BackColor = System.Drawing.Color.White;
+            this.pnlButtons.Controls.Add(this.btnSchliessen);
+            this.pnlButtons.Controls.Add(this.btnAbrechnen);
+            this.pnlButtons.Controls.Add(this.btnEmail);
+            this.pnlButtons.Controls.Add(this.btnDrucken);
+            this.pnlButtons.Location = new System.Drawing.Point(214, 589);
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Size = new System.Drawing.Size(483, 37);
+            this.pnlButtons.TabIndex = 5;
             // 
-            // button4
+            // btnSchliessen
             // 
-            this.button4.Enabled = false;
-            this.button4.Location = new System.Drawing.Point(393, 7);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(80, 23);
-            this.button4.TabIndex = 3;
-            this.button4.Text = "Schließen";
-            this.button4.UseVisualStyleBackColor = true;
+            this.btnSchliessen.Enabled = false;
+            this.btnSchliessen.Location = new System.Drawing.Point(393, 7);
+            this.btnSchliessen.Name = "btnSchliessen";
+            this.btnSchliessen.Size = new System.Drawing.Size(80, 23);
+            this.btnSchliessen.TabIndex = 3;
+            this.btnSchliessen.Text = "Schließen";
+            this.btnSchliessen.UseVisualStyleBackColor = true;
             // 
-            // button3
+            // btnAbrechnen
             // 
-            this.button3.Location = new System.Drawing.Point(5, 7);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(173, 23);
-            this.button3.TabIndex = 2;
-            this.button3.Text = "Abrechnen";
-            this.button3.UseVisualStyleBackColor = true;
+            this.btnAbrechnen.Location = new System.Drawing.Point(5, 7);
+            this.btnAbrechnen.Name = "btnAbrechnen";
+            this.btnAbrechnen.Size = new System.Drawing.Size(173, 23);
+            this.btnAbrechnen.TabIndex = 2;
+            this.btnAbrechnen.Text = "Abrechnen";
+            this.btnAbrechnen.UseVisualStyleBackColor = true;
             // 
-            // button2
+            // btnEmail
             // 
-            this.button2.Enabled = false;
-            this.button2.Location = new System.Drawing.Point(270, 7);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(117, 23);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "E-Mail-Versand";
-            this.button2.UseVisualStyleBackColor = true;
+            this.btnEmail.Enabled = false;
+            this.btnEmail.Location = new System.Drawing.Point(270, 7);
+            this.btnEmail.Name = "btnEmail";
+            this.btnEmail.Size = new System.Drawing.Size(117, 23);
+            this.btnEmail.TabIndex = 1;
+            this.btnEmail.Text = "E-Mail-Versand";
+            this.btnEmail.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // btnDrucken
             // 
-            this.button1.Enabled = false;
-            this.button1.Location = new System.Drawing.Point(184, 7);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(80, 23);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Drucken";
-            this.button1.UseVisualStyleBackColor = true;
+            this.btnDrucken.Enabled = false;
+            this.btnDrucken.Location = new System.Drawing.Point(184, 7);
+            this.btnDrucken.Name = "btnDrucken";
+            this.btnDrucken.Size = new System.Drawing.Size(80, 23);
+            this.btnDrucken.TabIndex = 0;
+            this.btnDrucken.Text = "Drucken";
+            this.btnDrucken.UseVisualStyleBackColor = true;
             // 
             // RechnungForm
             // 
@@ -176,12 +176,12 @@ namespace Valnezo.Forms
             this.Name = "RechnungForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Rechnungsdruck";
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvRechnungen)).EndInit();
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
             this.splitContainer1.ResumeLayout(false);
-            this.panel1.ResumeLayout(false);
+            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

@@ -16,17 +16,17 @@ namespace Valnezo.Forms
     public partial class RechnungForm : Form
     {
         private List<CustomerWithBestellungen> Bestellungen;
-        private DataGridView dataGridView1;
+        private DataGridView dgvRechnungen;
         private DataGridViewTextBoxColumn colCustNo;
         private DataGridViewTextBoxColumn colBillNo;
         private DataGridViewTextBoxColumn colBetrag;
-        private WebBrowser webBrowser1;
+        private WebBrowser webBrowserVorschau;
         private SplitContainer splitContainer1;
-        private Panel panel1;
-        private Button button3;
-        private Button button2;
-        private Button button1;
-        private Button button4;
+        private Panel pnlButtons;
+        private Button btnAbrechnen;
+        private Button btnEmail;
+        private Button btnDrucken;
+        private Button btnSchliessen;
 
         /// <summary>
         /// Only the designer controls are set up; the argument is not used, and the black
@@ -35,7 +35,7 @@ namespace Valnezo.Forms
         public RechnungForm(CustomerWithBestellungen bestellung)
         {
             InitializeComponent();
-            this.webBrowser1.DocumentText = "<html><body style=\"background: #000;\"></body></html>";
+            this.webBrowserVorschau.DocumentText = "<html><body style=\"background: #000;\"></body></html>";
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Valnezo.Forms
             {
                 InitializeComponent();
 
-                this.webBrowser1.DocumentText = "<html><body style=\"background: #fff;\"></body></html>";
+                this.webBrowserVorschau.DocumentText = "<html><body style=\"background: #fff;\"></body></html>";
 
                 // SetDefaultPrinter changes the system-wide default printer, not just this form's.
                 // WebBrowser.Print always goes to the default printer.
@@ -75,15 +75,15 @@ namespace Valnezo.Forms
                     cell.Value = string.Format("{0:N2} €", Bill.Sum);
                     row.Cells.Add(cell);
 
-                    this.dataGridView1.Rows.Add(row);
+                    this.dgvRechnungen.Rows.Add(row);
                 }
 
-                this.dataGridView1.SelectionChanged += DataGridView1_SelectionChanged;
+                this.dgvRechnungen.SelectionChanged += DgvRechnungen_SelectionChanged;
 
-                this.button3.Click += Abrechnen;
-                this.button1.Click += Drucken;
-                this.button4.Click += Schliessen;
-                this.button2.Click += Email;
+                this.btnAbrechnen.Click += Abrechnen;
+                this.btnDrucken.Click += Drucken;
+                this.btnSchliessen.Click += Schliessen;
+                this.btnEmail.Click += Email;
 
                 // Holds the last row the timer reacted to, so each new selection reloads the
                 // preview only once.
@@ -95,10 +95,10 @@ namespace Valnezo.Forms
                 var selectionTimer = new System.Windows.Forms.Timer { Interval = 500 };
                 selectionTimer.Tick += (o, e) =>
                 {
-                    if (this.dataGridView1.SelectedRows.Count > 0 && this.dataGridView1.SelectedRows[0] != lastIndex)
+                    if (this.dgvRechnungen.SelectedRows.Count > 0 && this.dgvRechnungen.SelectedRows[0] != lastIndex)
                     {
-                        DataGridView1_SelectionChanged(this, EventArgs.Empty);
-                        lastIndex = this.dataGridView1.SelectedRows[0];
+                        DgvRechnungen_SelectionChanged(this, EventArgs.Empty);
+                        lastIndex = this.dgvRechnungen.SelectedRows[0];
                     }
                 };
                 selectionTimer.Start();
@@ -137,7 +137,7 @@ namespace Valnezo.Forms
         {
             if (!String.IsNullOrWhiteSpace(Configuration.Print.lieferscheinPrinter)) Machine.PrinterSetter.SetDefaultPrinter(Configuration.Print.lieferscheinPrinter);
 
-            this.webBrowser1.Print();
+            this.webBrowserVorschau.Print();
 
             if (Configuration.License.features_copy_count && Configuration.Print.lieferscheinCopies > 0)
             {
@@ -145,7 +145,7 @@ namespace Valnezo.Forms
 
                 for (int i = 0; i < Configuration.Print.lieferscheinCopies; i++)
                 {
-                    this.webBrowser1.Print();
+                    this.webBrowserVorschau.Print();
                 }
             }
 
@@ -159,12 +159,12 @@ namespace Valnezo.Forms
         /// </summary>
         private void Schliessen(object sender, EventArgs e)
         {
-            if (CurrentBill == null || this.dataGridView1.SelectedRows.Count == 0) return;
+            if (CurrentBill == null || this.dgvRechnungen.SelectedRows.Count == 0) return;
 
             if (CurrentBill.Printed || MessageBox.Show(this, "Diese Rechnung wurde noch nicht gedruckt oder versand.\n\nMöchten Sie diese wirklich schließen?", "Warnung", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                this.dataGridView1.Rows.Remove(this.dataGridView1.SelectedRows[0]);
-                this.webBrowser1.DocumentText = "";
+                this.dgvRechnungen.Rows.Remove(this.dgvRechnungen.SelectedRows[0]);
+                this.webBrowserVorschau.DocumentText = "";
             }
         }
 
@@ -190,16 +190,16 @@ namespace Valnezo.Forms
                     b.SetPaid();
                 }
 
-                this.button1.Enabled = this.button4.Enabled = CurrentBill.Bill != null;
-                this.button2.Enabled = CurrentBill.Bill != null && !string.IsNullOrEmpty(CurrentBill.Customer.EMail);
-                this.button3.Enabled = !this.button1.Enabled;
+                this.btnDrucken.Enabled = this.btnSchliessen.Enabled = CurrentBill.Bill != null;
+                this.btnEmail.Enabled = CurrentBill.Bill != null && !string.IsNullOrEmpty(CurrentBill.Customer.EMail);
+                this.btnAbrechnen.Enabled = !this.btnDrucken.Enabled;
 
                 // The tag is the collection's TagName without its "Rechnung " prefix.
-                string html = ((OrderCollection)this.dataGridView1.SelectedRows[0].Tag).HTML(CurrentBill.Bill.NumberFormatted, this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString().Replace("Rechnung ", ""));
+                string html = ((OrderCollection)this.dgvRechnungen.SelectedRows[0].Tag).HTML(CurrentBill.Bill.NumberFormatted, this.dgvRechnungen.SelectedRows[0].Cells[1].Value.ToString().Replace("Rechnung ", ""));
 
                 CurrentBill.Bill.Html = html;
 
-                this.webBrowser1.DocumentText = html;
+                this.webBrowserVorschau.DocumentText = html;
 
                 CurrentBill.Bill.Save();
 
@@ -212,27 +212,27 @@ namespace Valnezo.Forms
         /// </summary>
         private OrderCollection CurrentBill{ get; set; }
 
-        private void DataGridView1_SelectionChanged(object sender, EventArgs e)
+        private void DgvRechnungen_SelectionChanged(object sender, EventArgs e)
         {
-            if (this.dataGridView1.SelectedRows.Count > 0)
+            if (this.dgvRechnungen.SelectedRows.Count > 0)
             {
-                CurrentBill = (OrderCollection)this.dataGridView1.SelectedRows[0].Tag;
+                CurrentBill = (OrderCollection)this.dgvRechnungen.SelectedRows[0].Tag;
 
                 // Printing, closing and e-mail need an existing bill. Billing is only possible
                 // while there is none.
-                this.button1.Enabled = this.button4.Enabled = CurrentBill.Bill != null;
-                this.button2.Enabled = CurrentBill.Bill != null && !string.IsNullOrEmpty(CurrentBill.Customer.EMail);
-                this.button3.Enabled = !this.button1.Enabled;
+                this.btnDrucken.Enabled = this.btnSchliessen.Enabled = CurrentBill.Bill != null;
+                this.btnEmail.Enabled = CurrentBill.Bill != null && !string.IsNullOrEmpty(CurrentBill.Customer.EMail);
+                this.btnAbrechnen.Enabled = !this.btnDrucken.Enabled;
 
                 // Keeps the preview at a 70 % width-to-height ratio, for example 70 px wide for
                 // every 100 px of height.
-                this.webBrowser1.Width = this.webBrowser1.Height * 70 / 100;
+                this.webBrowserVorschau.Width = this.webBrowserVorschau.Height * 70 / 100;
                 // A billed collection shows its stored HTML. An unbilled one shows a draft
                 // rendered with "#####" in place of the invoice number.
-                this.webBrowser1.DocumentText = CurrentBill.Bill != null ? CurrentBill.Bill.Html : ((OrderCollection)this.dataGridView1.SelectedRows[0].Tag).HTML("#####", this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString().Replace("Rechnung ", ""));
+                this.webBrowserVorschau.DocumentText = CurrentBill.Bill != null ? CurrentBill.Bill.Html : ((OrderCollection)this.dgvRechnungen.SelectedRows[0].Tag).HTML("#####", this.dgvRechnungen.SelectedRows[0].Cells[1].Value.ToString().Replace("Rechnung ", ""));
             } else
             {
-                this.webBrowser1.DocumentText = "";
+                this.webBrowserVorschau.DocumentText = "";
             }
         }
 
@@ -243,19 +243,19 @@ namespace Valnezo.Forms
         public RechnungForm(List<CustomerWithBestellungen> Bestellungen)
         {
             InitializeComponent();
-            this.webBrowser1.DocumentText = "<html><body style=\"background: #f00;\"></body></html>";
+            this.webBrowserVorschau.DocumentText = "<html><body style=\"background: #f00;\"></body></html>";
             SetPanelTransparant();
 
             // The panel turns solid white under the mouse and goes back to semi-transparent when
             // the mouse leaves.
-            this.panel1.MouseEnter += (object sender, EventArgs args) => SetPanelOpaque();
-            this.panel1.MouseLeave += (object sender, EventArgs args) => SetPanelTransparant();
+            this.pnlButtons.MouseEnter += (object sender, EventArgs args) => SetPanelOpaque();
+            this.pnlButtons.MouseLeave += (object sender, EventArgs args) => SetPanelTransparant();
         }
 
         private void SetPanelOpaque()
         {
-            panel1.BackColor = Color.White;
-            panel1.BackgroundImage = null;
+            pnlButtons.BackColor = Color.White;
+            pnlButtons.BackgroundImage = null;
         }
 
         /// <summary>
@@ -274,8 +274,8 @@ namespace Valnezo.Forms
                 G.Save();
             }
 
-            panel1.BackColor = Color.Transparent;
-            panel1.BackgroundImage = image;
+            pnlButtons.BackColor = Color.Transparent;
+            pnlButtons.BackgroundImage = image;
         }
 
         protected static class PrinterSetter
