@@ -5,8 +5,8 @@ namespace Valnezo.Forms
 {
     public partial class WaitForm : Form
     {
-        private PictureBox pictureBox1;
-        private Label label1;
+        private PictureBox picWarten;
+        private Label lblBitteWarten;
 
         public WaitForm()
         {
