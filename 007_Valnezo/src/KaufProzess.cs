@@ -20,7 +20,7 @@ namespace Valnezo
             get
             {
                 // Any non-null Customer counts as Registered.
-                return (CustomerTypes)(Customer == null ? 0 : 1);
+                return Customer == null ? CustomerTypes.Guest : CustomerTypes.Registered;
             }
         }
 
