@@ -210,13 +210,13 @@ namespace Valnezo.Bills
                 // Component values are stored in tenths and shown with one decimal. For example,
                 // 3255 prints as 325.5 weight units per volume unit. Name is used when Label is
                 // blank.
-                html += ((decimal)produkt.Component1 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component1Label)) ? produkt.Component1Name : produkt.Component1Label) + "<br />";
-                html += ((decimal)produkt.Component2 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component2Label)) ? produkt.Component2Name : produkt.Component2Label) + "<br />";
-                html += ((decimal)produkt.Component3 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component3Label)) ? produkt.Component3Name : produkt.Component3Label) + "<br />";
-                html += ((decimal)produkt.Component4 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component4Label)) ? produkt.Component4Name : produkt.Component4Label) + "<br />";
+                html += ((decimal)produkt.Component1 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component1Label)) ? produkt.Component1Name : produkt.Component1Label) + "<br />";
+                html += ((decimal)produkt.Component2 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component2Label)) ? produkt.Component2Name : produkt.Component2Label) + "<br />";
+                html += ((decimal)produkt.Component3 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component3Label)) ? produkt.Component3Name : produkt.Component3Label) + "<br />";
+                html += ((decimal)produkt.Component4 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component4Label)) ? produkt.Component4Name : produkt.Component4Label) + "<br />";
                 // The fifth component is printed in litres per volume unit instead of the weight
                 // unit, with no line break after it.
-                html += ((decimal)produkt.Component5 / (decimal)10).ToString("N1") + "l/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component5Label)) ? produkt.Component5Name : produkt.Component5Label);
+                html += ((decimal)produkt.Component5 / 10).ToString("N1") + "l/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component5Label)) ? produkt.Component5Name : produkt.Component5Label);
             }
             html += "</td>";
             html += "<td align=\"left\">";
@@ -394,11 +394,11 @@ namespace Valnezo.Bills
             html += "<strong>Zusammensetzung:</strong><br />";
             // Same tenths-to-one-decimal conversion as in the other layouts. For example, 1805
             // prints as 180.5.
-            html += ((decimal)product.Component1 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component1Label)) ? product.Component1Name : product.Component1Label) + "<br />";
-            html += ((decimal)product.Component2 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component2Label)) ? product.Component2Name : product.Component2Label) + "<br />";
-            html += ((decimal)product.Component3 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component3Label)) ? product.Component3Name : product.Component3Label) + "<br />";
-            html += ((decimal)product.Component4 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component4Label)) ? product.Component4Name : product.Component4Label) + "<br />";
-            html += ((decimal)product.Component5 / (decimal)10).ToString("N1") + "l/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component5Label)) ? product.Component5Name : product.Component5Label);
+            html += ((decimal)product.Component1 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component1Label)) ? product.Component1Name : product.Component1Label) + "<br />";
+            html += ((decimal)product.Component2 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component2Label)) ? product.Component2Name : product.Component2Label) + "<br />";
+            html += ((decimal)product.Component3 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component3Label)) ? product.Component3Name : product.Component3Label) + "<br />";
+            html += ((decimal)product.Component4 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component4Label)) ? product.Component4Name : product.Component4Label) + "<br />";
+            html += ((decimal)product.Component5 / 10).ToString("N1") + "l/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(product.Component5Label)) ? product.Component5Name : product.Component5Label);
 
             html += "</td>";
             html += "<td align=\"left\">";
@@ -657,11 +657,11 @@ namespace Valnezo.Bills
             html += "<td align=\"center\"><img src=\"" + Global.ImageToB64Uri(qrBmp) + "\" style=\"max-width: 30vw;\" /></td>";
             html += "<td align=\"left\">";
             html += "<strong>Zusammensetzung:</strong><br />";
-            html += ((decimal)produkt.Component1 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component1Label)) ? produkt.Component1Name : produkt.Component1Label) + "<br />";
-            html += ((decimal)produkt.Component2 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component2Label)) ? produkt.Component2Name : produkt.Component2Label) + "<br />";
-            html += ((decimal)produkt.Component3 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component3Label)) ? produkt.Component3Name : produkt.Component3Label) + "<br />";
-            html += ((decimal)produkt.Component4 / (decimal)10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component4Label)) ? produkt.Component4Name : produkt.Component4Label) + "<br />";
-            html += ((decimal)produkt.Component5 / (decimal)10).ToString("N1") + "l/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component5Label)) ? produkt.Component5Name : produkt.Component5Label);
+            html += ((decimal)produkt.Component1 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component1Label)) ? produkt.Component1Name : produkt.Component1Label) + "<br />";
+            html += ((decimal)produkt.Component2 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component2Label)) ? produkt.Component2Name : produkt.Component2Label) + "<br />";
+            html += ((decimal)produkt.Component3 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component3Label)) ? produkt.Component3Name : produkt.Component3Label) + "<br />";
+            html += ((decimal)produkt.Component4 / 10).ToString("N1") + Configuration.Core.weightUnit + "/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component4Label)) ? produkt.Component4Name : produkt.Component4Label) + "<br />";
+            html += ((decimal)produkt.Component5 / 10).ToString("N1") + "l/" + Configuration.Core.volumeUnit + " " + ((String.IsNullOrWhiteSpace(produkt.Component5Label)) ? produkt.Component5Name : produkt.Component5Label);
 
             html += "</td>";
             html += "<td align=\"left\">";
