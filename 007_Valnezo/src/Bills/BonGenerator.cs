@@ -45,7 +45,7 @@ namespace Valnezo.Bills
             o += "<tr><td align=\"left\">&nbsp;" + menge.ToString() + Configuration.Core.volumeUnit + " x</td><td align=\"right\">" + (produkt.Price * menge * (1 + (KaufProzess.Steuersatz / 100))).ToString("C2") + "</td></tr>";
             // Shows the portion count and each portion's weight (portion × product weight) next to
             // its volume.
-            o += "<tr><td align=\"left\">&nbsp; " + portions.ToString() + " Portion(en) à </td><td align=\"right\">" + (portion * (decimal)produkt.Weight).ToString() + Configuration.Core.weightUnit + " / " + portion.ToString() + " " + Configuration.Core.volumeUnit + "</td></tr>";
+            o += "<tr><td align=\"left\">&nbsp; " + portions.ToString() + " Portion(en) à </td><td align=\"right\">" + (portion * produkt.Weight).ToString() + Configuration.Core.weightUnit + " / " + portion.ToString() + " " + Configuration.Core.volumeUnit + "</td></tr>";
             o += "<tr><td align=\"left\">&nbsp;</td><td align=\"right\">&nbsp;</td></tr>";
             if (rechnungsKauf)
             {

@@ -124,7 +124,7 @@ namespace Valnezo.Bills
             html += productName + "<br />";
             // The weight per portion is portion size times product weight per volume unit. For
             // example, 0.5 × 2400 = 1200 weight units for half a volume unit.
-            html += portions.ToString() + " Portion(en) à " + (portion * (decimal)produkt.Weight).ToString() + Configuration.Core.weightUnit + " / " + (portion).ToString() + " " + Configuration.Core.volumeUnit +"<br />";
+            html += portions.ToString() + " Portion(en) à " + (portion * produkt.Weight).ToString() + Configuration.Core.weightUnit + " / " + (portion).ToString() + " " + Configuration.Core.volumeUnit +"<br />";
             if (!rechnungsKauf)
             {
                 // The unit price is shown only on cash invoices. Credit purchases are priced later
@@ -332,7 +332,7 @@ namespace Valnezo.Bills
             html += "<td>" + ++i + "</td>";
             html += "<td>";
             html += productName + "<br />";
-            html += portions.ToString() + " Portion(en) à " + (portion * (decimal)product.Weight).ToString() + Configuration.Core.weightUnit + " / " + (portion).ToString() + " " + Configuration.Core.volumeUnit +"<br />";
+            html += portions.ToString() + " Portion(en) à " + (portion * product.Weight).ToString() + Configuration.Core.weightUnit + " / " + (portion).ToString() + " " + Configuration.Core.volumeUnit +"<br />";
             if (!rechnungsKauf)
             {
                 html += "Einzelpreis " + product.Price.ToString("C2") + " / " + Configuration.Core.volumeUnit;
@@ -597,7 +597,7 @@ namespace Valnezo.Bills
             html += "<td>" + ++i + "</td>";
             html += "<td>";
             html += productName + "<br />";
-            html += portions.ToString() + " Portion(en) à " + (portion * (decimal)produkt.Weight).ToString() + Configuration.Core.weightUnit + " / " + (portion).ToString() + " " + Configuration.Core.volumeUnit +"<br />";
+            html += portions.ToString() + " Portion(en) à " + (portion * produkt.Weight).ToString() + Configuration.Core.weightUnit + " / " + (portion).ToString() + " " + Configuration.Core.volumeUnit +"<br />";
             if (!rechnungsKauf)
             {
                 html += "Einzelpreis " + produkt.Price.ToString("C2") + " / " + Configuration.Core.volumeUnit;
