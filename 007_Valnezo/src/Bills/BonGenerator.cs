@@ -30,11 +30,11 @@ namespace Valnezo.Bills
             // The QR code encodes the shop ticket URL with the order code in Base64. ECC level Q
             // lets about 25 % of the code be damaged and still scan. GetGraphic(20) draws 20
             // pixels per module.
-            string turl = "https://" + Configuration.Core.shopDomain + "/ticket/" + Convert.ToBase64String(code);
-            QRCodeGenerator q = new QRCodeGenerator();
-            QRCodeData d = q.CreateQrCode(turl, QRCodeGenerator.ECCLevel.Q);
-            QRCode b = new QRCode(d);
-            Bitmap bmp = b.GetGraphic(20);
+            string ticketUrl = "https://" + Configuration.Core.shopDomain + "/ticket/" + Convert.ToBase64String(code);
+            QRCodeGenerator qrGenerator = new QRCodeGenerator();
+            QRCodeData qrData = qrGenerator.CreateQrCode(ticketUrl, QRCodeGenerator.ECCLevel.Q);
+            QRCode qrCode = new QRCode(qrData);
+            Bitmap bmp = qrCode.GetGraphic(20);
 
             o += "<p align=\"center\"><img src=\"" + Global.ImageToB64Uri(bmp) + "\" /></p>";
 
