@@ -726,7 +726,7 @@ namespace Valnezo.Bills
             Valnezo.LocalDatabase.Tables.Customer parentCustomer = null;
             // This stays false for guests, so a guest purchase is always printed as immediate
             // payment with a cash invoice.
-            bool kauf = false;
+            bool rechnungsKauf = false;
 
             var produkt = (Bestellung != null) ? Bestellung.Product : Global.CurrentKaufProzess.Produkt;
             var menge = Bestellung != null ? Bestellung.Menge : Global.CurrentKaufProzess.Menge;
@@ -746,7 +746,7 @@ namespace Valnezo.Bills
 
                 // A reprint counts as a credit purchase when the order has an invoice record. A
                 // live purchase counts as credit when BuyOnCredit is set.
-                kauf = (Bestellung != null) ? Bestellung.Rechnung != null : Global.CurrentKaufProzess.BuyOnCredit;
+                rechnungsKauf = (Bestellung != null) ? Bestellung.Rechnung != null : Global.CurrentKaufProzess.BuyOnCredit;
             }
 
             var date = (Bestellung != null) ? Bestellung.CreateDate : Global.CurrentKaufProzess.Date;
@@ -758,7 +758,7 @@ namespace Valnezo.Bills
             // Price totals appear only on a live purchase with immediate payment. Reprints and
             // credit purchases never show the netto, discount, tax and brutto rows. The totals
             // rows read Global.CurrentKaufProzess, so they only make sense for the live purchase.
-            var showpreis = (Bestellung == null && !kauf);
+            var showpreis = (Bestellung == null && !rechnungsKauf);
 
             // The " (Kopie)" suffix marks every reprint as a copy in the printed number.
             var nr = (Bestellung != null) ? Bestellung.NumberFormatted + " (Kopie)" : Global.CurrentKaufProzess.Order.NumberFormatted;
@@ -776,14 +776,14 @@ namespace Valnezo.Bills
             // layout, which is driven by the configured header text, logo and footer text.
             if (Configuration.Terminal.companyId == 12)
             {
-                return GenerateFalkensee(code, customer, parentCustomer, produkt, menge, portion, portions, nr, date, kauf, reference, signature, productname, showpreis, rechnungsNummer);
+                return GenerateFalkensee(code, customer, parentCustomer, produkt, menge, portion, portions, nr, date, rechnungsKauf, reference, signature, productname, showpreis, rechnungsNummer);
             }else if(Configuration.Terminal.companyId == 16)
             {
-                return GenerateZellaMehlis(code, customer, parentCustomer, produkt, menge, portion, portions, nr, date, kauf, reference, signature, productname, showpreis, rechnungsNummer);
+                return GenerateZellaMehlis(code, customer, parentCustomer, produkt, menge, portion, portions, nr, date, rechnungsKauf, reference, signature, productname, showpreis, rechnungsNummer);
             }
             else
             {
-                return GenerateGeneric(code, customer, parentCustomer, produkt, menge, portion, portions, nr, date, kauf, reference, signature, productname, showpreis, rechnungsNummer);
+                return GenerateGeneric(code, customer, parentCustomer, produkt, menge, portion, portions, nr, date, rechnungsKauf, reference, signature, productname, showpreis, rechnungsNummer);
             }
             
         }
