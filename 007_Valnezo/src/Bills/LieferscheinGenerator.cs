@@ -483,16 +483,16 @@ namespace Valnezo.Bills
             html += "<table style=\"display: block; position: absolute; right: 2cm; top: 1.5cm; max-width: 7.5cm;\"><tbody>";
 
             // Each line of the header text becomes one row of the header table.
-            var tmp = Configuration.Print.kopftext.Split('\n');
+            var kopfZeilen = Configuration.Print.kopftext.Split('\n');
             // Only the first line is styled as the enlarged bold title.
-            bool f = true;
+            bool ersteZeile = true;
             string start = "<tr><td style=\"padding-right: 1em; text-align: left;\">";
             string t2start = "<tr><td colspan=\"2\" style=\"text-align: left;\">";
             string sep = ":</td><td style=\"text-align: right;\">";
             string end = "</td></tr>";
-            foreach (var item in tmp)
+            foreach (var item in kopfZeilen)
             {
-                if (f)
+                if (ersteZeile)
                 {
                     // A line containing a colon is split into a label and a right-aligned value. A
                     // line without a colon spans both columns.
@@ -517,7 +517,7 @@ namespace Valnezo.Bills
                     {
                         html += t2start + "<strong style=\"font-size: 1.5em; Font-weight: bold;\">" + item + "</strong>" + end;
                     }
-                    f = false;
+                    ersteZeile = false;
                 }
 
                 else
