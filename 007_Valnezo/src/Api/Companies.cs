@@ -18,9 +18,7 @@ namespace Valnezo.Api
                 try
                 {
                     var task = Task.Run(async () => await CallApiAsync("companies,list"));
-                    var response = task.Result;
-
-                    return response;
+                    return task.Result;
                 }
                 catch (Exception e)
                 {
