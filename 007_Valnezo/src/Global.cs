@@ -54,8 +54,8 @@ namespace Valnezo
                 {
                     fs.Read(b, 0, b.Length);
                 }
-                int i1 = BitConverter.ToInt32(b, PeHeaderOffset);
-                int secondsSince1970 = BitConverter.ToInt32(b, i1 + LinkerTimestampOffset);
+                int peHeaderStart = BitConverter.ToInt32(b, PeHeaderOffset);
+                int secondsSince1970 = BitConverter.ToInt32(b, peHeaderStart + LinkerTimestampOffset);
                 DateTime start = new DateTime(1970, 1, 1, 0, 0, 0, kind: DateTimeKind.Utc);
                 // Shown as UTC text through the current culture's format, not converted to local
                 // time.
