@@ -84,7 +84,7 @@ namespace BRANELORKasse.Tests
             Assert.True(Find<Button>("btnMainNavKasse").Visible);
             Assert.True(Find<Button>("btnMainNavKunden").Visible);
             Assert.False(Find<Button>("btnMainNavProdukte").Visible);
-            Assert.False(Find<MainMenuPanel>("mainMenuPanel1").Controls.Find("button1", true).First().Visible);
+            Assert.False(Find<MainMenuPanel>("mainMenuPanel1").Controls.Find("btnMainNavAdministration", true).First().Visible);
         }
 
         [Theory]

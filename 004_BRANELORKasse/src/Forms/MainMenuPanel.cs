@@ -32,7 +32,7 @@ namespace BRANELOR.Kasse.Forms
 
 		private Button btnMainNavAbmelden;
 
-		private Button button1;
+		private Button btnMainNavAdministration;
 
 		private IContainer components = null;
 
@@ -73,7 +73,7 @@ namespace BRANELOR.Kasse.Forms
 			// Replaces the designer's fixed background with Config.MediumDark. Each chained
 			// assignment passes the same colour on to the next button.
 			Button button = this.btnMainNavKasse;
-			Button button1 = this.button1;
+			Button button1 = this.btnMainNavAdministration;
 			Button button2 = this.btnMainNavKunden;
 			Color mediumDark = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
 			Color color = button2.BackColor = mediumDark;
@@ -139,7 +139,7 @@ namespace BRANELOR.Kasse.Forms
 			});
 			// Administration only opens a modal dialog. It raises no menu change and leaves the
 			// highlight alone, and the form is disposed once the dialog closes.
-			this.button1.Click += new EventHandler((object sender, EventArgs args) => {
+			this.btnMainNavAdministration.Click += new EventHandler((object sender, EventArgs args) => {
 				using (AdminForm adminForm = new AdminForm())
 				{
 					if (adminForm.ShowDialog(this) == DialogResult.Retry) System.Windows.Forms.Application.Restart();
@@ -187,7 +187,7 @@ namespace BRANELOR.Kasse.Forms
 			this.rights = group;
 			if (this.rights == null)
 			{
-				Button button = this.button1;
+				Button button = this.btnMainNavAdministration;
 				Button button1 = this.btnMainNavAbmelden;
 				Button button2 = this.btnMainNavKunden;
 				bool visible = this.btnMainNavKasse.Visible = this.btnMainNavProdukte.Visible = false;
@@ -200,7 +200,7 @@ namespace BRANELOR.Kasse.Forms
 			{
 				this.btnMainNavLogin.Visible = false;
 				this.btnMainNavAbmelden.Visible = true;
-				this.button1.Visible = this.rights.CanEinstellungen;
+				this.btnMainNavAdministration.Visible = this.rights.CanEinstellungen;
 				this.btnMainNavKunden.Visible = this.rights.CanKunden;
 				this.btnMainNavKasse.Visible = this.rights.CanKasse;
 				this.btnMainNavProdukte.Visible = this.rights.CanProdukte;
@@ -240,7 +240,7 @@ namespace BRANELOR.Kasse.Forms
 			this.btnMainNavAusschalten = new Button();
 			this.pnlMainNav = new FlowLayoutPanel();
 			this.btnMainNavLogin = new Button();
-			this.button1 = new Button();
+			this.btnMainNavAdministration = new Button();
 			this.btnMainNavAbmelden = new Button();
 			this.pnlMainNav.SuspendLayout();
 			base.SuspendLayout();
@@ -318,7 +318,7 @@ namespace BRANELOR.Kasse.Forms
 			this.pnlMainNav.Controls.Add(this.btnMainNavKasse);
 			this.pnlMainNav.Controls.Add(this.btnMainNavKunden);
 			this.pnlMainNav.Controls.Add(this.btnMainNavProdukte);
-			this.pnlMainNav.Controls.Add(this.button1);
+			this.pnlMainNav.Controls.Add(this.btnMainNavAdministration);
 			this.pnlMainNav.Controls.Add(this.btnMainNavAusschalten);
 			this.pnlMainNav.Controls.Add(this.btnMainNavAbmelden);
 			this.pnlMainNav.Location = new Point(0, 0);
@@ -343,23 +343,23 @@ namespace BRANELOR.Kasse.Forms
 			this.btnMainNavLogin.Text = "                  Anmeldung";
 			this.btnMainNavLogin.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnMainNavLogin.UseVisualStyleBackColor = false;
-			this.button1.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-			this.button1.BackColor = System.Drawing.Color.FromArgb(126, 132, 140);
-			this.button1.FlatAppearance.BorderSize = 0;
-			this.button1.FlatStyle = FlatStyle.Flat;
-			this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 17.75f);
-			this.button1.ForeColor = System.Drawing.Color.White;
-			this.button1.Image = Properties.Resources.settings;
-			this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.button1.ImeMode = ImeMode.NoControl;
-			this.button1.Location = new Point(0, 364);
-			this.button1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 1);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(363, 90);
-			this.button1.TabIndex = 7;
-			this.button1.Text = "                  Administration";
-			this.button1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.button1.UseVisualStyleBackColor = false;
+			this.btnMainNavAdministration.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+			this.btnMainNavAdministration.BackColor = System.Drawing.Color.FromArgb(126, 132, 140);
+			this.btnMainNavAdministration.FlatAppearance.BorderSize = 0;
+			this.btnMainNavAdministration.FlatStyle = FlatStyle.Flat;
+			this.btnMainNavAdministration.Font = new System.Drawing.Font("Microsoft Sans Serif", 17.75f);
+			this.btnMainNavAdministration.ForeColor = System.Drawing.Color.White;
+			this.btnMainNavAdministration.Image = Properties.Resources.settings;
+			this.btnMainNavAdministration.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.btnMainNavAdministration.ImeMode = ImeMode.NoControl;
+			this.btnMainNavAdministration.Location = new Point(0, 364);
+			this.btnMainNavAdministration.Margin = new System.Windows.Forms.Padding(0, 0, 0, 1);
+			this.btnMainNavAdministration.Name = "btnMainNavAdministration";
+			this.btnMainNavAdministration.Size = new System.Drawing.Size(363, 90);
+			this.btnMainNavAdministration.TabIndex = 7;
+			this.btnMainNavAdministration.Text = "                  Administration";
+			this.btnMainNavAdministration.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.btnMainNavAdministration.UseVisualStyleBackColor = false;
 			this.btnMainNavAbmelden.Anchor = AnchorStyles.Left | AnchorStyles.Right;
 			this.btnMainNavAbmelden.BackColor = System.Drawing.Color.FromArgb(126, 132, 140);
 			this.btnMainNavAbmelden.FlatAppearance.BorderSize = 0;
