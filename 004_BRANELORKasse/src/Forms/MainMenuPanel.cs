@@ -72,69 +72,37 @@ namespace BRANELOR.Kasse.Forms
 			this.InitializeComponent();
 			// Replaces the designer's fixed background with Config.MediumDark. Each chained
 			// assignment passes the same colour on to the next button.
-			Button button = this.btnMainNavKasse;
-			Button button1 = this.btnMainNavAdministration;
-			Button button2 = this.btnMainNavKunden;
-			Color mediumDark = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
-			Color color = button2.BackColor = mediumDark;
-			Color mediumDark1 = button1.BackColor = color;
-			button.BackColor = mediumDark1;
+			this.btnMainNavKasse.BackColor = this.btnMainNavAdministration.BackColor = this.btnMainNavKunden.BackColor = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
 			// Each entry handler raises the menu change first, so subscribers run before any
 			// colour changes. It then dims the other listed entries and highlights its own.
 			this.btnMainNavLogin.Click += new EventHandler((object sender, EventArgs args) => {
 				this.MainMenuChange(this.btnMainNavKasse, MainMenuItem.Login);
-				Button button3 = this.btnMainNavKasse;
-				Button button4 = this.btnMainNavKunden;
-				Color color1 = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
-				Color color2 = button4.BackColor = color1;
-				Color color3 = button3.BackColor = color2;
+				this.btnMainNavKasse.BackColor = this.btnMainNavKunden.BackColor = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
 				this.btnMainNavLogin.BackColor = Config.Highlight;
 			});
 			this.btnMainNavKasse.Click += new EventHandler((object sender, EventArgs args) => {
 				this.MainMenuChange(this.btnMainNavKasse, MainMenuItem.Kasse);
-				Button button3 = this.btnMainNavLogin;
-				Button button4 = this.btnMainNavKunden;
-				Color color1 = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
-				Color color2 = button4.BackColor = color1;
-				Color color3 = button3.BackColor = color2;
+				this.btnMainNavLogin.BackColor = this.btnMainNavKunden.BackColor = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
 				this.btnMainNavKasse.BackColor = Config.Highlight;
 			});
 			this.btnMainNavKunden.Click += new EventHandler((object sender, EventArgs args) => {
 				this.MainMenuChange(this.btnMainNavKasse, MainMenuItem.Kunden);
-				Button button3 = this.btnMainNavLogin;
-				Button button4 = this.btnMainNavKasse;
-				Color color1 = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
-				Color color2 = button4.BackColor = color1;
-				Color color3 = button3.BackColor = color2;
+				this.btnMainNavLogin.BackColor = this.btnMainNavKasse.BackColor = this.btnMainNavProdukte.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
 				this.btnMainNavKunden.BackColor = Config.Highlight;
 			});
 			this.btnMainNavProdukte.Click += new EventHandler((object sender, EventArgs args) => {
 				this.MainMenuChange(this.btnMainNavKasse, MainMenuItem.Produkte);
-				Button button3 = this.btnMainNavLogin;
-				Button button4 = this.btnMainNavKasse;
-				Color color1 = this.btnMainNavKunden.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
-				Color color2 = button4.BackColor = color1;
-				Color color3 = button3.BackColor = color2;
+				this.btnMainNavLogin.BackColor = this.btnMainNavKasse.BackColor = this.btnMainNavKunden.BackColor = this.btnMainNavAusschalten.BackColor = Config.MediumDark;
 				this.btnMainNavProdukte.BackColor = Config.Highlight;
 			});
 			this.btnMainNavAusschalten.Click += new EventHandler((object sender, EventArgs args) => {
 				this.MainMenuChange(this.btnMainNavKasse, MainMenuItem.Beenden);
-				Button button3 = this.btnMainNavLogin;
-				Button button4 = this.btnMainNavKasse;
-				Color color1 = this.btnMainNavKunden.BackColor = this.btnMainNavProdukte.BackColor = Config.MediumDark;
-				Color color2 = button4.BackColor = color1;
-				Color color3 = button3.BackColor = color2;
+				this.btnMainNavLogin.BackColor = this.btnMainNavKasse.BackColor = this.btnMainNavKunden.BackColor = this.btnMainNavProdukte.BackColor = Config.MediumDark;
 				this.btnMainNavAusschalten.BackColor = Config.Highlight;
 			});
 			this.btnMainNavAbmelden.Click += new EventHandler((object sender, EventArgs args) => {
 				this.MainMenuChange(this.btnMainNavKasse, MainMenuItem.Abmelden);
-				Button button3 = this.btnMainNavAusschalten;
-				Button button4 = this.btnMainNavLogin;
-				Button button5 = this.btnMainNavKasse;
-				Color color1 = this.btnMainNavKunden.BackColor = this.btnMainNavProdukte.BackColor = Config.MediumDark;
-				Color color2 = button5.BackColor = color1;
-				Color color3 = button4.BackColor = color2;
-				Color color4 = button3.BackColor = color3;
+				this.btnMainNavAusschalten.BackColor = this.btnMainNavLogin.BackColor = this.btnMainNavKasse.BackColor = this.btnMainNavKunden.BackColor = this.btnMainNavProdukte.BackColor = Config.MediumDark;
 				this.btnMainNavAbmelden.BackColor = Config.Highlight;
 			});
 			// Administration only opens a modal dialog. It raises no menu change and leaves the
@@ -187,13 +155,7 @@ namespace BRANELOR.Kasse.Forms
 			this.rights = group;
 			if (this.rights == null)
 			{
-				Button button = this.btnMainNavAdministration;
-				Button button1 = this.btnMainNavAbmelden;
-				Button button2 = this.btnMainNavKunden;
-				bool visible = this.btnMainNavKasse.Visible = this.btnMainNavProdukte.Visible = false;
-				bool visible1 = button2.Visible = visible;
-				bool visible2 = button1.Visible = visible1;
-				button.Visible = visible2;
+				this.btnMainNavAdministration.Visible = this.btnMainNavAbmelden.Visible = this.btnMainNavKunden.Visible = this.btnMainNavKasse.Visible = this.btnMainNavProdukte.Visible = false;
 				this.btnMainNavLogin.Visible = true;
 			}
 			else
