@@ -102,7 +102,7 @@ namespace BRANELOR.Kasse.Forms
         private System.Windows.Forms.Label lblId;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.Button btnSave1;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btnBack1;
         private System.Windows.Forms.Button btnNext1;
         private System.Windows.Forms.Button btnCancel1;
         private System.Windows.Forms.Label label5;
@@ -117,7 +117,7 @@ namespace BRANELOR.Kasse.Forms
         private System.Windows.Forms.Button btnCancel3;
         private System.Windows.Forms.Button btnSave4;
         private System.Windows.Forms.Button btnBack4;
-        private System.Windows.Forms.Button button15;
+        private System.Windows.Forms.Button btnNext4;
         private System.Windows.Forms.Button btnCancel4;
         private System.Windows.Forms.CheckBox chkGroupBillByReference;
         private System.Windows.Forms.CheckBox chkGroupBillByMonth;
@@ -655,7 +655,7 @@ namespace BRANELOR.Kasse.Forms
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.btnSave1 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btnBack1 = new System.Windows.Forms.Button();
             this.btnNext1 = new System.Windows.Forms.Button();
             this.btnCancel1 = new System.Windows.Forms.Button();
             this.tabPage1 = new System.Windows.Forms.TabPage();
@@ -679,7 +679,7 @@ namespace BRANELOR.Kasse.Forms
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.btnSave4 = new System.Windows.Forms.Button();
             this.btnBack4 = new System.Windows.Forms.Button();
-            this.button15 = new System.Windows.Forms.Button();
+            this.btnNext4 = new System.Windows.Forms.Button();
             this.btnCancel4 = new System.Windows.Forms.Button();
             this.chkGroupBillByReference = new System.Windows.Forms.CheckBox();
             this.chkGroupBillByMonth = new System.Windows.Forms.CheckBox();
@@ -1158,7 +1158,7 @@ namespace BRANELOR.Kasse.Forms
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnSave1);
-            this.tabPage4.Controls.Add(this.button3);
+            this.tabPage4.Controls.Add(this.btnBack1);
             this.tabPage4.Controls.Add(this.btnNext1);
             this.tabPage4.Controls.Add(this.btnCancel1);
             this.tabPage4.Controls.Add(this.chkLinkedCustomer);
@@ -1182,17 +1182,17 @@ namespace BRANELOR.Kasse.Forms
             this.btnSave1.UseVisualStyleBackColor = true;
             this.btnSave1.Click += new System.EventHandler(this.SaveClick);
             // 
-            // button3
+            // btnBack1
             // 
-            this.button3.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.button3.Enabled = false;
-            this.button3.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
-            this.button3.Location = new System.Drawing.Point(130, 373);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(111, 29);
-            this.button3.TabIndex = 49;
-            this.button3.Text = "Zurück";
-            this.button3.UseVisualStyleBackColor = true;
+            this.btnBack1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.btnBack1.Enabled = false;
+            this.btnBack1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.btnBack1.Location = new System.Drawing.Point(130, 373);
+            this.btnBack1.Name = "btnBack1";
+            this.btnBack1.Size = new System.Drawing.Size(111, 29);
+            this.btnBack1.TabIndex = 49;
+            this.btnBack1.Text = "Zurück";
+            this.btnBack1.UseVisualStyleBackColor = true;
             // 
             // btnNext1
             // 
@@ -1464,7 +1464,7 @@ namespace BRANELOR.Kasse.Forms
             this.tabPage3.Controls.Add(this.chkGroupBillByMonth);
             this.tabPage3.Controls.Add(this.btnSave4);
             this.tabPage3.Controls.Add(this.btnBack4);
-            this.tabPage3.Controls.Add(this.button15);
+            this.tabPage3.Controls.Add(this.btnNext4);
             this.tabPage3.Controls.Add(this.btnCancel4);
             this.tabPage3.Controls.Add(this.btnBuchungungen);
             this.tabPage3.Controls.Add(this.cmbAutomaticBillingValue);
@@ -1507,17 +1507,17 @@ namespace BRANELOR.Kasse.Forms
             this.btnBack4.Text = "Zurück";
             this.btnBack4.UseVisualStyleBackColor = true;
             // 
-            // button15
+            // btnNext4
             // 
-            this.button15.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.button15.Enabled = false;
-            this.button15.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
-            this.button15.Location = new System.Drawing.Point(532, 373);
-            this.button15.Name = "button15";
-            this.button15.Size = new System.Drawing.Size(111, 29);
-            this.button15.TabIndex = 77;
-            this.button15.Text = "Weiter";
-            this.button15.UseVisualStyleBackColor = true;
+            this.btnNext4.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.btnNext4.Enabled = false;
+            this.btnNext4.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.btnNext4.Location = new System.Drawing.Point(532, 373);
+            this.btnNext4.Name = "btnNext4";
+            this.btnNext4.Size = new System.Drawing.Size(111, 29);
+            this.btnNext4.TabIndex = 77;
+            this.btnNext4.Text = "Weiter";
+            this.btnNext4.UseVisualStyleBackColor = true;
             // 
             // btnCancel4
             // 
