@@ -95,7 +95,7 @@ namespace BRANELOR.Kasse.Forms
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.TextBox txtLocalReference;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblLocalReference;
         private System.Windows.Forms.TextBox txtNummer;
         private System.Windows.Forms.Label lblNummer;
         private System.Windows.Forms.TextBox txtID;
@@ -105,12 +105,12 @@ namespace BRANELOR.Kasse.Forms
         private System.Windows.Forms.Button btnBack1;
         private System.Windows.Forms.Button btnNext1;
         private System.Windows.Forms.Button btnCancel1;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label lblPflichtfeld2;
         private System.Windows.Forms.Button btnSave2;
         private System.Windows.Forms.Button btnBack2;
         private System.Windows.Forms.Button btnNext2;
         private System.Windows.Forms.Button btnCancel2;
-        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label lblPflichtfeld3;
         private System.Windows.Forms.Button btnSave3;
         private System.Windows.Forms.Button btnBack3;
         private System.Windows.Forms.Button btnNext3;
@@ -659,19 +659,19 @@ namespace BRANELOR.Kasse.Forms
             this.btnNext1 = new System.Windows.Forms.Button();
             this.btnCancel1 = new System.Windows.Forms.Button();
             this.tabPage1 = new System.Windows.Forms.TabPage();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lblPflichtfeld2 = new System.Windows.Forms.Label();
             this.btnSave2 = new System.Windows.Forms.Button();
             this.btnBack2 = new System.Windows.Forms.Button();
             this.btnNext2 = new System.Windows.Forms.Button();
             this.btnCancel2 = new System.Windows.Forms.Button();
             this.txtLocalReference = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblLocalReference = new System.Windows.Forms.Label();
             this.txtNummer = new System.Windows.Forms.TextBox();
             this.lblNummer = new System.Windows.Forms.Label();
             this.txtID = new System.Windows.Forms.TextBox();
             this.lblId = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.label6 = new System.Windows.Forms.Label();
+            this.lblPflichtfeld3 = new System.Windows.Forms.Label();
             this.btnSave3 = new System.Windows.Forms.Button();
             this.btnBack3 = new System.Windows.Forms.Button();
             this.btnNext3 = new System.Windows.Forms.Button();
@@ -1219,13 +1219,13 @@ namespace BRANELOR.Kasse.Forms
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.label5);
+            this.tabPage1.Controls.Add(this.lblPflichtfeld2);
             this.tabPage1.Controls.Add(this.btnSave2);
             this.tabPage1.Controls.Add(this.btnBack2);
             this.tabPage1.Controls.Add(this.btnNext2);
             this.tabPage1.Controls.Add(this.btnCancel2);
             this.tabPage1.Controls.Add(this.txtLocalReference);
-            this.tabPage1.Controls.Add(this.label4);
+            this.tabPage1.Controls.Add(this.lblLocalReference);
             this.tabPage1.Controls.Add(this.txtNummer);
             this.tabPage1.Controls.Add(this.txtCompany);
             this.tabPage1.Controls.Add(this.lblNummer);
@@ -1262,16 +1262,16 @@ namespace BRANELOR.Kasse.Forms
             this.tabPage1.Text = "Allgemein";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
-            // label5
+            // lblPflichtfeld2
             // 
-            this.label5.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.label5.AutoSize = true;
-            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
-            this.label5.Location = new System.Drawing.Point(335, 377);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(83, 20);
-            this.label5.TabIndex = 70;
-            this.label5.Text = "* Plichtfeld";
+            this.lblPflichtfeld2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lblPflichtfeld2.AutoSize = true;
+            this.lblPflichtfeld2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.lblPflichtfeld2.Location = new System.Drawing.Point(335, 377);
+            this.lblPflichtfeld2.Name = "lblPflichtfeld2";
+            this.lblPflichtfeld2.Size = new System.Drawing.Size(83, 20);
+            this.lblPflichtfeld2.TabIndex = 70;
+            this.lblPflichtfeld2.Text = "* Plichtfeld";
             // 
             // btnSave2
             // 
@@ -1329,15 +1329,15 @@ namespace BRANELOR.Kasse.Forms
             this.txtLocalReference.TabIndex = 65;
             this.txtLocalReference.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // label4
+            // lblLocalReference
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
-            this.label4.Location = new System.Drawing.Point(12, 43);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(120, 20);
-            this.label4.TabIndex = 64;
-            this.label4.Text = "lokale Referenz";
+            this.lblLocalReference.AutoSize = true;
+            this.lblLocalReference.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.lblLocalReference.Location = new System.Drawing.Point(12, 43);
+            this.lblLocalReference.Name = "lblLocalReference";
+            this.lblLocalReference.Size = new System.Drawing.Size(120, 20);
+            this.lblLocalReference.TabIndex = 64;
+            this.lblLocalReference.Text = "lokale Referenz";
             // 
             // txtNummer
             // 
@@ -1384,7 +1384,7 @@ namespace BRANELOR.Kasse.Forms
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label6);
+            this.tabPage2.Controls.Add(this.lblPflichtfeld3);
             this.tabPage2.Controls.Add(this.btnSave3);
             this.tabPage2.Controls.Add(this.btnBack3);
             this.tabPage2.Controls.Add(this.btnNext3);
@@ -1401,16 +1401,16 @@ namespace BRANELOR.Kasse.Forms
             this.tabPage2.Text = "Online-Funktionen";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
-            // label6
+            // lblPflichtfeld3
             // 
-            this.label6.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.label6.AutoSize = true;
-            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
-            this.label6.Location = new System.Drawing.Point(335, 377);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(83, 20);
-            this.label6.TabIndex = 75;
-            this.label6.Text = "* Plichtfeld";
+            this.lblPflichtfeld3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lblPflichtfeld3.AutoSize = true;
+            this.lblPflichtfeld3.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.lblPflichtfeld3.Location = new System.Drawing.Point(335, 377);
+            this.lblPflichtfeld3.Name = "lblPflichtfeld3";
+            this.lblPflichtfeld3.Size = new System.Drawing.Size(83, 20);
+            this.lblPflichtfeld3.TabIndex = 75;
+            this.lblPflichtfeld3.Text = "* Plichtfeld";
             // 
             // btnSave3
             // 
