@@ -91,16 +91,16 @@ namespace BRANELOR.Kasse.Forms
         private System.Windows.Forms.Label lblAutomaticBillingInterval;
         private System.Windows.Forms.ComboBox cmbAutomaticBillingValue;
         private System.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.TabPage tabPage1;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.TabPage tabAllgemein;
+        private System.Windows.Forms.TabPage tabOnlineFunktionen;
+        private System.Windows.Forms.TabPage tabRechnungslegung;
         private System.Windows.Forms.TextBox txtLocalReference;
         private System.Windows.Forms.Label lblLocalReference;
         private System.Windows.Forms.TextBox txtNummer;
         private System.Windows.Forms.Label lblNummer;
         private System.Windows.Forms.TextBox txtID;
         private System.Windows.Forms.Label lblId;
-        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.TabPage tabKundenart;
         private System.Windows.Forms.Button btnSave1;
         private System.Windows.Forms.Button btnBack1;
         private System.Windows.Forms.Button btnNext1;
@@ -281,11 +281,11 @@ namespace BRANELOR.Kasse.Forms
             // The wizard shows one page at a time. With linked customers licensed it opens on
             // Kundenart, otherwise on Allgemein. The two later pages stay removed until reached
             // with Weiter.
-            if (Valnezo.Configuration.License.featuresLinkedCustomers) tabControl1.TabPages.Remove(tabPage1);
-            else                                                        tabControl1.TabPages.Remove(tabPage4);
+            if (Valnezo.Configuration.License.featuresLinkedCustomers) tabControl1.TabPages.Remove(tabAllgemein);
+            else                                                        tabControl1.TabPages.Remove(tabKundenart);
 
-            tabControl1.TabPages.Remove(tabPage2);
-            tabControl1.TabPages.Remove(tabPage3);
+            tabControl1.TabPages.Remove(tabOnlineFunktionen);
+            tabControl1.TabPages.Remove(tabRechnungslegung);
 
             // Mono leaves a page that is added back hidden, so the step would show an empty page.
             tabControl1.ControlAdded += delegate (object o, ControlEventArgs e) { e.Control.Visible = true; };
@@ -297,38 +297,38 @@ namespace BRANELOR.Kasse.Forms
             // Allgemein, Online-Funktionen, Rechnungslegung.
             btnNext1.Click += delegate (object o, EventArgs e)
             {
-                tabControl1.TabPages.Remove(tabPage4);
-                tabControl1.TabPages.Add(tabPage1);
+                tabControl1.TabPages.Remove(tabKundenart);
+                tabControl1.TabPages.Add(tabAllgemein);
             };
 
             btnBack2.Click += delegate (object o, EventArgs e)
             {
-                tabControl1.TabPages.Add(tabPage4);
-                tabControl1.TabPages.Remove(tabPage1);
+                tabControl1.TabPages.Add(tabKundenart);
+                tabControl1.TabPages.Remove(tabAllgemein);
             };
 
             btnNext2.Click += delegate (object o, EventArgs e)
             {
-                tabControl1.TabPages.Add(tabPage2);
-                tabControl1.TabPages.Remove(tabPage1);
+                tabControl1.TabPages.Add(tabOnlineFunktionen);
+                tabControl1.TabPages.Remove(tabAllgemein);
             };
 
             btnBack3.Click += delegate (object o, EventArgs e)
             {
-                tabControl1.TabPages.Add(tabPage1);
-                tabControl1.TabPages.Remove(tabPage2);
+                tabControl1.TabPages.Add(tabAllgemein);
+                tabControl1.TabPages.Remove(tabOnlineFunktionen);
             };
 
             btnNext3.Click += delegate (object o, EventArgs e)
             {
-                tabControl1.TabPages.Add(tabPage3);
-                tabControl1.TabPages.Remove(tabPage2);
+                tabControl1.TabPages.Add(tabRechnungslegung);
+                tabControl1.TabPages.Remove(tabOnlineFunktionen);
             };
 
             btnBack4.Click += delegate (object o, EventArgs e)
             {
-                tabControl1.TabPages.Add(tabPage2);
-                tabControl1.TabPages.Remove(tabPage3);
+                tabControl1.TabPages.Add(tabOnlineFunktionen);
+                tabControl1.TabPages.Remove(tabRechnungslegung);
             };
 
             // Without linked customers there is no Kundenart page to return to from Allgemein.
@@ -653,12 +653,12 @@ namespace BRANELOR.Kasse.Forms
             this.lblAutomaticBillingInterval = new System.Windows.Forms.Label();
             this.cmbAutomaticBillingValue = new System.Windows.Forms.ComboBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.tabKundenart = new System.Windows.Forms.TabPage();
             this.btnSave1 = new System.Windows.Forms.Button();
             this.btnBack1 = new System.Windows.Forms.Button();
             this.btnNext1 = new System.Windows.Forms.Button();
             this.btnCancel1 = new System.Windows.Forms.Button();
-            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabAllgemein = new System.Windows.Forms.TabPage();
             this.lblPflichtfeld2 = new System.Windows.Forms.Label();
             this.btnSave2 = new System.Windows.Forms.Button();
             this.btnBack2 = new System.Windows.Forms.Button();
@@ -670,13 +670,13 @@ namespace BRANELOR.Kasse.Forms
             this.lblNummer = new System.Windows.Forms.Label();
             this.txtID = new System.Windows.Forms.TextBox();
             this.lblId = new System.Windows.Forms.Label();
-            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tabOnlineFunktionen = new System.Windows.Forms.TabPage();
             this.lblPflichtfeld3 = new System.Windows.Forms.Label();
             this.btnSave3 = new System.Windows.Forms.Button();
             this.btnBack3 = new System.Windows.Forms.Button();
             this.btnNext3 = new System.Windows.Forms.Button();
             this.btnCancel3 = new System.Windows.Forms.Button();
-            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabRechnungslegung = new System.Windows.Forms.TabPage();
             this.btnSave4 = new System.Windows.Forms.Button();
             this.btnBack4 = new System.Windows.Forms.Button();
             this.btnNext4 = new System.Windows.Forms.Button();
@@ -685,10 +685,10 @@ namespace BRANELOR.Kasse.Forms
             this.chkGroupBillByMonth = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.numDiscount)).BeginInit();
             this.tabControl1.SuspendLayout();
-            this.tabPage4.SuspendLayout();
-            this.tabPage1.SuspendLayout();
-            this.tabPage2.SuspendLayout();
-            this.tabPage3.SuspendLayout();
+            this.tabKundenart.SuspendLayout();
+            this.tabAllgemein.SuspendLayout();
+            this.tabOnlineFunktionen.SuspendLayout();
+            this.tabRechnungslegung.SuspendLayout();
             this.SuspendLayout();
             // 
             // txtPIN1
@@ -1145,30 +1145,30 @@ namespace BRANELOR.Kasse.Forms
             // tabControl1
             // 
             this.tabControl1.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.tabControl1.Controls.Add(this.tabPage4);
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabKundenart);
+            this.tabControl1.Controls.Add(this.tabAllgemein);
+            this.tabControl1.Controls.Add(this.tabOnlineFunktionen);
+            this.tabControl1.Controls.Add(this.tabRechnungslegung);
             this.tabControl1.Location = new System.Drawing.Point(153, 103);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(778, 441);
             this.tabControl1.TabIndex = 60;
             // 
-            // tabPage4
+            // tabKundenart
             // 
-            this.tabPage4.Controls.Add(this.btnSave1);
-            this.tabPage4.Controls.Add(this.btnBack1);
-            this.tabPage4.Controls.Add(this.btnNext1);
-            this.tabPage4.Controls.Add(this.btnCancel1);
-            this.tabPage4.Controls.Add(this.chkLinkedCustomer);
-            this.tabPage4.Controls.Add(this.cmbLinkedCustomer);
-            this.tabPage4.Location = new System.Drawing.Point(4, 22);
-            this.tabPage4.Name = "tabPage4";
-            this.tabPage4.Size = new System.Drawing.Size(770, 415);
-            this.tabPage4.TabIndex = 3;
-            this.tabPage4.Text = "Kundenart";
-            this.tabPage4.UseVisualStyleBackColor = true;
+            this.tabKundenart.Controls.Add(this.btnSave1);
+            this.tabKundenart.Controls.Add(this.btnBack1);
+            this.tabKundenart.Controls.Add(this.btnNext1);
+            this.tabKundenart.Controls.Add(this.btnCancel1);
+            this.tabKundenart.Controls.Add(this.chkLinkedCustomer);
+            this.tabKundenart.Controls.Add(this.cmbLinkedCustomer);
+            this.tabKundenart.Location = new System.Drawing.Point(4, 22);
+            this.tabKundenart.Name = "tabKundenart";
+            this.tabKundenart.Size = new System.Drawing.Size(770, 415);
+            this.tabKundenart.TabIndex = 3;
+            this.tabKundenart.Text = "Kundenart";
+            this.tabKundenart.UseVisualStyleBackColor = true;
             // 
             // btnSave1
             // 
@@ -1217,50 +1217,50 @@ namespace BRANELOR.Kasse.Forms
             this.btnCancel1.UseVisualStyleBackColor = true;
             this.btnCancel1.Click += new System.EventHandler(this.CancelClick);
             // 
-            // tabPage1
+            // tabAllgemein
             // 
-            this.tabPage1.Controls.Add(this.lblPflichtfeld2);
-            this.tabPage1.Controls.Add(this.btnSave2);
-            this.tabPage1.Controls.Add(this.btnBack2);
-            this.tabPage1.Controls.Add(this.btnNext2);
-            this.tabPage1.Controls.Add(this.btnCancel2);
-            this.tabPage1.Controls.Add(this.txtLocalReference);
-            this.tabPage1.Controls.Add(this.lblLocalReference);
-            this.tabPage1.Controls.Add(this.txtNummer);
-            this.tabPage1.Controls.Add(this.txtCompany);
-            this.tabPage1.Controls.Add(this.lblNummer);
-            this.tabPage1.Controls.Add(this.lblCompany);
-            this.tabPage1.Controls.Add(this.txtTstamp);
-            this.tabPage1.Controls.Add(this.lblTstamp);
-            this.tabPage1.Controls.Add(this.txtID);
-            this.tabPage1.Controls.Add(this.lblId);
-            this.tabPage1.Controls.Add(this.txtTelefon);
-            this.tabPage1.Controls.Add(this.lblPIN);
-            this.tabPage1.Controls.Add(this.lblPhone);
-            this.tabPage1.Controls.Add(this.txtPIN1);
-            this.tabPage1.Controls.Add(this.lblError);
-            this.tabPage1.Controls.Add(this.lblVorname);
-            this.tabPage1.Controls.Add(this.cmbLand);
-            this.tabPage1.Controls.Add(this.txtVorname);
-            this.tabPage1.Controls.Add(this.lblLand);
-            this.tabPage1.Controls.Add(this.lblNachname);
-            this.tabPage1.Controls.Add(this.txtOrt);
-            this.tabPage1.Controls.Add(this.txtNachname);
-            this.tabPage1.Controls.Add(this.lblOrt);
-            this.tabPage1.Controls.Add(this.lblTitle);
-            this.tabPage1.Controls.Add(this.txtPLZ);
-            this.tabPage1.Controls.Add(this.cmbAnrede);
-            this.tabPage1.Controls.Add(this.lblPLZ);
-            this.tabPage1.Controls.Add(this.lblAnschrift);
-            this.tabPage1.Controls.Add(this.txtAdresse2);
-            this.tabPage1.Controls.Add(this.txtAdresse1);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(770, 415);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "Allgemein";
-            this.tabPage1.UseVisualStyleBackColor = true;
+            this.tabAllgemein.Controls.Add(this.lblPflichtfeld2);
+            this.tabAllgemein.Controls.Add(this.btnSave2);
+            this.tabAllgemein.Controls.Add(this.btnBack2);
+            this.tabAllgemein.Controls.Add(this.btnNext2);
+            this.tabAllgemein.Controls.Add(this.btnCancel2);
+            this.tabAllgemein.Controls.Add(this.txtLocalReference);
+            this.tabAllgemein.Controls.Add(this.lblLocalReference);
+            this.tabAllgemein.Controls.Add(this.txtNummer);
+            this.tabAllgemein.Controls.Add(this.txtCompany);
+            this.tabAllgemein.Controls.Add(this.lblNummer);
+            this.tabAllgemein.Controls.Add(this.lblCompany);
+            this.tabAllgemein.Controls.Add(this.txtTstamp);
+            this.tabAllgemein.Controls.Add(this.lblTstamp);
+            this.tabAllgemein.Controls.Add(this.txtID);
+            this.tabAllgemein.Controls.Add(this.lblId);
+            this.tabAllgemein.Controls.Add(this.txtTelefon);
+            this.tabAllgemein.Controls.Add(this.lblPIN);
+            this.tabAllgemein.Controls.Add(this.lblPhone);
+            this.tabAllgemein.Controls.Add(this.txtPIN1);
+            this.tabAllgemein.Controls.Add(this.lblError);
+            this.tabAllgemein.Controls.Add(this.lblVorname);
+            this.tabAllgemein.Controls.Add(this.cmbLand);
+            this.tabAllgemein.Controls.Add(this.txtVorname);
+            this.tabAllgemein.Controls.Add(this.lblLand);
+            this.tabAllgemein.Controls.Add(this.lblNachname);
+            this.tabAllgemein.Controls.Add(this.txtOrt);
+            this.tabAllgemein.Controls.Add(this.txtNachname);
+            this.tabAllgemein.Controls.Add(this.lblOrt);
+            this.tabAllgemein.Controls.Add(this.lblTitle);
+            this.tabAllgemein.Controls.Add(this.txtPLZ);
+            this.tabAllgemein.Controls.Add(this.cmbAnrede);
+            this.tabAllgemein.Controls.Add(this.lblPLZ);
+            this.tabAllgemein.Controls.Add(this.lblAnschrift);
+            this.tabAllgemein.Controls.Add(this.txtAdresse2);
+            this.tabAllgemein.Controls.Add(this.txtAdresse1);
+            this.tabAllgemein.Location = new System.Drawing.Point(4, 22);
+            this.tabAllgemein.Name = "tabAllgemein";
+            this.tabAllgemein.Padding = new System.Windows.Forms.Padding(3);
+            this.tabAllgemein.Size = new System.Drawing.Size(770, 415);
+            this.tabAllgemein.TabIndex = 0;
+            this.tabAllgemein.Text = "Allgemein";
+            this.tabAllgemein.UseVisualStyleBackColor = true;
             // 
             // lblPflichtfeld2
             // 
@@ -1382,24 +1382,24 @@ namespace BRANELOR.Kasse.Forms
             this.lblId.TabIndex = 60;
             this.lblId.Text = "ID#";
             // 
-            // tabPage2
+            // tabOnlineFunktionen
             // 
-            this.tabPage2.Controls.Add(this.lblPflichtfeld3);
-            this.tabPage2.Controls.Add(this.btnSave3);
-            this.tabPage2.Controls.Add(this.btnBack3);
-            this.tabPage2.Controls.Add(this.btnNext3);
-            this.tabPage2.Controls.Add(this.btnCancel3);
-            this.tabPage2.Controls.Add(this.btnSendPasswordReminder);
-            this.tabPage2.Controls.Add(this.lblEmail);
-            this.tabPage2.Controls.Add(this.txtEmail);
-            this.tabPage2.Controls.Add(this.chkDisabled);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(770, 415);
-            this.tabPage2.TabIndex = 1;
-            this.tabPage2.Text = "Online-Funktionen";
-            this.tabPage2.UseVisualStyleBackColor = true;
+            this.tabOnlineFunktionen.Controls.Add(this.lblPflichtfeld3);
+            this.tabOnlineFunktionen.Controls.Add(this.btnSave3);
+            this.tabOnlineFunktionen.Controls.Add(this.btnBack3);
+            this.tabOnlineFunktionen.Controls.Add(this.btnNext3);
+            this.tabOnlineFunktionen.Controls.Add(this.btnCancel3);
+            this.tabOnlineFunktionen.Controls.Add(this.btnSendPasswordReminder);
+            this.tabOnlineFunktionen.Controls.Add(this.lblEmail);
+            this.tabOnlineFunktionen.Controls.Add(this.txtEmail);
+            this.tabOnlineFunktionen.Controls.Add(this.chkDisabled);
+            this.tabOnlineFunktionen.Location = new System.Drawing.Point(4, 22);
+            this.tabOnlineFunktionen.Name = "tabOnlineFunktionen";
+            this.tabOnlineFunktionen.Padding = new System.Windows.Forms.Padding(3);
+            this.tabOnlineFunktionen.Size = new System.Drawing.Size(770, 415);
+            this.tabOnlineFunktionen.TabIndex = 1;
+            this.tabOnlineFunktionen.Text = "Online-Funktionen";
+            this.tabOnlineFunktionen.UseVisualStyleBackColor = true;
             // 
             // lblPflichtfeld3
             // 
@@ -1458,31 +1458,31 @@ namespace BRANELOR.Kasse.Forms
             this.btnCancel3.UseVisualStyleBackColor = true;
             this.btnCancel3.Click += new System.EventHandler(this.CancelClick);
             // 
-            // tabPage3
+            // tabRechnungslegung
             // 
-            this.tabPage3.Controls.Add(this.chkGroupBillByReference);
-            this.tabPage3.Controls.Add(this.chkGroupBillByMonth);
-            this.tabPage3.Controls.Add(this.btnSave4);
-            this.tabPage3.Controls.Add(this.btnBack4);
-            this.tabPage3.Controls.Add(this.btnNext4);
-            this.tabPage3.Controls.Add(this.btnCancel4);
-            this.tabPage3.Controls.Add(this.btnBuchungungen);
-            this.tabPage3.Controls.Add(this.cmbAutomaticBillingValue);
-            this.tabPage3.Controls.Add(this.lblDiscount);
-            this.tabPage3.Controls.Add(this.lblAutomaticBillingInterval);
-            this.tabPage3.Controls.Add(this.numDiscount);
-            this.tabPage3.Controls.Add(this.cmbAutomaticBillingInterval);
-            this.tabPage3.Controls.Add(this.lblDiscount2);
-            this.tabPage3.Controls.Add(this.chkAutomaticBilling);
-            this.tabPage3.Controls.Add(this.chkMayBuyOnCredit);
-            this.tabPage3.Controls.Add(this.btnCreditedOrders);
-            this.tabPage3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.tabPage3.Location = new System.Drawing.Point(4, 22);
-            this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Size = new System.Drawing.Size(770, 415);
-            this.tabPage3.TabIndex = 2;
-            this.tabPage3.Text = "Rechnungslegung";
-            this.tabPage3.UseVisualStyleBackColor = true;
+            this.tabRechnungslegung.Controls.Add(this.chkGroupBillByReference);
+            this.tabRechnungslegung.Controls.Add(this.chkGroupBillByMonth);
+            this.tabRechnungslegung.Controls.Add(this.btnSave4);
+            this.tabRechnungslegung.Controls.Add(this.btnBack4);
+            this.tabRechnungslegung.Controls.Add(this.btnNext4);
+            this.tabRechnungslegung.Controls.Add(this.btnCancel4);
+            this.tabRechnungslegung.Controls.Add(this.btnBuchungungen);
+            this.tabRechnungslegung.Controls.Add(this.cmbAutomaticBillingValue);
+            this.tabRechnungslegung.Controls.Add(this.lblDiscount);
+            this.tabRechnungslegung.Controls.Add(this.lblAutomaticBillingInterval);
+            this.tabRechnungslegung.Controls.Add(this.numDiscount);
+            this.tabRechnungslegung.Controls.Add(this.cmbAutomaticBillingInterval);
+            this.tabRechnungslegung.Controls.Add(this.lblDiscount2);
+            this.tabRechnungslegung.Controls.Add(this.chkAutomaticBilling);
+            this.tabRechnungslegung.Controls.Add(this.chkMayBuyOnCredit);
+            this.tabRechnungslegung.Controls.Add(this.btnCreditedOrders);
+            this.tabRechnungslegung.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.tabRechnungslegung.Location = new System.Drawing.Point(4, 22);
+            this.tabRechnungslegung.Name = "tabRechnungslegung";
+            this.tabRechnungslegung.Size = new System.Drawing.Size(770, 415);
+            this.tabRechnungslegung.TabIndex = 2;
+            this.tabRechnungslegung.Text = "Rechnungslegung";
+            this.tabRechnungslegung.UseVisualStyleBackColor = true;
             // 
             // btnSave4
             // 
@@ -1565,14 +1565,14 @@ namespace BRANELOR.Kasse.Forms
             this.Size = new System.Drawing.Size(1156, 847);
             ((System.ComponentModel.ISupportInitialize)(this.numDiscount)).EndInit();
             this.tabControl1.ResumeLayout(false);
-            this.tabPage4.ResumeLayout(false);
-            this.tabPage4.PerformLayout();
-            this.tabPage1.ResumeLayout(false);
-            this.tabPage1.PerformLayout();
-            this.tabPage2.ResumeLayout(false);
-            this.tabPage2.PerformLayout();
-            this.tabPage3.ResumeLayout(false);
-            this.tabPage3.PerformLayout();
+            this.tabKundenart.ResumeLayout(false);
+            this.tabKundenart.PerformLayout();
+            this.tabAllgemein.ResumeLayout(false);
+            this.tabAllgemein.PerformLayout();
+            this.tabOnlineFunktionen.ResumeLayout(false);
+            this.tabOnlineFunktionen.PerformLayout();
+            this.tabRechnungslegung.ResumeLayout(false);
+            this.tabRechnungslegung.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
