@@ -159,9 +159,9 @@ namespace BRANELOR.Kasse.Forms
 		private void InitializeComponent()
 		{
 			this.btnSendData = new System.Windows.Forms.Button();
-			this.button2 = new System.Windows.Forms.Button();
-			this.button3 = new System.Windows.Forms.Button();
-			this.button4 = new System.Windows.Forms.Button();
+			this.btnImportSettings = new System.Windows.Forms.Button();
+			this.btnImportDatabase = new System.Windows.Forms.Button();
+			this.btnRestart = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			this.btnSendData.Location = new System.Drawing.Point(110, 19);
 			this.btnSendData.Name = "btnSendData";
@@ -170,41 +170,41 @@ namespace BRANELOR.Kasse.Forms
 			this.btnSendData.Text = "Lokale Datenbank und\r\nEinstellungen an den Support\r\nübermitteln";
 			this.btnSendData.UseVisualStyleBackColor = true;
 			this.btnSendData.Click += new System.EventHandler(this.btnSendData_Click);
-			this.button2.Location = new System.Drawing.Point(110, 77);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(222, 52);
-			this.button2.TabIndex = 4;
-			this.button2.Text = "Settings importieren";
-			this.button2.UseVisualStyleBackColor = true;
-			this.button3.Location = new System.Drawing.Point(110, 135);
-			this.button3.Name = "button3";
-			this.button3.Size = new System.Drawing.Size(222, 52);
-			this.button3.TabIndex = 5;
-			this.button3.Text = "Datenbank importieren";
-			this.button3.UseVisualStyleBackColor = true;
-			this.button3.Click += new System.EventHandler(this.button3_Click);
-			this.button4.Location = new System.Drawing.Point(110, 193);
-			this.button4.Name = "button4";
-			this.button4.Size = new System.Drawing.Size(222, 52);
-			this.button4.TabIndex = 6;
-			this.button4.Text = "Software neustarten";
-			this.button4.UseVisualStyleBackColor = true;
-			this.button4.Click += new System.EventHandler(this.button4_Click);
-			this.button5 = new System.Windows.Forms.Button();
-			this.button5.Location = new System.Drawing.Point(110, 251);
-			this.button5.Name = "button5";
-			this.button5.Size = new System.Drawing.Size(222, 52);
-			this.button5.TabIndex = 7;
-			this.button5.Text = "Rechnungslegung erzwingen";
-			this.button5.UseVisualStyleBackColor = true;
-			this.button5.Click += new System.EventHandler(this.button5_Click);
+			this.btnImportSettings.Location = new System.Drawing.Point(110, 77);
+			this.btnImportSettings.Name = "btnImportSettings";
+			this.btnImportSettings.Size = new System.Drawing.Size(222, 52);
+			this.btnImportSettings.TabIndex = 4;
+			this.btnImportSettings.Text = "Settings importieren";
+			this.btnImportSettings.UseVisualStyleBackColor = true;
+			this.btnImportDatabase.Location = new System.Drawing.Point(110, 135);
+			this.btnImportDatabase.Name = "btnImportDatabase";
+			this.btnImportDatabase.Size = new System.Drawing.Size(222, 52);
+			this.btnImportDatabase.TabIndex = 5;
+			this.btnImportDatabase.Text = "Datenbank importieren";
+			this.btnImportDatabase.UseVisualStyleBackColor = true;
+			this.btnImportDatabase.Click += new System.EventHandler(this.btnImportDatabase_Click);
+			this.btnRestart.Location = new System.Drawing.Point(110, 193);
+			this.btnRestart.Name = "btnRestart";
+			this.btnRestart.Size = new System.Drawing.Size(222, 52);
+			this.btnRestart.TabIndex = 6;
+			this.btnRestart.Text = "Software neustarten";
+			this.btnRestart.UseVisualStyleBackColor = true;
+			this.btnRestart.Click += new System.EventHandler(this.btnRestart_Click);
+			this.btnForceBilling = new System.Windows.Forms.Button();
+			this.btnForceBilling.Location = new System.Drawing.Point(110, 251);
+			this.btnForceBilling.Name = "btnForceBilling";
+			this.btnForceBilling.Size = new System.Drawing.Size(222, 52);
+			this.btnForceBilling.TabIndex = 7;
+			this.btnForceBilling.Text = "Rechnungslegung erzwingen";
+			this.btnForceBilling.UseVisualStyleBackColor = true;
+			this.btnForceBilling.Click += new System.EventHandler(this.btnForceBilling_Click);
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(442, 323);
-			this.Controls.Add(this.button5);
-			this.Controls.Add(this.button4);
-			this.Controls.Add(this.button3);
-			this.Controls.Add(this.button2);
+			this.Controls.Add(this.btnForceBilling);
+			this.Controls.Add(this.btnRestart);
+			this.Controls.Add(this.btnImportDatabase);
+			this.Controls.Add(this.btnImportSettings);
 			this.Controls.Add(this.btnSendData);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
 			this.MaximizeBox = false;
@@ -343,10 +343,10 @@ namespace BRANELOR.Kasse.Forms
 			return cut;
 		}
 
-		Button button2;
-		Button button3;
-		Button button4;
-		void button3_Click(object sender, EventArgs e)
+		Button btnImportSettings;
+		Button btnImportDatabase;
+		Button btnRestart;
+		void btnImportDatabase_Click(object sender, EventArgs e)
 		{
 			using (OpenFileDialog ofd = new OpenFileDialog()){
 				ofd.Filter = "SQL-Datei (*.sql)|*.sql|Alle dateien|*.*";
@@ -390,14 +390,14 @@ namespace BRANELOR.Kasse.Forms
 				}
 			}
 		}
-		void button4_Click(object sender, EventArgs e)
+		void btnRestart_Click(object sender, EventArgs e)
 		{
 			// The main window restarts once this dialog has closed: under Mono the dialog's loop
 			// takes the quit message of Restart, and the old process kept running.
 			DialogResult = DialogResult.Retry;
 		}
-		Button button5;
-		void button5_Click(object sender, EventArgs e)
+		Button btnForceBilling;
+		void btnForceBilling_Click(object sender, EventArgs e)
 		{
 			Program.MainForm.CheckForOpenBills(true);
 		}
