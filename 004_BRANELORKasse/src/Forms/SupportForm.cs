@@ -97,7 +97,7 @@ namespace BRANELOR.Kasse.Forms
 		/// The dialog offers only OK, so the product table is always truncated once it is
 		/// dismissed.
 		/// </summary>
-		void button1_Click(object sender, EventArgs e)
+		void btnResetProducts_Click(object sender, EventArgs e)
 		{
 			MessageBox.Show(this,
 			                "Dies löscht alle lokal gespeicherten Produkte\r\n"+
