@@ -327,8 +327,7 @@ namespace BRANELOR.Kasse.Forms
 			    sb.Append(Uri.UnescapeDataString(block));
 			    position += block.Length;
 		    }
-		    string toReturn = sb.ToString();
-		    return toReturn;
+		    return sb.ToString();
         }
 
 		private static int SplitPoint(string block){
