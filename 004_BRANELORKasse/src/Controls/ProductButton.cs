@@ -16,7 +16,7 @@ namespace BRANELOR.Kasse.Controls
     /// </summary>
     public class ProductButton : UserControl
     {
-        private PictureBox pictureBox1;
+        private PictureBox picImage;
         private Label lblPrice;
         private Label lblNumber;
         private Label lblName;
@@ -76,7 +76,7 @@ namespace BRANELOR.Kasse.Controls
             // A null image keeps the placeholder set in InitializeComponent.
             if (image != null)
             {
-                pictureBox1.Image = image;
+                picImage.Image = image;
             }
 
             // The labels and the picture box cover most of the tile and receive the clicks
@@ -84,7 +84,7 @@ namespace BRANELOR.Kasse.Controls
             lblName.Click += (sender, args) => OnClick(args);
             lblNumber.Click += (sender, args) => OnClick(args);
             lblPrice.Click += (sender, args) => OnClick(args);
-            pictureBox1.Click += (sender, args) => OnClick(args);
+            picImage.Click += (sender, args) => OnClick(args);
         }
 
         /// <summary>
@@ -269,26 +269,26 @@ namespace BRANELOR.Kasse.Controls
 
         private void InitializeComponent()
         {
-            pictureBox1 = new PictureBox();
+            picImage = new PictureBox();
             lblPrice = new Label();
             lblNumber = new Label();
             lblName = new Label();
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)picImage).BeginInit();
             SuspendLayout();
             // 
-            // pictureBox1
+            // picImage
             // 
-            pictureBox1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
+            picImage.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
             | AnchorStyles.Left)
             | AnchorStyles.Right)));
-            pictureBox1.Image = Resources.product_placeholder;
-            pictureBox1.Location = new Point(12, 12);
-            pictureBox1.Margin = new Padding(6);
-            pictureBox1.Name = "pictureBox1";
-            pictureBox1.Size = new Size(295, 139);
-            pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-            pictureBox1.TabIndex = 0;
-            pictureBox1.TabStop = false;
+            picImage.Image = Resources.product_placeholder;
+            picImage.Location = new Point(12, 12);
+            picImage.Margin = new Padding(6);
+            picImage.Name = "picImage";
+            picImage.Size = new Size(295, 139);
+            picImage.SizeMode = PictureBoxSizeMode.Zoom;
+            picImage.TabIndex = 0;
+            picImage.TabStop = false;
 
             // 
             // lblPrice
@@ -340,10 +340,10 @@ namespace BRANELOR.Kasse.Controls
             Controls.Add(lblName);
             Controls.Add(lblNumber);
             Controls.Add(lblPrice);
-            Controls.Add(pictureBox1);
+            Controls.Add(picImage);
             Name = "ProductButton";
             Size = new Size(321, 251);
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)picImage).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
