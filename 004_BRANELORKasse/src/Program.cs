@@ -224,9 +224,9 @@ namespace BRANELOR
                     p2.WaitForExit();
                 }
             }
-            catch (Exception ex44)
+            catch (Exception ex)
             {
-                Valnezo.Log.Manager.Add("Program.Main", "Exception raised while trying to start Virtual Box Tray Icon", ex44, Valnezo.Log.Type.Error);
+                Valnezo.Log.Manager.Add("Program.Main", "Exception raised while trying to start Virtual Box Tray Icon", ex, Valnezo.Log.Type.Error);
             }
 
             // "/keygen" at any position opens only the key generator and skips the log file,
@@ -245,9 +245,9 @@ namespace BRANELOR
                 FileLogger logger = new FileLogger();
                 Valnezo.Log.Manager.AttachChannel(logger);
             }
-            catch(Exception ex41)
+            catch(Exception ex)
             {
-                Valnezo.Log.Manager.Add("Program.Main", "Exception raised while activating log file", ex41, Valnezo.Log.Type.Error);
+                Valnezo.Log.Manager.Add("Program.Main", "Exception raised while activating log file", ex, Valnezo.Log.Type.Error);
             }
 
             // rds is captured once. Each block below tests and rewrites this original string, not
