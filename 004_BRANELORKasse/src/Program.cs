@@ -514,19 +514,19 @@ namespace BRANELOR
 
                         using (MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand("SELECT MAX(version) FROM db_version", conn))
                         {
-                            object version2 = cmd.ExecuteScalar();
+                            object maxVersion = cmd.ExecuteScalar();
 
                             // MAX over an empty table returns DBNull and is treated as version 10,
                             // the column default. The uint unbox only succeeds for a boxed UInt32.
                             // The boxed int 10 above fails it, and the catch supplies 10.
-                            if (version2.GetType() == typeof(DBNull))
+                            if (maxVersion.GetType() == typeof(DBNull))
                             {
-                                version2 = 10;
+                                maxVersion = 10;
                             }
 
                             try
                             {
-                                version = (uint)version2;
+                                version = (uint)maxVersion;
                             }
                             catch
                             {
