@@ -80,8 +80,7 @@ namespace BRANELOR.Kasse.Forms
             // null and all panels are hidden.
             foreach (var panelControl in this.panels)
             {
-                var newVisible = panelControl.Equals(cPanel);
-                panelControl.Visible = newVisible;
+                panelControl.Visible = panelControl.Equals(cPanel);
             }
 
             if (cPanel != null)
