@@ -558,7 +558,7 @@ namespace BRANELOR.Kasse.Forms
             {
                 // Create is given the raw list indexes for interval and value, whatever
                 // chkAutomaticBilling says. The edit path below converts them instead.
-                user = Customer.Create(cmbAnrede.Text, txtVorname.Text, txtNachname.Text, txtCompany.Text, txtAdresse1.Text, txtAdresse2.Text, cmbLand.Text, txtPLZ.Text, txtOrt.Text, txtTelefon.Text, txtEmail.Text, chkDisabled.Checked, chkMayBuyOnCredit.Checked, (uint)(chkLinkedCustomer.Checked ? ((KundeListItem)cmbLinkedCustomer.SelectedItem).ID : 0), numDiscount.Value, cmbAutomaticBillingInterval.SelectedIndex, cmbAutomaticBillingValue.SelectedIndex, txtLocalReference.Text, chkGroupBillByMonth.Checked, chkGroupBillByReference.Checked);
+                user = Customer.Create(cmbAnrede.Text, txtVorname.Text, txtNachname.Text, txtCompany.Text, txtAdresse1.Text, txtAdresse2.Text, cmbLand.Text, txtPLZ.Text, txtOrt.Text, txtTelefon.Text, txtEmail.Text, chkDisabled.Checked, chkMayBuyOnCredit.Checked, chkLinkedCustomer.Checked ? ((KundeListItem)cmbLinkedCustomer.SelectedItem).ID : 0, numDiscount.Value, cmbAutomaticBillingInterval.SelectedIndex, cmbAutomaticBillingValue.SelectedIndex, txtLocalReference.Text, chkGroupBillByMonth.Checked, chkGroupBillByReference.Checked);
             }
             else
             {
@@ -576,7 +576,7 @@ namespace BRANELOR.Kasse.Forms
                 user.Title      = cmbAnrede.Text;
                 // When the link box is checked, an entry must be selected in cmbLinkedCustomer,
                 // because SelectedItem is cast and dereferenced here.
-                user.Parent     = (uint)(chkLinkedCustomer.Checked ? ((KundeListItem)cmbLinkedCustomer.SelectedItem).ID : 0);
+                user.Parent     = chkLinkedCustomer.Checked ? ((KundeListItem)cmbLinkedCustomer.SelectedItem).ID : 0;
                 user.MayBuyOnCredit = chkMayBuyOnCredit.Checked;
                 user.Discount   = numDiscount.Value;
                 // The stored interval is the list index plus one, with 0 meaning no automatic
