@@ -46,8 +46,8 @@ namespace BRANELOR.Kasse.Forms
 					try
 					{
 						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `customer`;", Valnezo.Log.Type.Debug);
-						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `customer`;", connection))
-							queryUpgradeDatabase.ExecuteNonQuery();
+						using(var queryTruncate = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `customer`;", connection))
+							queryTruncate.ExecuteNonQuery();
 					}
 					catch(Exception exception)
 					{
@@ -57,8 +57,8 @@ namespace BRANELOR.Kasse.Forms
 					try
 					{
 						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `bills`;", Valnezo.Log.Type.Debug);
-						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `bills`;", connection))
-							queryUpgradeDatabase.ExecuteNonQuery();
+						using(var queryTruncate = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `bills`;", connection))
+							queryTruncate.ExecuteNonQuery();
 					}
 					catch(Exception exception)
 					{
@@ -68,8 +68,8 @@ namespace BRANELOR.Kasse.Forms
 					try
 					{
 						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `bills2orders`;", Valnezo.Log.Type.Debug);
-						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `bills2orders`;", connection))
-							queryUpgradeDatabase.ExecuteNonQuery();
+						using(var queryTruncate = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `bills2orders`;", connection))
+							queryTruncate.ExecuteNonQuery();
 					}
 					catch(Exception exception)
 					{
@@ -79,8 +79,8 @@ namespace BRANELOR.Kasse.Forms
 					try
 					{
 						Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `orders`;", Valnezo.Log.Type.Debug);
-						using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `orders`;", connection))
-							queryUpgradeDatabase.ExecuteNonQuery();
+						using(var queryTruncate = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `orders`;", connection))
+							queryTruncate.ExecuteNonQuery();
 					}
 					catch(Exception exception)
 					{
@@ -115,8 +115,8 @@ namespace BRANELOR.Kasse.Forms
 				try
 				{
 					Valnezo.Log.Manager.Add("Program.Main", "SQL:TRUNCATE `products`;", Valnezo.Log.Type.Debug);
-					using(var queryUpgradeDatabase = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `products`;", connection))
-						queryUpgradeDatabase.ExecuteNonQuery();
+					using(var queryTruncate = new MySql.Data.MySqlClient.MySqlCommand("TRUNCATE `products`;", connection))
+						queryTruncate.ExecuteNonQuery();
 				}
 				catch(Exception exception)
 				{
