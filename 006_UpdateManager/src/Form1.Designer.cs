@@ -16,26 +16,26 @@ namespace UpdateManager
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnStartUpdate = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // button1
+            // btnStartUpdate
             // 
-            this.button1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-            this.button1.Location = new System.Drawing.Point(176, 41);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(118, 36);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "شروع فرآیند";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnStartUpdate.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.btnStartUpdate.Location = new System.Drawing.Point(176, 41);
+            this.btnStartUpdate.Name = "btnStartUpdate";
+            this.btnStartUpdate.Size = new System.Drawing.Size(118, 36);
+            this.btnStartUpdate.TabIndex = 0;
+            this.btnStartUpdate.Text = "شروع فرآیند";
+            this.btnStartUpdate.UseVisualStyleBackColor = true;
+            this.btnStartUpdate.Click += new System.EventHandler(this.btnStartUpdate_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(464, 121);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnStartUpdate);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.MaximizeBox = false;
@@ -48,6 +48,6 @@ namespace UpdateManager
 
         }
 
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnStartUpdate;
     }
 }

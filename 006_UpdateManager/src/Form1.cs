@@ -19,8 +19,8 @@ namespace UpdateManager
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            button1.Left = (ClientSize.Width - button1.Width) / 2;
-            button1.Top = (ClientSize.Height - button1.Height) / 2;
+            btnStartUpdate.Left = (ClientSize.Width - btnStartUpdate.Width) / 2;
+            btnStartUpdate.Top = (ClientSize.Height - btnStartUpdate.Height) / 2;
         }
         private static void WriteFileBytes(string nampathandNamee, byte[] data)
         {
@@ -164,9 +164,9 @@ namespace UpdateManager
             }
             return string.Empty;
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStartUpdate_Click(object sender, EventArgs e)
         {
-            button1.Enabled = false;
+            btnStartUpdate.Enabled = false;
             foreach (var item in ServiceController.GetServices())
             {
                 if (item != null && item.ServiceName != null && item.ServiceName.ToUpper() == "RATES_APS_SERVICE")
@@ -225,7 +225,7 @@ namespace UpdateManager
                     MessageBox.Show(this, ex.ToString(), "خطا در به روز رساني 001",
                                                         MessageBoxButtons.OK,
                                                         MessageBoxIcon.Asterisk);
-                    button1.Enabled = true;
+                    btnStartUpdate.Enabled = true;
                     return;
                 }
 
@@ -248,7 +248,7 @@ namespace UpdateManager
                 catch (Exception ex)
                 {
                     MessageBox.Show(this, ex.ToString());
-                    button1.Enabled = true;
+                    btnStartUpdate.Enabled = true;
                 }
                 return;
             }
@@ -329,7 +329,7 @@ namespace UpdateManager
                 catch (Exception ex)
                 {
                     MessageBox.Show(this, ex.ToString());
-                    button1.Enabled = true;
+                    btnStartUpdate.Enabled = true;
                 }
             }
         }

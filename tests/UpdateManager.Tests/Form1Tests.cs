@@ -33,7 +33,7 @@ namespace UpdateManager.Tests
         private static void Click()
         {
             using (Form1 form = new Form1())
-                typeof(Form1).GetMethod("button1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                typeof(Form1).GetMethod("btnStartUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         // mono-service writes its lock before OnStart runs and handles SIGTERM only after it: the service counts as
