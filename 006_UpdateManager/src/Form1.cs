@@ -22,7 +22,7 @@ namespace UpdateManager
             btnStartUpdate.Left = (ClientSize.Width - btnStartUpdate.Width) / 2;
             btnStartUpdate.Top = (ClientSize.Height - btnStartUpdate.Height) / 2;
         }
-        private static void WriteFileBytes(string nampathandNamee, byte[] data)
+        private static void WriteFileBytes(string pathAndName, byte[] data)
         {
             // Data goes to a temp file first so the target is replaced in one move. File.Move
             // throws if the target already exists, which is the usual case for an update, so the
@@ -36,12 +36,12 @@ namespace UpdateManager
             try
             {
                 Application.DoEvents();
-                File.Move(t, nampathandNamee);
+                File.Move(t, pathAndName);
                 Application.DoEvents();
             }
             catch
             {
-                File.Copy(t, nampathandNamee, true);
+                File.Copy(t, pathAndName, true);
                 Application.DoEvents();
             }
         }
