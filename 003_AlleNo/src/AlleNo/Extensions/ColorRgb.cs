@@ -17,10 +17,10 @@ namespace AlleNo.Extensions
             get { return Color.FromArgb(Alpha, Red, Green, Blue); }
             set
             {
-                Red = (byte)value.R;
-                Green = (byte)value.G;
-                Blue = (byte)value.B;
-                Alpha = (byte)value.A;
+                Red = value.R;
+                Green = value.G;
+                Blue = value.B;
+                Alpha = value.A;
             }
         }
         /// <summary>
