@@ -32,7 +32,7 @@ internal sealed class IntArray
         if (_numValues == _values.Length)
         {
             var array = new int[_numValues * 2];
-            Array.Copy((Array)_values, 0, (Array)array, 0, _numValues);
+            Array.Copy(_values, 0, array, 0, _numValues);
             _values = array;
         }
         // The count is the next free slot, so values stay packed in add order from position zero.
@@ -47,7 +47,7 @@ internal sealed class IntArray
         // Only the first NumValues slots are copied, so unused capacity past the count never shows
         // up in the result.
         var array = new int[_numValues];
-        Array.Copy((Array)_values, 0, (Array)array, 0, _numValues);
+        Array.Copy(_values, 0, array, 0, _numValues);
         return array;
     }
 }
