@@ -9,7 +9,7 @@ namespace AlleNo.Extensions
   internal sealed class ReadOnlyArrayCollection<T> : ReadOnlyCollection<T>
   {
     public ReadOnlyArrayCollection(T[] array)
-      : base((IList<T>) array)
+      : base(array)
     {
     }
   }
