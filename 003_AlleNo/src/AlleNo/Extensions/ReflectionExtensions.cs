@@ -137,7 +137,7 @@ namespace AlleNo.Extensions
                         return false;
                     }
                 }
-                if (firstAsMethodInfo != secondAsMethodInfo && firstAsMethodInfo.CallingConvention == secondAsMethodInfo.CallingConvention && firstAsMethodInfo.Name == secondAsMethodInfo.Name && ((MemberInfo)firstAsMethodInfo).DeclaringType.GenericDefinitionsEqual(((MemberInfo)secondAsMethodInfo).DeclaringType) && firstAsMethodInfo.ReturnType.TypesEquivalent(secondAsMethodInfo.ReturnType, firstAsMethodInfo, secondAsMethodInfo))
+                if (firstAsMethodInfo != secondAsMethodInfo && firstAsMethodInfo.CallingConvention == secondAsMethodInfo.CallingConvention && firstAsMethodInfo.Name == secondAsMethodInfo.Name && firstAsMethodInfo.DeclaringType.GenericDefinitionsEqual(secondAsMethodInfo.DeclaringType) && firstAsMethodInfo.ReturnType.TypesEquivalent(secondAsMethodInfo.ReturnType, firstAsMethodInfo, secondAsMethodInfo))
                 {
                     return firstAsMethodInfo.ParametersEquivalent(secondAsMethodInfo);
                 }
@@ -147,7 +147,7 @@ namespace AlleNo.Extensions
             if (firstAsConstructorInfo != null)
             {
                 var secondAsConstructorInfo = second as ConstructorInfo;
-                if (secondAsConstructorInfo != null && firstAsConstructorInfo != secondAsConstructorInfo && firstAsConstructorInfo.CallingConvention == secondAsConstructorInfo.CallingConvention && ((MemberInfo)firstAsConstructorInfo).DeclaringType.GenericDefinitionsEqual(((MemberInfo)secondAsConstructorInfo).DeclaringType))
+                if (secondAsConstructorInfo != null && firstAsConstructorInfo != secondAsConstructorInfo && firstAsConstructorInfo.CallingConvention == secondAsConstructorInfo.CallingConvention && firstAsConstructorInfo.DeclaringType.GenericDefinitionsEqual(secondAsConstructorInfo.DeclaringType))
                 {
                     return firstAsConstructorInfo.ParametersEquivalent(secondAsConstructorInfo);
                 }
@@ -157,7 +157,7 @@ namespace AlleNo.Extensions
             var secondAsPropertyInfo = second as PropertyInfo;
             // Properties must agree on name, declaring generic definition, type and getter. When
             // both lack a getter, the null-vs-null rule counts the getters as equal.
-            if (firstAsPropertyInfo == null || secondAsPropertyInfo == null || firstAsPropertyInfo == secondAsPropertyInfo || ((MemberInfo)firstAsPropertyInfo).Name != ((MemberInfo)secondAsPropertyInfo).Name || !((MemberInfo)firstAsPropertyInfo).DeclaringType.GenericDefinitionsEqual(((MemberInfo)secondAsPropertyInfo).DeclaringType) || !firstAsPropertyInfo.PropertyType.TypesEquivalent(secondAsPropertyInfo.PropertyType, firstAsPropertyInfo, secondAsPropertyInfo) || !firstAsPropertyInfo.GetGetMethod(true).IsEquivalentTo(secondAsPropertyInfo.GetGetMethod(true)))
+            if (firstAsPropertyInfo == null || secondAsPropertyInfo == null || firstAsPropertyInfo == secondAsPropertyInfo || firstAsPropertyInfo.Name != secondAsPropertyInfo.Name || !firstAsPropertyInfo.DeclaringType.GenericDefinitionsEqual(secondAsPropertyInfo.DeclaringType) || !firstAsPropertyInfo.PropertyType.TypesEquivalent(secondAsPropertyInfo.PropertyType, firstAsPropertyInfo, secondAsPropertyInfo) || !firstAsPropertyInfo.GetGetMethod(true).IsEquivalentTo(secondAsPropertyInfo.GetGetMethod(true)))
             {
                 return false;
             }
