@@ -267,8 +267,7 @@ namespace AlleNo.Extensions
                 {
                     if (firstType.GenericDefinitionsEqual(secondType))
                     {
-                        var all = firstGenArgs.Zip(secondGenArgs, (a, b) => a.TypesEquivalent(b, firstMember, secondMember)).All(r => r);
-                        return all;
+                        return firstGenArgs.Zip(secondGenArgs, (a, b) => a.TypesEquivalent(b, firstMember, secondMember)).All(r => r);
                     }
                     return false;
                 }
