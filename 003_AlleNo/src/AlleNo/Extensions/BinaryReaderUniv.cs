@@ -174,7 +174,7 @@ namespace AlleNo.Extensions
             this.AdjustBuffer(32);
             if (this.mask == 0)
             {
-                return (int)this.buffer[3] | (int)this.buffer[2] << 8 | (int)this.buffer[1] << 16 | (int)this.buffer[0] << 24;
+                return this.buffer[3] | this.buffer[2] << 8 | this.buffer[1] << 16 | this.buffer[0] << 24;
             }
             // The cast keeps the low 32 bits, so bit 31 becomes the sign, as on the aligned path.
             return (int)this.ReadVariable(32);
@@ -223,9 +223,9 @@ namespace AlleNo.Extensions
             // Packed as year minus 1980 in bits 9-15, month in bits 5-8 and day in bits 0-4. A
             // zero day or month, or a day past the month's end, makes the DateTime constructor
             // throw.
-            int day = (int)(num & 31);
-            int month = (int)(num >> 5 & 15);
-            int year = (int)(num >> 9) + 1980;
+            int day = num & 31;
+            int month = num >> 5 & 15;
+            int year = (num >> 9) + 1980;
             return new DateTime(year, month, day);
         }
 
@@ -245,13 +245,13 @@ namespace AlleNo.Extensions
             byte b2 = b;
             if ((b2 & 128) == 0)
             {
-                return (uint)b2;
+                return b2;
             }
             if ((b2 & 64) == 0)
             {
-                return (uint)((b2 & 63) << 8 | (int)this.ReadByte());
+                return (uint)((b2 & 63) << 8 | this.ReadByte());
             }
-            return (uint)((b2 & 31) << 24) | (uint)((uint)this.ReadByte() << 16) | (uint)((uint)this.ReadByte() << 8) | (uint)this.ReadByte();
+            return (uint)((b2 & 31) << 24) | ((uint)this.ReadByte() << 16) | ((uint)this.ReadByte() << 8) | this.ReadByte();
         }
 
         public byte[] ReadByteArray()
@@ -349,7 +349,7 @@ namespace AlleNo.Extensions
         private int ReadMask(int pos, int mask, int virtbit)
         {
             int num = 8 - virtbit;
-            return (int)(this.buffer[pos] >> num - mask & 255 >> num);
+            return this.buffer[pos] >> num - mask & 255 >> num;
         }
     }
 }
