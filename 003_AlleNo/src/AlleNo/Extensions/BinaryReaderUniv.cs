@@ -242,16 +242,15 @@ namespace AlleNo.Extensions
         public uint ReadUInt()
         {
             byte b = this.ReadByte();
-            byte b2 = b;
-            if ((b2 & 128) == 0)
+            if ((b & 128) == 0)
             {
-                return b2;
+                return b;
             }
-            if ((b2 & 64) == 0)
+            if ((b & 64) == 0)
             {
-                return (uint)((b2 & 63) << 8 | this.ReadByte());
+                return (uint)((b & 63) << 8 | this.ReadByte());
             }
-            return (uint)((b2 & 31) << 24) | ((uint)this.ReadByte() << 16) | ((uint)this.ReadByte() << 8) | this.ReadByte();
+            return (uint)((b & 31) << 24) | ((uint)this.ReadByte() << 16) | ((uint)this.ReadByte() << 8) | this.ReadByte();
         }
 
         public byte[] ReadByteArray()
