@@ -25,9 +25,9 @@ namespace AlleNo.Extensions
 
         public static void FromRGB(RgbColor color, HslColor hsl)
         {
-            float r = ((float)color.Red / 255.0f);
-            float g = ((float)color.Green / 255.0f);
-            float b = ((float)color.Blue / 255.0f);
+            float r = (color.Red / 255.0f);
+            float g = (color.Green / 255.0f);
+            float b = (color.Blue / 255.0f);
 
             float max, min, h, s, delta;
 
@@ -88,7 +88,7 @@ namespace AlleNo.Extensions
             else
             {
                 float v1, v2;
-                float hue = (float)hsl.h / 360.0f;
+                float hue = hsl.h / 360.0f;
 
                 // v2 and v1 are the upper and lower bounds the channels move between; l 0.5 and s
                 // 1 give v2 1 and v1 0.
