@@ -105,7 +105,7 @@ namespace AlleNo.Extensions
         {
             // The shift of buffer[3] by 24 can set the sign bit, so bytes 0x00, 0x00, 0x00, 0x80
             // give Int32.MinValue.
-            return ((Int32)buffer[0] | (buffer[1] << 8) | (buffer[2] << 16) | (buffer[3] << 24));
+            return (buffer[0] | (buffer[1] << 8) | (buffer[2] << 16) | (buffer[3] << 24));
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -119,7 +119,7 @@ namespace AlleNo.Extensions
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         internal static Int16 ToInt16(this byte[] buffer)
         {
-            return (Int16)((Int32)buffer[0] | (buffer[1] << 8));
+            return (Int16)(buffer[0] | (buffer[1] << 8));
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
