@@ -14,7 +14,7 @@ namespace AlleNo.Extensions
 				hash = 53;
 				for (int i = 0; i < value.Length; i++)
 				{
-					hash = (((uint)value[i]) ^ hash) * 54;
+					hash = (value[i] ^ hash) * 54;
 				}
 			}
 
