@@ -131,7 +131,7 @@ namespace AlleNo.Extensions
             byte[] result;
             // The padding brings the bit length to 448 mod 512. A 55-byte message needs 8 bits,
             // giving 64 bytes in all.
-            var padding = (int)(448 - message.Length * 8 % 512);
+            var padding = 448 - message.Length * 8 % 512;
             uint amount = (uint)((padding + 512) % 512);
             // When no padding would be needed, a full 512 bits is added, because the marker byte
             // must always fit. A 56-byte message becomes 128 bytes.
