@@ -128,7 +128,6 @@ namespace AlleNo.Extensions
 
         private byte[] PadMessage()
         {
-            byte[] result;
             // The padding brings the bit length to 448 mod 512. A 55-byte message needs 8 bits,
             // giving 64 bytes in all.
             var padding = 448 - message.Length * 8 % 512;
@@ -149,8 +148,7 @@ namespace AlleNo.Extensions
             // The bit length fills the last 8 bytes, lowest byte first.
             for (var i = 8; i > 0; i--) padded[size - i] = (byte)((long)(bitLength >> ((8 - i) * 8 & 63)) & 255);
 
-            result = padded;
-            return result;
+            return padded;
         }
 
         #endregion
