@@ -8,14 +8,12 @@ namespace AlleNo.Extensions
         public static string GetString(byte[] original)
         {
             char[] chars = new char[original.Length];
-            var text = string.Empty;
             for (int i = 0; i < chars.Length; i++)
             {
                 chars[i] = Convert.ToChar(original[i]);
             }
 
-            text = new String(chars);
-            return text;
+            return new String(chars);
         }
 
         public static byte[] GetByte(string original)
