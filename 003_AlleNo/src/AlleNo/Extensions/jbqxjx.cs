@@ -21,8 +21,7 @@ namespace AlleNo.Extensions
             }
 
             string json = File.ReadAllText(manifestPath);
-            jbqxjx manifest = JsonConvert.DeserializeObject<jbqxjx>(json);
-            return manifest;
+            return JsonConvert.DeserializeObject<jbqxjx>(json);
         }
 
         /// <summary>
