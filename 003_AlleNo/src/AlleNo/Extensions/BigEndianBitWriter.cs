@@ -172,8 +172,7 @@ internal sealed class BigEndianBitWriter : IDisposable
 	{
 		byte[] array = ((value == null) ? new byte[0] : _encoding.GetBytes(value));
 		WriteCompressedUInt32((uint)array.Length);
-		byte[] array2 = array;
-		foreach (byte b in array2)
+		foreach (byte b in array)
 		{
 			WriteByte(b);
 		}
