@@ -166,8 +166,7 @@ namespace AlleNo.Extensions
                 }
                 // Requests outside the pooled range get memory that is never tracked. Release
                 // frees it directly.
-                PoolBlock i0 = new PoolBlock(Marshal.AllocHGlobal(Byte), Byte);
-                return i0.StoragePointer;
+                return new PoolBlock(Marshal.AllocHGlobal(Byte), Byte).StoragePointer;
             }
         }
 
