@@ -184,11 +184,9 @@ namespace AlleNo.Extensions
         }
         private static bool ParameterEquivalent(this ParameterInfo firstParam, ParameterInfo secondParam, MethodBase firstMethod, MethodBase secondMethod)
         {
-            var aAsPrmInfo = firstParam;
-            var bAsPrmInfo = secondParam;
-            if (aAsPrmInfo == null || bAsPrmInfo == null)
+            if (firstParam == null || secondParam == null)
             {
-                return aAsPrmInfo == null && bAsPrmInfo == null;
+                return firstParam == null && secondParam == null;
             }
             if (firstParam.Equals(secondParam))
             {
