@@ -299,8 +299,7 @@ namespace AlleNo.Extensions
                 {
                     return false;
                 }
-                var methodAsMethodBase2 = (MethodBase)member;
-                var declaringMethod = methodAsMethodBase2;
+                var declaringMethod = methodAsMethodBase;
                 var methodGenArgs = declaringMethod.IsGenericMethod ? declaringMethod.GetGenericArguments() : null;
                 var argIdx = genericParameter.GenericParameterPosition;
                 if (methodGenArgs != null && methodGenArgs.Length > argIdx)
