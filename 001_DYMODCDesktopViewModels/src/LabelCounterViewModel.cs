@@ -107,12 +107,12 @@ namespace DYMO.DCDesktop.ViewModels
             EventService.GetEvent<CurrentRowChangedEvent>().Subscribe(OnCurrentRowChanged, EDYMOEventType.UIThread);
         }
 
-        private void OnDataTableChanged(LabelAPI.DataTable obj)
+        private void OnDataTableChanged(LabelAPI.DataTable dataTable)
         {
             UpdateNumbers();
         }
 
-        private void OnCurrentRowChanged(int obj)
+        private void OnCurrentRowChanged(int currentRow)
         {
             UpdateNumbers();
         }
