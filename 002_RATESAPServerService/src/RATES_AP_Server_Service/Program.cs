@@ -58,12 +58,12 @@ namespace RATES_AP_Server_Service
                 case "/STOP":
                     try
                     {
-                        ServiceController[] ss = ServiceController.GetServices();
-                        foreach (ServiceController s in ss)
+                        ServiceController[] services = ServiceController.GetServices();
+                        foreach (ServiceController service in services)
                         {
-                            if (s.ServiceName.ToUpper() == RATES_APS_Service.SVC_NAME.ToUpper())
+                            if (service.ServiceName.ToUpper() == RATES_APS_Service.SVC_NAME.ToUpper())
                             {
-                                s.Stop();
+                                service.Stop();
                                 return;
                             }
                         }
