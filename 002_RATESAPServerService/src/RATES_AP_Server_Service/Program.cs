@@ -127,8 +127,8 @@ namespace RATES_AP_Server_Service
         [DebuggerNonUserCode]
         internal static void UpdateChecker_Elapsed(object sender, ElapsedEventArgs e)
         {
-            double ctm =  DateTime.Now.TimeOfDay.TotalHours;
-            if (!FirstCallForUpdateChecker && (ctm < 3 || ctm  >=4))
+            double hourOfDay =  DateTime.Now.TimeOfDay.TotalHours;
+            if (!FirstCallForUpdateChecker && (hourOfDay < 3 || hourOfDay  >=4))
                 return;
             FirstCallForUpdateChecker = false;
             SerializeDate();
@@ -178,8 +178,8 @@ namespace RATES_AP_Server_Service
         }
         private static void _RestartTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            double ctm = DateTime.Now.TimeOfDay.TotalHours;
-            if (ctm <= 1 || ctm >= 2)
+            double hourOfDay = DateTime.Now.TimeOfDay.TotalHours;
+            if (hourOfDay <= 1 || hourOfDay >= 2)
                  return;
             _RestartTimer.Stop();
             ReStartThisService();
