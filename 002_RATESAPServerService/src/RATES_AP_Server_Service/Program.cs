@@ -133,16 +133,16 @@ namespace RATES_AP_Server_Service
             FirstCallForUpdateChecker = false;
             SerializeDate();
             string info = " Live Update Time: " + new HSDate(DateTime.Now).ToString("YYYY/MM/DD HH:mm:ss.ffff");
-            string d;
+            string message;
             try
             {
-                d = info + Environment.NewLine + " Data Storage Server Last Checked DateTime Is: " + new HSDate(SMFS.DSRealDate).ToString("YYYY/MM/DD HH:mm:ss.ffff");
+                message = info + Environment.NewLine + " Data Storage Server Last Checked DateTime Is: " + new HSDate(SMFS.DSRealDate).ToString("YYYY/MM/DD HH:mm:ss.ffff");
             }
             catch (Exception ex)
             {
-                d = info + Environment.NewLine + " Live Update Err_2: " + ex.ToString();
+                message = info + Environment.NewLine + " Live Update Err_2: " + ex.ToString();
             }
-            Program.EventWriter(svc, d);
+            Program.EventWriter(svc, message);
 
         }
 
