@@ -103,7 +103,7 @@ namespace RATES_AP_Server_Service
             {
                 Program.EventWriter(svc, " Stop Live Update Err: " + ex.ToString());
             }
-            SerializeDate();
+            SerializeCacheList();
 
         }
         
@@ -131,7 +131,7 @@ namespace RATES_AP_Server_Service
             if (!FirstCallForUpdateChecker && (hourOfDay < 3 || hourOfDay  >=4))
                 return;
             FirstCallForUpdateChecker = false;
-            SerializeDate();
+            SerializeCacheList();
             string info = " Live Update Time: " + new HSDate(DateTime.Now).ToString("YYYY/MM/DD HH:mm:ss.ffff");
             string message;
             try
@@ -146,7 +146,7 @@ namespace RATES_AP_Server_Service
 
         }
 
-        private static void SerializeDate()
+        private static void SerializeCacheList()
         {
             EventWriter(svc, " CacheControl.SerializeList Started: " + DateTime.Now.TimeOfDay.ToString());
             try
