@@ -56,10 +56,10 @@ namespace RATES_AP_Server_Service
                 List<string> subs = new List<string>() { "Update Files", "Downloaded", "BKAPS" };
                 foreach (string dir in Directory.GetDirectories(RA.IO.Helper.Application.AppRunPath))
                 {
-                    string difol = dir.Replace(RA.IO.Helper.Application.AppRunPath, "");
+                    string folderName = dir.Replace(RA.IO.Helper.Application.AppRunPath, "");
                     foreach (string s in subs)
                     {
-                        if (difol.StartsWith(s))
+                        if (folderName.StartsWith(s))
                         {
                             if (new DirectoryInfo(dir).LastWriteTime < DateTime.Now.AddDays(-10))
                             {
