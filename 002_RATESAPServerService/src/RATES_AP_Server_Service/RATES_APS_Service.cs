@@ -123,7 +123,7 @@ namespace RATES_AP_Server_Service
                 ActivatedServiceTypeEntry t = new ActivatedServiceTypeEntry(typeof(AP_SharedObject));
                 
 
-                WellKnownObjectMode md = WellKnownObjectMode.Singleton;
+                WellKnownObjectMode mode = WellKnownObjectMode.Singleton;
                 try
                 {
                     string filename = RA.IO.Helper.Application.ApplicationConfigFolder+RegisterWellKnownServiceTypeFileName;
@@ -136,26 +136,26 @@ namespace RATES_AP_Server_Service
                            {
                                case 1:
                                case 2:
-                                   md = (WellKnownObjectMode)val;
+                                   mode = (WellKnownObjectMode)val;
                                    break;
                                default:
                                    File.WriteAllText(filename, 1.ToString());
-                                   md = WellKnownObjectMode.Singleton;
+                                   mode = WellKnownObjectMode.Singleton;
                                    break;
                            }
                        }
                        catch
                        {
-                           md = WellKnownObjectMode.Singleton;
+                           mode = WellKnownObjectMode.Singleton;
                        }
                    }
                    else
                        File.WriteAllText(filename, 1.ToString());
                 }
-                catch { md = WellKnownObjectMode.Singleton; }
-                Program.EventWriter(this, " Type is: " + (md== WellKnownObjectMode.SingleCall?"SC2":"ST1"));
+                catch { mode = WellKnownObjectMode.Singleton; }
+                Program.EventWriter(this, " Type is: " + (mode== WellKnownObjectMode.SingleCall?"SC2":"ST1"));
                 RemotingConfiguration.CustomErrorsMode = CustomErrorsModes.Off;
-                RemotingConfiguration.RegisterWellKnownServiceType(typeof(AP_SharedObject), "RATES_APS_Service", md);
+                RemotingConfiguration.RegisterWellKnownServiceType(typeof(AP_SharedObject), "RATES_APS_Service", mode);
 
                 AP_SharedObject.EventWriterMethodCaller = new EventWriterMethod(EventWriter);
                 Program.EventWriter(this, HSDate.Now.ToString(" DS Checker Started: YYYY/MM/DD HH:mm:ss.ffff"));
