@@ -95,9 +95,9 @@ namespace RATES_AP_Server_Service
         protected override void OnStart(string[] args)
         {
             DateTime dtMe = DateTime.Now;
-            string xtr = "";
+            string startCommand = "";
             if (args.Length != 0)
-                xtr = " Start command is \"" + args[0] + "\"";
+                startCommand = " Start command is \"" + args[0] + "\"";
             byte ver;
             string ver_S = "";
 
@@ -111,7 +111,7 @@ namespace RATES_AP_Server_Service
 
             SMFS.SetThisIsServer(ver_S, ver);
             CacheControl.CleareAllOldAPSCacheFiles();
-            Program.EventWriter(this, " started. " + xtr);
+            Program.EventWriter(this, " started. " + startCommand);
             try
             {
                 DALCaller.ResetConnection(true);
