@@ -25,7 +25,7 @@ namespace KasseAdministration
         /// </summary>
         private void InitializeComponent()
         {
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.chkForceVersion1Code = new System.Windows.Forms.CheckBox();
             this.numTerminalNumber = new System.Windows.Forms.NumericUpDown();
             this.lblTerminalNumber = new System.Windows.Forms.Label();
             this.btnImportKeyFile = new System.Windows.Forms.Button();
@@ -36,15 +36,15 @@ namespace KasseAdministration
             ((System.ComponentModel.ISupportInitialize)(this.numTerminalNumber)).BeginInit();
             this.SuspendLayout();
             // 
-            // checkBox1
+            // chkForceVersion1Code
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(12, 12);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(434, 23);
-            this.checkBox1.TabIndex = 14;
-            this.checkBox1.Text = "Version 1-QR-Code erzwingen (deaktiviert einige Features)";
-            this.checkBox1.UseVisualStyleBackColor = true;
+            this.chkForceVersion1Code.AutoSize = true;
+            this.chkForceVersion1Code.Location = new System.Drawing.Point(12, 12);
+            this.chkForceVersion1Code.Name = "chkForceVersion1Code";
+            this.chkForceVersion1Code.Size = new System.Drawing.Size(434, 23);
+            this.chkForceVersion1Code.TabIndex = 14;
+            this.chkForceVersion1Code.Text = "Version 1-QR-Code erzwingen (deaktiviert einige Features)";
+            this.chkForceVersion1Code.UseVisualStyleBackColor = true;
             // 
             // numTerminalNumber
             // 
@@ -121,7 +121,7 @@ namespace KasseAdministration
             this.ClientSize = new System.Drawing.Size(446, 163);
             this.Controls.Add(this.btnReset);
             this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.checkBox1);
+            this.Controls.Add(this.chkForceVersion1Code);
             this.Controls.Add(this.numTerminalNumber);
             this.Controls.Add(this.lblTerminalNumber);
             this.Controls.Add(this.btnImportKeyFile);
@@ -142,10 +142,10 @@ namespace KasseAdministration
         #endregion
 
         /// <summary>
-        /// The designer assigns checkBox1 and it is read and written by name in the other half of
+        /// The designer assigns chkForceVersion1Code and it is read and written by name in the other half of
         /// this form, so renaming it needs both files changed together.
         /// </summary>
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox chkForceVersion1Code;
         /// <summary>
         /// Maximum is 65535 so the value always fits the ushort cast applied when saving.
         /// </summary>

@@ -36,7 +36,7 @@ namespace KasseAdministration
 
                 numTerminalNumber.Value = Valnezo.Configuration.Terminal.standortnummer;
 
-                checkBox1.Checked = Valnezo.Configuration.Terminal.forceVersion1Code;
+                chkForceVersion1Code.Checked = Valnezo.Configuration.Terminal.forceVersion1Code;
             };
 
             // we need to do the saveToolStrip stuff when the window is activated
@@ -156,7 +156,7 @@ namespace KasseAdministration
             // value; 1234 is stored as 1234.
             Valnezo.Configuration.Terminal.standortnummer     = (int)((ushort)numTerminalNumber.Value);
             // This flag is only stored locally and is not part of the update sent to the platform.
-            Valnezo.Configuration.Terminal.forceVersion1Code  = checkBox1.Checked;
+            Valnezo.Configuration.Terminal.forceVersion1Code  = chkForceVersion1Code.Checked;
         }
     }
 }
