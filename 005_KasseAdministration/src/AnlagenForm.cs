@@ -154,7 +154,7 @@ namespace KasseAdministration
             Valnezo.Configuration.Terminal.keyFile            = keyFile;
             // The control caps at 65535 and allows no decimals, so the cast to ushort keeps the
             // value; 1234 is stored as 1234.
-            Valnezo.Configuration.Terminal.standortnummer     = (int)((ushort)numTerminalNumber.Value);
+            Valnezo.Configuration.Terminal.standortnummer     = (ushort)numTerminalNumber.Value;
             // This flag is only stored locally and is not part of the update sent to the platform.
             Valnezo.Configuration.Terminal.forceVersion1Code  = chkForceVersion1Code.Checked;
         }
