@@ -37,7 +37,7 @@ namespace KasseAdministration
         private TextBox txtNummer;
         private Label lblNummer;
         private TextBox txtID;
-        private Label label1;
+        private Label lblID;
         private IContainer components = null;
 
         public BenutzerDetailForm(User Benutzer)
@@ -320,7 +320,7 @@ namespace KasseAdministration
             this.txtNummer = new TextBox();
             this.lblNummer = new Label();
             this.txtID = new TextBox();
-            this.label1 = new Label();
+            this.lblID = new Label();
             this.SuspendLayout();
             // 
             // lblGruppe
@@ -486,21 +486,21 @@ namespace KasseAdministration
             this.txtID.TabIndex = 19;
             this.txtID.TextAlign = HorizontalAlignment.Center;
             // 
-            // label1
+            // lblID
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(12, 15);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(34, 19);
-            this.label1.TabIndex = 37;
-            this.label1.Text = "ID#";
+            this.lblID.AutoSize = true;
+            this.lblID.Location = new Point(12, 15);
+            this.lblID.Name = "lblID";
+            this.lblID.Size = new Size(34, 19);
+            this.lblID.TabIndex = 37;
+            this.lblID.Text = "ID#";
             // 
             // BenutzerDetailForm
             // 
             this.AutoScaleDimensions = new SizeF(9F, 19F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(634, 244);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblID);
             this.Controls.Add(this.lblGruppe);
             this.Controls.Add(this.cmbGroup);
             this.Controls.Add(this.btnSave);
