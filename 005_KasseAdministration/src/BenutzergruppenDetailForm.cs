@@ -10,7 +10,7 @@ namespace KasseAdministration
         protected Group Gruppe;
 
         // open detail windows, key 0 stands for a new group
-        protected static Dictionary<uint?, BenutzergruppenDetailForm> benutzerFenster = new Dictionary<uint?, BenutzergruppenDetailForm>();
+        protected static Dictionary<uint?, BenutzergruppenDetailForm> gruppenFenster = new Dictionary<uint?, BenutzergruppenDetailForm>();
 
         /// <summary>
         /// Shows a user group, or an empty form for a new one when null is passed.
@@ -103,9 +103,9 @@ namespace KasseAdministration
         {
             // An existing entry means another window already shows this group, so the older one is
             // shown again and this one is closed.
-            if (benutzerFenster.ContainsKey(key))
+            if (gruppenFenster.ContainsKey(key))
             {
-                BenutzergruppenDetailForm vorhanden = benutzerFenster[key];
+                BenutzergruppenDetailForm vorhanden = gruppenFenster[key];
                 vorhanden.BringToFront();
 
                 if (vorhanden.WindowState == FormWindowState.Minimized)
@@ -117,13 +117,13 @@ namespace KasseAdministration
             }
             else
             {
-                benutzerFenster.Add(key, this);
+                gruppenFenster.Add(key, this);
 
                 // The entry is removed only for the window that was registered, so the key is
                 // freed for the next window of the same group.
                 FormClosed += (o, e) =>
                 {
-                    benutzerFenster.Remove(key);
+                    gruppenFenster.Remove(key);
                 };
             }
         }
