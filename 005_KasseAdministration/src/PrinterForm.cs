@@ -18,7 +18,7 @@ namespace KasseAdministration
         private System.Windows.Forms.ComboBox cmbLieferscheinDrucker;
         private System.Windows.Forms.ComboBox cmbBonPrinter;
         private System.Windows.Forms.Label lblTerminal;
-        private System.Windows.Forms.Label lblCompany;
+        private System.Windows.Forms.Label lblBonPrinter;
         private System.Windows.Forms.CheckBox chkBonCopies;
         private System.Windows.Forms.CheckBox chkBonCopyPrinter;
         private System.Windows.Forms.ComboBox cmbBonCopyPrinter;
@@ -414,7 +414,7 @@ namespace KasseAdministration
             this.cmbLieferscheinDrucker = new System.Windows.Forms.ComboBox();
             this.cmbBonPrinter = new System.Windows.Forms.ComboBox();
             this.lblTerminal = new System.Windows.Forms.Label();
-            this.lblCompany = new System.Windows.Forms.Label();
+            this.lblBonPrinter = new System.Windows.Forms.Label();
             this.chkBonCopies = new System.Windows.Forms.CheckBox();
             this.chkBonCopyPrinter = new System.Windows.Forms.CheckBox();
             this.cmbBonCopyPrinter = new System.Windows.Forms.ComboBox();
@@ -502,14 +502,14 @@ namespace KasseAdministration
             this.lblTerminal.TabIndex = 14;
             this.lblTerminal.Text = "A4-Drucker:";
             // 
-            // lblCompany
+            // lblBonPrinter
             // 
-            this.lblCompany.AutoSize = true;
-            this.lblCompany.Location = new System.Drawing.Point(34, 49);
-            this.lblCompany.Name = "lblCompany";
-            this.lblCompany.Size = new System.Drawing.Size(131, 19);
-            this.lblCompany.TabIndex = 13;
-            this.lblCompany.Text = "Drucker für Bons:";
+            this.lblBonPrinter.AutoSize = true;
+            this.lblBonPrinter.Location = new System.Drawing.Point(34, 49);
+            this.lblBonPrinter.Name = "lblBonPrinter";
+            this.lblBonPrinter.Size = new System.Drawing.Size(131, 19);
+            this.lblBonPrinter.TabIndex = 13;
+            this.lblBonPrinter.Text = "Drucker für Bons:";
             // 
             // chkBonCopies
             // 
@@ -895,7 +895,7 @@ namespace KasseAdministration
             this.Controls.Add(this.cmbLieferscheinDrucker);
             this.Controls.Add(this.cmbBonPrinter);
             this.Controls.Add(this.lblTerminal);
-            this.Controls.Add(this.lblCompany);
+            this.Controls.Add(this.lblBonPrinter);
             this.Font = new System.Drawing.Font("Roboto", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MinimumSize = new System.Drawing.Size(1394, 601);
