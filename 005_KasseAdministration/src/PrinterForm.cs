@@ -17,7 +17,7 @@ namespace KasseAdministration
         private System.Windows.Forms.CheckBox chkBondruck;
         private System.Windows.Forms.ComboBox cmbLieferscheinDrucker;
         private System.Windows.Forms.ComboBox cmbBonPrinter;
-        private System.Windows.Forms.Label lblTerminal;
+        private System.Windows.Forms.Label lblLieferscheinPrinter;
         private System.Windows.Forms.Label lblBonPrinter;
         private System.Windows.Forms.CheckBox chkBonCopies;
         private System.Windows.Forms.CheckBox chkBonCopyPrinter;
@@ -413,7 +413,7 @@ namespace KasseAdministration
             this.chkBondruck = new System.Windows.Forms.CheckBox();
             this.cmbLieferscheinDrucker = new System.Windows.Forms.ComboBox();
             this.cmbBonPrinter = new System.Windows.Forms.ComboBox();
-            this.lblTerminal = new System.Windows.Forms.Label();
+            this.lblLieferscheinPrinter = new System.Windows.Forms.Label();
             this.lblBonPrinter = new System.Windows.Forms.Label();
             this.chkBonCopies = new System.Windows.Forms.CheckBox();
             this.chkBonCopyPrinter = new System.Windows.Forms.CheckBox();
@@ -493,14 +493,14 @@ namespace KasseAdministration
             this.cmbBonPrinter.Size = new System.Drawing.Size(439, 27);
             this.cmbBonPrinter.TabIndex = 15;
             // 
-            // lblTerminal
+            // lblLieferscheinPrinter
             // 
-            this.lblTerminal.AutoSize = true;
-            this.lblTerminal.Location = new System.Drawing.Point(34, 224);
-            this.lblTerminal.Name = "lblTerminal";
-            this.lblTerminal.Size = new System.Drawing.Size(90, 19);
-            this.lblTerminal.TabIndex = 14;
-            this.lblTerminal.Text = "A4-Drucker:";
+            this.lblLieferscheinPrinter.AutoSize = true;
+            this.lblLieferscheinPrinter.Location = new System.Drawing.Point(34, 224);
+            this.lblLieferscheinPrinter.Name = "lblLieferscheinPrinter";
+            this.lblLieferscheinPrinter.Size = new System.Drawing.Size(90, 19);
+            this.lblLieferscheinPrinter.TabIndex = 14;
+            this.lblLieferscheinPrinter.Text = "A4-Drucker:";
             // 
             // lblBonPrinter
             // 
@@ -894,7 +894,7 @@ namespace KasseAdministration
             this.Controls.Add(this.chkBondruck);
             this.Controls.Add(this.cmbLieferscheinDrucker);
             this.Controls.Add(this.cmbBonPrinter);
-            this.Controls.Add(this.lblTerminal);
+            this.Controls.Add(this.lblLieferscheinPrinter);
             this.Controls.Add(this.lblBonPrinter);
             this.Font = new System.Drawing.Font("Roboto", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(4);
