@@ -32,7 +32,7 @@ namespace KasseAdministration
         private System.Windows.Forms.CheckBox chkLieferscheinCopyPrinter;
         private System.Windows.Forms.CheckBox chkLieferscheinCopies;
         private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label lblPrintName;
         private System.Windows.Forms.ComboBox cmbPrintName;
         private System.Windows.Forms.Button btnRefreshPrinterList;
         private System.Windows.Forms.Button btnBonPrinter;
@@ -428,7 +428,7 @@ namespace KasseAdministration
             this.chkLieferscheinCopyPrinter = new System.Windows.Forms.CheckBox();
             this.chkLieferscheinCopies = new System.Windows.Forms.CheckBox();
             this.btnSave = new System.Windows.Forms.Button();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lblPrintName = new System.Windows.Forms.Label();
             this.cmbPrintName = new System.Windows.Forms.ComboBox();
             this.btnRefreshPrinterList = new System.Windows.Forms.Button();
             this.btnBonPrinter = new System.Windows.Forms.Button();
@@ -662,14 +662,14 @@ namespace KasseAdministration
             this.btnSave.Text = "Speichern";
             this.btnSave.UseVisualStyleBackColor = true;
             // 
-            // label5
+            // lblPrintName
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(14, 386);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(156, 19);
-            this.label5.TabIndex = 32;
-            this.label5.Text = "Name im Adressfeld:";
+            this.lblPrintName.AutoSize = true;
+            this.lblPrintName.Location = new System.Drawing.Point(14, 386);
+            this.lblPrintName.Name = "lblPrintName";
+            this.lblPrintName.Size = new System.Drawing.Size(156, 19);
+            this.lblPrintName.TabIndex = 32;
+            this.lblPrintName.Text = "Name im Adressfeld:";
             // 
             // cmbPrintName
             // 
@@ -876,7 +876,7 @@ namespace KasseAdministration
             this.Controls.Add(this.btnBonPrinter);
             this.Controls.Add(this.btnRefreshPrinterList);
             this.Controls.Add(this.cmbPrintName);
-            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lblPrintName);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.lblLieferscheinCopies);
             this.Controls.Add(this.numLieferscheinCopies);
