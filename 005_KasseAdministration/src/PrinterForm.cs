@@ -43,7 +43,7 @@ namespace KasseAdministration
         private System.Windows.Forms.ComboBox cmbUnterschrift;
         private System.Windows.Forms.Label lblUnterschrift;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblFootText;
         private System.Windows.Forms.Label lblHeadText;
         private System.Windows.Forms.TextBox txtOfflineHead;
         private System.Windows.Forms.TextBox txtOfflineFoot;
@@ -439,7 +439,7 @@ namespace KasseAdministration
             this.cmbUnterschrift = new System.Windows.Forms.ComboBox();
             this.lblUnterschrift = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblFootText = new System.Windows.Forms.Label();
             this.lblHeadText = new System.Windows.Forms.Label();
             this.txtOfflineHead = new System.Windows.Forms.TextBox();
             this.txtOfflineFoot = new System.Windows.Forms.TextBox();
@@ -768,14 +768,14 @@ namespace KasseAdministration
             this.panel1.Size = new System.Drawing.Size(1, 495);
             this.panel1.TabIndex = 42;
             // 
-            // label1
+            // lblFootText
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(792, 326);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(67, 19);
-            this.label1.TabIndex = 49;
-            this.label1.Text = "Fußtext:";
+            this.lblFootText.AutoSize = true;
+            this.lblFootText.Location = new System.Drawing.Point(792, 326);
+            this.lblFootText.Name = "lblFootText";
+            this.lblFootText.Size = new System.Drawing.Size(67, 19);
+            this.lblFootText.TabIndex = 49;
+            this.lblFootText.Text = "Fußtext:";
             // 
             // lblHeadText
             // 
@@ -859,7 +859,7 @@ namespace KasseAdministration
             this.ClientSize = new System.Drawing.Size(1378, 562);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.btnOfflineDeleteImage);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblFootText);
             this.Controls.Add(this.lblHeadText);
             this.Controls.Add(this.txtOfflineHead);
             this.Controls.Add(this.txtOfflineFoot);
