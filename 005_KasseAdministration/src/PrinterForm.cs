@@ -51,7 +51,7 @@ namespace KasseAdministration
         private System.Windows.Forms.Button btnOfflineCHooseFile;
         private System.Windows.Forms.PictureBox picOffline;
         private System.Windows.Forms.Button btnOfflineDeleteImage;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblFootTextHint;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace KasseAdministration
             this.btnOfflineCHooseFile = new System.Windows.Forms.Button();
             this.picOffline = new System.Windows.Forms.PictureBox();
             this.btnOfflineDeleteImage = new System.Windows.Forms.Button();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblFootTextHint = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.numBonCopies)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numLieferscheinCopies)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picOffline)).BeginInit();
@@ -843,21 +843,21 @@ namespace KasseAdministration
             this.btnOfflineDeleteImage.Text = "Grafik löschen";
             this.btnOfflineDeleteImage.UseVisualStyleBackColor = true;
             // 
-            // label2
+            // lblFootTextHint
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(863, 477);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(324, 19);
-            this.label2.TabIndex = 51;
-            this.label2.Text = "Bitte maximal 5 Zeilen im Fußtext ausgeben.";
+            this.lblFootTextHint.AutoSize = true;
+            this.lblFootTextHint.Location = new System.Drawing.Point(863, 477);
+            this.lblFootTextHint.Name = "lblFootTextHint";
+            this.lblFootTextHint.Size = new System.Drawing.Size(324, 19);
+            this.lblFootTextHint.TabIndex = 51;
+            this.lblFootTextHint.Text = "Bitte maximal 5 Zeilen im Fußtext ausgeben.";
             // 
             // PrinterForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 19F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1378, 562);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblFootTextHint);
             this.Controls.Add(this.btnOfflineDeleteImage);
             this.Controls.Add(this.lblFootText);
             this.Controls.Add(this.lblHeadText);
