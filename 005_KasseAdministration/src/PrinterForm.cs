@@ -42,7 +42,7 @@ namespace KasseAdministration
         private System.Windows.Forms.WebBrowser webBrowser1;
         private System.Windows.Forms.ComboBox cmbUnterschrift;
         private System.Windows.Forms.Label lblUnterschrift;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel pnlSeparator;
         private System.Windows.Forms.Label lblFootText;
         private System.Windows.Forms.Label lblHeadText;
         private System.Windows.Forms.TextBox txtOfflineHead;
@@ -438,7 +438,7 @@ namespace KasseAdministration
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
             this.cmbUnterschrift = new System.Windows.Forms.ComboBox();
             this.lblUnterschrift = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlSeparator = new System.Windows.Forms.Panel();
             this.lblFootText = new System.Windows.Forms.Label();
             this.lblHeadText = new System.Windows.Forms.Label();
             this.txtOfflineHead = new System.Windows.Forms.TextBox();
@@ -760,13 +760,13 @@ namespace KasseAdministration
             this.lblUnterschrift.TabIndex = 41;
             this.lblUnterschrift.Text = "Unterschrift:";
             // 
-            // panel1
+            // pnlSeparator
             // 
-            this.panel1.BackColor = System.Drawing.Color.Black;
-            this.panel1.Location = new System.Drawing.Point(785, 18);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(1, 495);
-            this.panel1.TabIndex = 42;
+            this.pnlSeparator.BackColor = System.Drawing.Color.Black;
+            this.pnlSeparator.Location = new System.Drawing.Point(785, 18);
+            this.pnlSeparator.Name = "pnlSeparator";
+            this.pnlSeparator.Size = new System.Drawing.Size(1, 495);
+            this.pnlSeparator.TabIndex = 42;
             // 
             // lblFootText
             // 
@@ -866,7 +866,7 @@ namespace KasseAdministration
             this.Controls.Add(this.txtOfflineFilename);
             this.Controls.Add(this.btnOfflineCHooseFile);
             this.Controls.Add(this.picOffline);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.pnlSeparator);
             this.Controls.Add(this.lblUnterschrift);
             this.Controls.Add(this.cmbUnterschrift);
             this.Controls.Add(this.webBrowser1);
