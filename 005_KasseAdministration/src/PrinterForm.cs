@@ -39,7 +39,7 @@ namespace KasseAdministration
         private System.Windows.Forms.Button btnBonCopyPrinter;
         private System.Windows.Forms.Button btnLieferscheinPrinter;
         private System.Windows.Forms.Button btnLieferscheinCopyPrinter;
-        private System.Windows.Forms.WebBrowser webBrowser1;
+        private System.Windows.Forms.WebBrowser webPageSetup;
         private System.Windows.Forms.ComboBox cmbUnterschrift;
         private System.Windows.Forms.Label lblUnterschrift;
         private System.Windows.Forms.Panel pnlSeparator;
@@ -63,7 +63,7 @@ namespace KasseAdministration
 
             // The hidden browser needs a loaded document before ShowPageSetupDialog can be called
             // from OpenPrinterDialog.
-            webBrowser1.Navigate("about:blank");
+            webPageSetup.Navigate("about:blank");
 
             this.FormClosed += (object o, FormClosedEventArgs e) => {
                 // Clears the main window's reference so it does not keep a closed form.
@@ -325,7 +325,7 @@ namespace KasseAdministration
             // browser applies to it.
             Valnezo.Machine.PrinterSetter.SetDefaultPrinter(Printer);
 
-            this.webBrowser1.ShowPageSetupDialog();
+            this.webPageSetup.ShowPageSetupDialog();
         }
 
         private void ApplySelection(Object sender, EventArgs e) {
@@ -435,7 +435,7 @@ namespace KasseAdministration
             this.btnBonCopyPrinter = new System.Windows.Forms.Button();
             this.btnLieferscheinPrinter = new System.Windows.Forms.Button();
             this.btnLieferscheinCopyPrinter = new System.Windows.Forms.Button();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webPageSetup = new System.Windows.Forms.WebBrowser();
             this.cmbUnterschrift = new System.Windows.Forms.ComboBox();
             this.lblUnterschrift = new System.Windows.Forms.Label();
             this.pnlSeparator = new System.Windows.Forms.Panel();
@@ -729,14 +729,14 @@ namespace KasseAdministration
             this.btnLieferscheinCopyPrinter.Text = "Einstellungen";
             this.btnLieferscheinCopyPrinter.UseVisualStyleBackColor = true;
             // 
-            // webBrowser1
+            // webPageSetup
             // 
-            this.webBrowser1.Location = new System.Drawing.Point(299, 487);
-            this.webBrowser1.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowser1.Name = "webBrowser1";
-            this.webBrowser1.Size = new System.Drawing.Size(75, 55);
-            this.webBrowser1.TabIndex = 39;
-            this.webBrowser1.Visible = false;
+            this.webPageSetup.Location = new System.Drawing.Point(299, 487);
+            this.webPageSetup.MinimumSize = new System.Drawing.Size(20, 20);
+            this.webPageSetup.Name = "webPageSetup";
+            this.webPageSetup.Size = new System.Drawing.Size(75, 55);
+            this.webPageSetup.TabIndex = 39;
+            this.webPageSetup.Visible = false;
             // 
             // cmbUnterschrift
             // 
@@ -869,7 +869,7 @@ namespace KasseAdministration
             this.Controls.Add(this.pnlSeparator);
             this.Controls.Add(this.lblUnterschrift);
             this.Controls.Add(this.cmbUnterschrift);
-            this.Controls.Add(this.webBrowser1);
+            this.Controls.Add(this.webPageSetup);
             this.Controls.Add(this.btnLieferscheinCopyPrinter);
             this.Controls.Add(this.btnLieferscheinPrinter);
             this.Controls.Add(this.btnBonCopyPrinter);
