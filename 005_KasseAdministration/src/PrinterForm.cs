@@ -252,7 +252,7 @@ namespace KasseAdministration
             // The first flag ends the loop on success. The second is set when the user picks
             // Cancel in the error dialog.
             Boolean savePictureRemoteStorage = false,
-                retrySavePictureRemoteStorage = false;
+                cancelSavePictureRemoteStorage = false;
             
             // Repeats the upload until it succeeds or the user cancels. Retry leaves both flags
             // false and loops again.
@@ -288,7 +288,7 @@ namespace KasseAdministration
                 {
                     // Cancel yields true, which ends the loop and skips the local save below.
                     // Retry yields false and loops again.
-                    retrySavePictureRemoteStorage = MessageBox.Show(
+                    cancelSavePictureRemoteStorage = MessageBox.Show(
                         this,
                         "Beim Übertragen der Standorteinstellungen auf die Webplattform trat ein Fehler auf.\n\nErneut versuchen?",
                         "Fehler",
@@ -298,10 +298,10 @@ namespace KasseAdministration
 
                     continue;
                 }
-            } while( (!savePictureRemoteStorage) && (!retrySavePictureRemoteStorage) );
+            } while( (!savePictureRemoteStorage) && (!cancelSavePictureRemoteStorage) );
             // Local logo and texts are only updated after the terminal record on the web platform
             // was updated.
-            if (retrySavePictureRemoteStorage)
+            if (cancelSavePictureRemoteStorage)
             {
                 return;
             }
