@@ -203,8 +203,7 @@ namespace KasseAdministration
                         {
                             // The image is loaded straight from the chosen file. Any load failure
                             // keeps the previous logo and file name.
-                            System.Drawing.Image image = System.Drawing.Image.FromFile(dialog.FileName);
-                            picOffline.Image = image;
+                            picOffline.Image = System.Drawing.Image.FromFile(dialog.FileName);
                             txtOfflineFilename.Text = dialog.FileName;
                         }
                         catch
