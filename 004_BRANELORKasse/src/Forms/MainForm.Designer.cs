@@ -22,8 +22,8 @@ namespace BRANELOR.Kasse.Forms
             this.picLogo = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnSupport = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.lblVersion = new System.Windows.Forms.Label();
+            this.btnAdministration = new System.Windows.Forms.Button();
             this.kasseMenuPanel1 = new BRANELOR.Kasse.Forms.KasseMenuPanel();
             this.mainMenuPanel1 = new BRANELOR.Kasse.Forms.MainMenuPanel();
             this.pnlLogin = new BRANELOR.Kasse.Forms.LoginPanel();
@@ -67,17 +67,17 @@ namespace BRANELOR.Kasse.Forms
             this.btnSupport.UseVisualStyleBackColor = true;
             this.btnSupport.Click += new System.EventHandler(this.btnSupport_Click);
             // 
-            // label1
+            // lblVersion
             // 
-            resources.ApplyResources(this.label1, "label1");
-            this.label1.Name = "label1";
+            resources.ApplyResources(this.lblVersion, "lblVersion");
+            this.lblVersion.Name = "lblVersion";
             // 
-            // button1
+            // btnAdministration
             // 
-            resources.ApplyResources(this.button1, "button1");
-            this.button1.Name = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            resources.ApplyResources(this.btnAdministration, "btnAdministration");
+            this.btnAdministration.Name = "btnAdministration";
+            this.btnAdministration.UseVisualStyleBackColor = true;
+            this.btnAdministration.Click += new System.EventHandler(this.btnAdministration_Click);
             // 
             // kasseMenuPanel1
             // 
@@ -115,8 +115,8 @@ namespace BRANELOR.Kasse.Forms
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(239)))), ((int)(((byte)(242)))));
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.btnAdministration);
+            this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.btnSupport);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.picLogo);
@@ -150,7 +150,7 @@ namespace BRANELOR.Kasse.Forms
         private KundenPanel pnlKunden;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button btnSupport;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Label lblVersion;
+        private System.Windows.Forms.Button btnAdministration;
     }
 }

@@ -66,7 +66,7 @@ namespace BRANELOR.Kasse.Forms
         public MainForm()
         {
             InitializeComponent();
-            this.label1.Text = Global.Version + "[" + Global.BuildDate + "]";
+            this.lblVersion.Text = Global.Version + "[" + Global.BuildDate + "]";
             // Features are read in the constructor, before any panel or menu rights are applied.
             TryUpdateLicense();
             this.picLogo.Image = Global.FromBase64String(Print.logo);
@@ -294,7 +294,7 @@ namespace BRANELOR.Kasse.Forms
             if (suppf.ShowDialog(this) == DialogResult.Retry) System.Windows.Forms.Application.Restart();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnAdministration_Click(object sender, EventArgs e)
         {
             using(var admin = new AdminForm())
             {
