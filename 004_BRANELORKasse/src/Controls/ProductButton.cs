@@ -71,7 +71,7 @@ namespace BRANELOR.Kasse.Controls
             // two places and formatted in the current culture with no fixed number of decimals. Example: net 10
             // at rate 19 gives 11.9, shown under a German culture as "11,9 €/" plus the unit, not
             // "11,90".
-            lblPrice.Text = string.Format("{0} €/" + Core.volumeUnit, (double)Math.Round(price * (1 + ((decimal)KaufProzess.Steuersatz / 100m)), 2, MidpointRounding.AwayFromZero));
+            lblPrice.Text = string.Format("{0} €/" + Core.volumeUnit, (double)Math.Round(price * (1 + (KaufProzess.Steuersatz / 100m)), 2, MidpointRounding.AwayFromZero));
 
             // A null image keeps the placeholder set in InitializeComponent.
             if (image != null)
