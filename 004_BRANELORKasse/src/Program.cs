@@ -430,7 +430,7 @@ namespace BRANELOR
                                     // number_offset is read as UInt32 and widened to the ulong
                                     // setting.
                                     Valnezo.Configuration.Terminal.orderNumberOffset = reader.GetUInt32("number_offset");
-                                    Valnezo.Configuration.Terminal.standortnummer = (int)reader.GetUInt16("terminal_number");
+                                    Valnezo.Configuration.Terminal.standortnummer = reader.GetUInt16("terminal_number");
                                 }
                             }
                             // Closed before Release so the connection is handed back with no open
