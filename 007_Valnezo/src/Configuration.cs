@@ -676,13 +676,13 @@ namespace Valnezo
             public byte volumeDecimals
             {
                 get { return (byte)GetInt("volumeDecimals", 2); }
-                set { Set("volumeDecimals", (int)value); }
+                set { Set("volumeDecimals", value); }
             }
 
             public byte volumeMaxDecimalsBefore
             {
                 get { return (byte)GetInt("volumeMaxDecimalsBefore", 2); }
-                set { Set("volumeMaxDecimalsBefore", (int)value); }
+                set { Set("volumeMaxDecimalsBefore", value); }
             }
 
             /// <summary>
