@@ -86,7 +86,7 @@ namespace Valnezo.LocalDatabase
                 Query = query;
                 List<DbParameter> temp = new List<DbParameter>();
                 for (int i = 0; i < parameter.Count; i++)
-                    temp.Add((DbParameter)parameter[i].Clone());
+                    temp.Add(parameter[i].Clone());
                 Parameters = temp;
             }
 

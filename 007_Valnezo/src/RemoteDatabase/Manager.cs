@@ -93,7 +93,7 @@ namespace Valnezo.RemoteDatabase
                 {
                     // The parameters are cloned so that later changes to the command do not alter
                     // what listeners already received.
-                    copy.Add((DbParameter)parameter[i].Clone());
+                    copy.Add(parameter[i].Clone());
                 }
                 Parameters = copy;
             }
