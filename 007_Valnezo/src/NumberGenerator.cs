@@ -61,7 +61,7 @@ namespace Valnezo
                         // The unboxing is checked in order: as long, then as ulong. If the boxed
                         // value has any other type, the cast throws and the catch uses the
                         // customer offset.
-                        offset = Math.Max((long)(ulong)scalar, (long)Configuration.Terminal.customerNumberOffset);
+                        offset = Math.Max((long)(ulong)scalar, Configuration.Terminal.customerNumberOffset);
                     }
                     catch
                     {
@@ -129,7 +129,7 @@ namespace Valnezo
                         scalar = Configuration.Terminal.deliveryNumberOffset;
                     try
                     {
-                        offset = Math.Max((long)(ulong)scalar, (long)Configuration.Terminal.deliveryNumberOffset);
+                        offset = Math.Max((long)(ulong)scalar, Configuration.Terminal.deliveryNumberOffset);
                     }
                     catch
                     {
@@ -137,7 +137,7 @@ namespace Valnezo
                         {
                             // This second attempt handles a MAX value that comes back as a signed
                             // long instead of an unsigned one.
-                            offset = Math.Max((long)scalar, (long)Configuration.Terminal.deliveryNumberOffset);
+                            offset = Math.Max((long)scalar, Configuration.Terminal.deliveryNumberOffset);
                         }
                         catch
                         {
