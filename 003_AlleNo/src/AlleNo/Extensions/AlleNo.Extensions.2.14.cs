@@ -24,8 +24,8 @@ namespace AlleNo.Extensions
             for (int index = 0, position = 0; index < data.Length; index++)
             {
                 var current = data[index];
-                characters[position++] = ToHexChar(current & 0x0F, upperCase);
                 characters[position++] = ToHexChar(current >> 4, upperCase);
+                characters[position++] = ToHexChar(current & 0x0F, upperCase);
             }
 
             return new string(characters);
