@@ -119,7 +119,7 @@ namespace AlleNo.Extensions
         return source;
       if (type.IsArray)
       {
-        Type elementType = Type.GetType(type.FullName.Replace(gfvgif.fmuscf(gfviil.cnjjig("", 60380), gfviii.cnjjhw(1071)), string.Empty));
+        Type elementType = type.GetElementType();
         Array sourceArray = source as Array;
         Array copy = Array.CreateInstance(elementType, sourceArray.Length);
         for (int index = 0; index < sourceArray.Length; ++index)
