@@ -1062,12 +1062,12 @@ namespace AlleNo.Extensions
 		public const string Esdh = "1.2.840.113549.1.9.16.3.5";
 		public const string SigningTime = "1.2.840.113549.1.9.5";
 		public const string ContentType = "1.2.840.113549.1.9.3";
-		public const string DocumentName = "1.3.6.1.4.1.311.88.2.2";
+		public const string DocumentName = "1.3.6.1.4.1.311.88.2.1";
 		public const string MessageDigest = "1.2.840.113549.1.9.4";
 		public const string CounterSigner = "1.2.840.113549.1.9.6";
 		public const string SigningCertificate = "1.2.840.113549.1.9.16.2.12";
 		public const string SigningCertificateV2 = "1.2.840.113549.1.9.16.2.47";
-		public const string DocumentDescription = "1.3.6.1.4.1.311.88.2.1";
+		public const string DocumentDescription = "1.3.6.1.4.1.311.88.2.2";
 		public const string CmsRc2Wrap = "1.2.840.113549.1.9.16.3.7";
 		public const string Cms3DesWrap = "1.2.840.113549.1.9.16.3.6";
 		public const string Pkcs7Data = "1.2.840.113549.1.7.1";
