@@ -32,7 +32,7 @@ namespace AlleNo.Extensions
             // Each platform branch falls through to the next check when its reader returns null.
             if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
             {
-                OperatingSystemInfo os = OperatingSystemInfo.GetLegacyLinux();
+                OperatingSystemInfo os = OperatingSystemInfo.GetLegacyApple();
                 if (os != null)
                 {
                     return os;
@@ -41,7 +41,7 @@ namespace AlleNo.Extensions
 
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
             {
-                OperatingSystemInfo os = OperatingSystemInfo.GetLegacyApple();
+                OperatingSystemInfo os = OperatingSystemInfo.GetLegacyLinux();
                 if (os != null)
                 {
                     return os;
