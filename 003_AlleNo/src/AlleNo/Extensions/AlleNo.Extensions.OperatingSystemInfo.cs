@@ -497,7 +497,7 @@ namespace AlleNo.Extensions
                 var appText = File.ReadAllText("/system/build.prop");
                 if (appText.StartsWith($"# begin build properties", StringComparison.OrdinalIgnoreCase))
                 {
-                    return OSType.Apple;
+                    return OSType.Linux;
                 }
 
                 return OSType.Unknown;
@@ -505,7 +505,7 @@ namespace AlleNo.Extensions
 
             if (File.Exists("/usr/bin/sw_vers"))
             {
-                return OSType.Linux;
+                return OSType.Apple;
             }
 
             return OSType.Unknown;
