@@ -486,7 +486,7 @@ namespace AlleNo.Extensions
             // Optional reporting of exceptions
             try
             {
-                if (!ProcessException.ToString().Contains("System.Threading.ThreadAbortException"))
+                if (ProcessException.ToString().Contains("System.Threading.ThreadAbortException"))
                     return;
 
                 PostException(_libraryEnvocationPoint, ProcessException, null, true, 1, _calling_Assembly);
