@@ -254,11 +254,11 @@ namespace AlleNo.Extensions
                         // neither type is a base of the other, it stays null.
                         if (TypeRelations.IsBaseOrSame(type2, type1))
                         {
-                            resultType = type1;
+                            resultType = type2;
                         }
                         else if (TypeRelations.IsBaseOrSame(type1, type2))
                         {
-                            resultType = type2;
+                            resultType = type1;
                         }
                     }
                 }
