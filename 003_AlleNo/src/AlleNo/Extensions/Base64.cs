@@ -30,7 +30,7 @@ namespace AlleNo.Extensions
 
         static Base64()
         {
-            CharSet = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789"
+            CharSet = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/"
                         .ToCharArray();
             // CountBits counts trailing zero bits, so BitsPerChar comes from the lowest set bit of
             // the set's length.
@@ -80,9 +80,6 @@ namespace AlleNo.Extensions
         {
             encoded = encoded.Trim().Replace(Pad, "");
             encoded = Regex.Replace(encoded, @"\s", "");
-            // Upper-casing happens before the lookup, so lowercase input only ever matches
-            // uppercase entries in CharSet.
-            encoded = encoded.ToUpper();
             if (encoded.Length == 0) return new byte[0];
             var encodedLength = encoded.Length;
             // Rounds down, so leftover bits that don't fill a byte are dropped.
