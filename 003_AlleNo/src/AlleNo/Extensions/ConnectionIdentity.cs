@@ -155,7 +155,7 @@ namespace AlleNo.Extensions
                     connectionBuilder.Append(
                         "; Password=");
 
-                    connectionBuilder.Append(m_password);
+                    connectionBuilder.Append(Escape(m_password));
                 }
                 while (false);
 
@@ -171,7 +171,7 @@ namespace AlleNo.Extensions
                     connectionBuilder.Append(
                         m_userId.Length == 0
                             ? "*"
-                            : m_userId
+                            : Escape(m_userId)
                     );
                 }
                 while (false);
@@ -188,7 +188,7 @@ namespace AlleNo.Extensions
                     connectionBuilder.Append(
                         m_model.Length == 0
                             ? "*"
-                            : m_model
+                            : Escape(m_model)
                     );
                 }
                 while (false);
@@ -242,7 +242,9 @@ namespace AlleNo.Extensions
             ConnectionIdentity identity
                 = new ConnectionIdentity();
 
-            string[] connectionExcerpts = connectionString.Split(';');
+            // A semicolon inside a quoted value (see Escape) does not end the member.
+            string[] connectionExcerpts = System.Text.RegularExpressions.Regex.Split(
+                connectionString, "(?<!=\"(?:[^\"]|\"\")*);");
 
             for (int i = 0; i < connectionExcerpts.Length; ++i)
             {
@@ -257,11 +259,14 @@ namespace AlleNo.Extensions
                         continue;
                 }
 
-                string[] keyValuePair = connectionExcerpt.Split('=');
+                // Only the first equals sign ends the key; the value may hold more.
+                string[] keyValuePair = connectionExcerpt.Split(new[] { '=' }, 2);
 
                 if (keyValuePair.Length != 2)
                     throw new ArgumentException(
                         "Expected a key-value pair");
+
+                keyValuePair[1] = Unescape(keyValuePair[1]);
 
                 switch (keyValuePair[0].ToLowerInvariant())
                 {
@@ -304,6 +309,32 @@ namespace AlleNo.Extensions
             }
 
             return identity;
+        }
+
+        /// <summary>
+        /// Encloses a value that holds a semicolon or a double quote, or starts or ends with white
+        /// space, in double quotes and doubles each double quote inside, so that
+        /// <see cref="Parse"/> reads it back whole.
+        /// </summary>
+
+        private static string Escape(string value)
+        {
+            if (value.IndexOfAny(new[] { ';', '"' }) < 0 && value.Trim() == value)
+                return value;
+
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
+
+        /// <summary>
+        /// Reverses <see cref="Escape"/> for a value that is enclosed in double quotes.
+        /// </summary>
+
+        private static string Unescape(string value)
+        {
+            if (value.Length < 2 || value[0] != '"' || value[value.Length - 1] != '"')
+                return value;
+
+            return value.Substring(1, value.Length - 2).Replace("\"\"", "\"");
         }
 
         #endregion
