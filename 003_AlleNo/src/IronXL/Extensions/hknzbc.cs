@@ -21,6 +21,16 @@ namespace IronXL.Extensions
             return Next(0, maxValue);
         }
 
+        public override int Next(int minValue, int maxValue)
+        {
+            if (minValue > maxValue)
+            {
+                throw new ArgumentOutOfRangeException("minValue");
+            }
+
+            return (int)(minValue + (long)(NextDouble() * ((long)maxValue - minValue)));
+        }
+
         public override double NextDouble()
         {
             generator.NextBytes(buffer);
