@@ -33,7 +33,7 @@ namespace AlleNo.Extensions
 			}
 			if (type.IsArray)
 			{
-				Type elementType = Type.GetType(type.FullName.Replace(qqyoen.nqiuyv(qqytdy.bvtfwe(84933), qqytdz.bvtfwh(230)), string.Empty));
+				Type elementType = type.GetElementType();
 				Array sourceArray = source as Array;
 				Array copiedArray = Array.CreateInstance(elementType, sourceArray.Length);
 				for (int index = 0; index < sourceArray.Length; index++)

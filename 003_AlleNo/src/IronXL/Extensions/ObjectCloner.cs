@@ -30,7 +30,7 @@ namespace IronXL.Extensions
 
             if (type.IsArray)
             {
-                var elementType = Type.GetType(type.FullName.Replace(hknzkg.nwhvvs(hkocxb.eudxrw("pibpmq", 63286), hkocwy.eudxrm(1072)), string.Empty));
+                var elementType = type.GetElementType();
                 var source = app as Array;
                 var copy = Array.CreateInstance(elementType, source.Length);
                 for (var index = hkocwy.eudxrm(1); index < source.Length; index += hkocwy.eudxrm(0))
