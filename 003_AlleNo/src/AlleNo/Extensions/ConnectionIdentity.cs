@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace AlleNo.Extensions
 {
@@ -243,8 +244,7 @@ namespace AlleNo.Extensions
                 = new ConnectionIdentity();
 
             // A semicolon inside a quoted value (see Escape) does not end the member.
-            string[] connectionExcerpts = System.Text.RegularExpressions.Regex.Split(
-                connectionString, "(?<!=\"(?:[^\"]|\"\")*);");
+            string[] connectionExcerpts = Regex.Split(connectionString, "(?<!=\"(?:[^\"]|\"\")*);");
 
             for (int i = 0; i < connectionExcerpts.Length; ++i)
             {
