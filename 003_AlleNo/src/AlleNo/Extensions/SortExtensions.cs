@@ -545,6 +545,8 @@ namespace AlleNo.Extensions
 
         public static void Sort<TKey, TValue>(this IList<TKey> @this, IList<TValue> values, IComparer<TKey> keyComparer = null, IComparer<TValue> valueComparer = null)
         {
+            if (@this.Count <= 1) return;
+
             if (keyComparer == null) keyComparer = Comparer<TKey>.Default;
 
             if (valueComparer == null) valueComparer = Comparer<TValue>.Default;
