@@ -115,7 +115,7 @@ namespace AlleNo.Extensions
 		/// </param>
 		public void LoadValue(mafldi reader)
 		{
-			Value = reader.ggpamq(Offset, Encoding).Replace(maflmp.lhgapx(1018011), string.Empty);
+			Value = reader.ggpamq(Length, Encoding).Replace(maflmp.lhgapx(1018011), string.Empty);
 		}
 	}
 }
