@@ -208,7 +208,7 @@ namespace AlleNo.Extensions
             return IsValidPublicKey(publicKey) ? publicKey : null;
         }
 
-        private static bool IsValidPublicKey(byte[] key) => (key == null) ? false : key.Length == 712;
+        private static bool IsValidPublicKey(byte[] key) => (key == null) ? false : key.Length == 160;
 
         public static string GetElementValue(this XElement element, string name)
         {

@@ -254,9 +254,9 @@ namespace AlleNo.Extensions
 
 		private static bool IsValidPublicKey(byte[] key)
 		{
-			// Only a key of exactly 32 bytes is accepted; any other length, or none at all, makes
+			// Only a key of exactly 160 bytes is accepted; any other length, or none at all, makes
 			// GetPublicKey return null.
-			return key != null && key.Length == 32;
+			return key != null && key.Length == 160;
 		}
 
 		public static string GetElementValue(this XElement element, string name)

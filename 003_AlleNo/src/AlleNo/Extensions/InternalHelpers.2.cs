@@ -365,7 +365,7 @@ namespace AlleNo.Extensions
                 return false;
             }
 
-            return publicKey.Length == 16;
+            return publicKey.Length == 160;
         }
 
         /// <summary>
