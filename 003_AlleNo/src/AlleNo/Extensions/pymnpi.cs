@@ -24,11 +24,9 @@ namespace AlleNo.Extensions {
         // and returns without data when it is null.
         systemInformation = LicenseServices.Current.GetService(typeof(ISystemInformation)) as ISystemInformation;
         collectors = new System.Collections.Generic.List<pymnoy>();
+        AddSystemInformation(systemData);
 
-        // System identifiers are added only when memory collection is also on, since
-        // AddSystemInformation is called from this branch alone.
         if (reportOptions.CollectMemoryInformation) {
-          AddSystemInformation(systemData);
           collectors.Add(new pymnpe(systemData));
         }
 
