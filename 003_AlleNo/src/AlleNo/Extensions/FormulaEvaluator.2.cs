@@ -282,9 +282,9 @@ namespace AlleNo.Extensions
                         break;
                     case NumericKind.ULong:
                         value = literal.Value;
-                        // ULong constants are read as Int64 bits, so they are reinterpreted before
-                        // conversion.
-                        converted = Convert.ToDecimal((ulong)value.Int64Value);
+                        // ULong constants are read as UInt64, so values above long.MaxValue stay
+                        // positive.
+                        converted = Convert.ToDecimal(value.UInt64Value);
                         break;
                     case NumericKind.Long:
                         value = literal.Value;

@@ -75,7 +75,7 @@ namespace AlleNo.Extensions
 					value = constant.baqldg;
 					// This kind's 64-bit value is read as unsigned, so values above long.MaxValue
 					// stay positive instead of turning negative.
-					converted = System.Convert.ToDecimal((ulong)value.bnxytn);
+					converted = System.Convert.ToDecimal(value.bnxyto);
 					break;
 				case 6:
 					value = constant.baqldg;
