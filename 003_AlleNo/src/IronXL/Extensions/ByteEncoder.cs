@@ -2,7 +2,7 @@ namespace IronXL.Extensions;
 
 internal sealed class ByteEncoder
 {
-	private static readonly char[] Alphabet;
+	private static readonly char[] Alphabet = "0123456789ABCDEF".ToCharArray();
 
 	private ByteEncoder()
 	{
