@@ -89,7 +89,12 @@ internal class CellFont : vnhuqh
 					return;
 				}
 			}
-			// For non-XSSF styles or fonts the new font is applied without the colour being set.
+			// For non-XSSF styles or fonts the colour is set only in a binary workbook, as a palette
+			// index.
+			if (bgrnnu is NPOI.HSSF.UserModel.HSSFWorkbook)
+			{
+				newFont.Color = vnhupt.uljrjx(phvgui, rgb);
+			}
 			CellUtil.SetFont(bgrnnt, newFont);
 		}
 	}
@@ -107,8 +112,8 @@ internal class CellFont : vnhuqh
 				continue;
 			}
 			XSSFFont xssfFont = candidate as XSSFFont;
-			// Candidates that are not XSSF fonts are never colour-checked, so the first one whose
-			// attributes match is returned.
+			// XSSF fonts are compared by hex colour, fonts of a binary workbook by palette index; a
+			// candidate of another type is returned on its attributes alone.
 			if (xssfFont != null)
 			{
 				string candidateHex = ToHex(xssfFont.GetXSSFColor());
@@ -116,6 +121,10 @@ internal class CellFont : vnhuqh
 				{
 					continue;
 				}
+			}
+			else if (bgrnnu is NPOI.HSSF.UserModel.HSSFWorkbook && candidate.Color != vnhupt.uljrjx(phvgui, rgb))
+			{
+				continue;
 			}
 			return candidate;
 		}

@@ -60,8 +60,8 @@ namespace IronXL.Extensions
                 return;
             }
 
-            // A new font is created only when no font matches. Its colour is set only on the
-            // yexqqe/yexqrd/yexqsi path.
+            // A new font is created only when no font matches. Its colour is set on the
+            // yexqqe/yexqrd/yexqsi path, and as a palette index in a binary workbook.
             yexoyc newFont = fgwswv(oshtvq);
             if (oshtvq.CellStyle is yexqqe && newFont is yexqrd xssfFont && oshtvq is yexqsi xssfCell)
             {
@@ -69,12 +69,16 @@ namespace IronXL.Extensions
                 yexquy.yemujr(oshtvq, xssfCell, newFont);
                 return;
             }
+            if ((object)dmwjlq.axfbol is NPOI.HSSF.UserModel.HSSFWorkbook)
+            {
+                newFont.vldvog = yexmqw.trllkc(dmwjlq, rgb);
+            }
             yexowb.tvpuev(oshtvq, oshtvq, newFont);
         }
 
         /// <summary>
-        /// Returns the first font whose look matches the cell's current font and, for yexqrd fonts,
-        /// whose colour also matches. Returns null when none matches.
+        /// Returns the first font whose look matches the cell's current font and, for yexqrd fonts
+        /// and fonts of a binary workbook, whose colour also matches. Returns null when none matches.
         /// </summary>
         private yexoyc FindFont(byte[] rgbBytes)
         {
@@ -95,8 +99,9 @@ namespace IronXL.Extensions
                     continue;
                 }
 
-                // Colour is compared only for yexqrd fonts. Any other font that matches on the
-                // properties above is returned whatever its colour.
+                // yexqrd fonts are compared by colour string, fonts of a binary workbook by palette
+                // index. A font of another format that matches on the properties above is returned
+                // as is.
                 if (font is yexqrd xssfFont)
                 {
                     string xssfColor = GetColorString(xssfFont.aaue());
@@ -104,6 +109,10 @@ namespace IronXL.Extensions
                     {
                         continue;
                     }
+                }
+                else if ((object)dmwjlq.axfbol is NPOI.HSSF.UserModel.HSSFWorkbook && font.vldvog != yexmqw.trllkc(dmwjlq, rgbBytes))
+                {
+                    continue;
                 }
                 return font;
             }
