@@ -57,6 +57,8 @@ namespace IronXL.Extensions
 
             if (!(npmhmr.CellStyle is hkocph) || !(newFont is hkocqg cellFont) || !(npmhms is hkocrl fontsStyles))
             {
+                if (npmhms is NPOI.HSSF.UserModel.HSSFWorkbook)
+                    newFont.uaagyz = hknysj.pdbvnm(hdbewo, rgb);
                 hkoave.twyqxi(npmhmr, npmhms, newFont);
                 return;
             }
@@ -88,7 +90,11 @@ namespace IronXL.Extensions
                     continue;
 
                 if (!(font is hkocqg xssf))
+                {
+                    if (npmhms is NPOI.HSSF.UserModel.HSSFWorkbook && font.uaagyz != hknysj.pdbvnm(hdbewo, rgb))
+                        continue;
                     return font;
+                }
 
                 var oldColor = GetColorString(xssf.kaenyi());
                 if (string.Equals(newColor, oldColor, StringComparison.OrdinalIgnoreCase))
