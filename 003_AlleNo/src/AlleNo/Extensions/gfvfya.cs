@@ -190,6 +190,8 @@ namespace AlleNo.Extensions
                     ch = text[++index];
                     switch (ch)
                     {
+                        case '"':
+                        case '/':
                         case '\\':
                             target.Append(ch);
                             break;

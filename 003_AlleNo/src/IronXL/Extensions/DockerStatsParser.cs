@@ -293,6 +293,8 @@ namespace IronXL.Extensions
                     c = text[++position];
                     switch (c)
                     {
+                        case '"':
+                        case '/':
                         case '\\':
                             builder.Append(c);
                             break;
