@@ -110,7 +110,11 @@ namespace IronXL.Extensions
             if (count < 0 || buffer.Length - offset < count)
                 throw new ArgumentOutOfRangeException("count");
 
-            return osFile.Read(osPosition, buffer, offset, count);
+            int read = osFile.Read(osPosition, buffer, offset, count);
+
+            osPosition += read;
+
+            return read;
         }
 
         public override void Write(byte[] buffer, int offset, int count)
@@ -130,6 +134,8 @@ namespace IronXL.Extensions
                 throw new ArgumentOutOfRangeException("count");
             
             osFile.Write(osPosition, buffer, offset, count);
+
+            osPosition += count;
         }
         
         public int Read<T>(long position, out T structure) where T : struct
