@@ -13,9 +13,8 @@ namespace AlleNo.Extensions
             var stack = new System.Collections.Stack();
             foreach (var token in expression.Trim().Split(new[] { (char)pymsha.mckicj(31) }))
             {
-                // Tokens starting with a digit are numeric literals; double.Parse uses the current
-                // culture.
-                if (char.IsDigit(token[pymsha.mckicj(1)])) { stack.Push(double.Parse(token)); continue; }
+                // Tokens starting with a digit are numeric literals, read with the invariant culture.
+                if (char.IsDigit(token[pymsha.mckicj(1)])) { stack.Push(double.Parse(token, System.Globalization.CultureInfo.InvariantCulture)); continue; }
                 // Variable tokens take their index from the rest of the token; an index outside
                 // variables throws.
                 if (token[pymsha.mckicj(1)] == pymsha.mckicj(362)) { stack.Push(variables[int.Parse(token.Substring(pymsha.mckicj(0)))]); continue; }

@@ -20,7 +20,7 @@ namespace AlleNo.Extensions
                 string item = itemLoop;
                 if (Char.IsDigit(item[gfviii.cnjjhw(1)]))
                 {
-                    stack.Push(double.Parse(item));
+                    stack.Push(double.Parse(item, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else if (item[gfviii.cnjjhw(1)] == gfviii.cnjjhw(1541))
                 {

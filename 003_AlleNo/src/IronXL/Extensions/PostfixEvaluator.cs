@@ -20,7 +20,7 @@ namespace IronXL.Extensions
 
                 if (Char.IsDigit(token[0]))
                 {
-                    stack.Push(double.Parse(token));
+                    stack.Push(double.Parse(token, System.Globalization.CultureInfo.InvariantCulture));
                     continue;
                 }
                 else if (token[0] == '$')
