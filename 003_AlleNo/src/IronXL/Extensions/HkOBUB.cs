@@ -300,7 +300,7 @@ namespace IronXL.Extensions
         {
             int result = -1;
             string text = RemoveMarkerCharacters(cell);
-            text = qljucz(cell);
+            text = qljucz(text);
             if (!IsAllLetters(text))
             {
                 return result;
