@@ -163,7 +163,7 @@ namespace IronXL.Extensions
 
         public override int GetHashCode()
         {
-            return this.ToString().GetHashCode();
+            return System.StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.ToString());
         }
 
         // readonly fields
