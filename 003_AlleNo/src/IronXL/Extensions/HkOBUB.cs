@@ -371,7 +371,7 @@ namespace IronXL.Extensions
             int factor = hkocwy.eudxrm(0);
             for (int i = letters.Length - hkocwy.eudxrm(0); i >= hkocwy.eudxrm(1); i -= hkocwy.eudxrm(0))
             {
-                int value = (int)(char.GetNumericValue(letters[i]) - char.GetNumericValue((char)hkocwy.eudxrm(48)) + hkocwy.eudxrp(8));
+                int value = (int)(char.ToUpperInvariant(letters[i]) - hkocwy.eudxrm(48) + hkocwy.eudxrp(8));
                 result += value * factor;
                 factor *= hkocwy.eudxrm(47);
             }
