@@ -94,6 +94,7 @@ namespace IronXL.Extensions
             WriteWorkbookCode2();
             WriteSharedStringCode1();
             WriteSharedStringCode2();
+            this.xmlDocument.Save(stream);
             return true;
         }
 
