@@ -44,7 +44,7 @@ namespace IronXL.Extensions
                 
                 if (this._value != null)
                 {
-                    return !this._value.HasChildren;
+                    return this._value.HasChildren;
                 }
                 return false;
             }
