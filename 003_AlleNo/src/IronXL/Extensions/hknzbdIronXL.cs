@@ -22,7 +22,7 @@ namespace IronXL.Extensions
 
             string[] parts = text.Split(new char[]
             {
-                ','
+                '.'
             });
             int count = parts.Length;
             int? majorPart = ParsePart(parts[0]);

@@ -14,7 +14,7 @@ internal sealed class yexnbg
     private readonly int? revisionVersion;
 
     /// <summary>
-    /// Parses up to four comma-separated parts; parts past the fourth are ignored, and any part
+    /// Parses up to four dot-separated parts; parts past the fourth are ignored, and any part
     /// that fails to parse makes the whole result false with result null.
     /// </summary>
     public static bool xghyqb(string text, out yexnbg result)
@@ -26,8 +26,8 @@ internal sealed class yexnbg
             return false;
         }
 
-        // Splitting on commas, not dots, so "1,2" gives major 1 and minor 2.
-        string[] array = text.Split(',');
+        // Splitting on dots, so "1.2" gives major 1 and minor 2.
+        string[] array = text.Split('.');
         int length = array.Length;
 
         int? major = ParsePart(array[0]);
