@@ -240,7 +240,7 @@ namespace IronXL.Extensions
                 Dictionary<string, uint> idMap = new Dictionary<string, uint>();
                 foreach (IEG_Anchor ctAnchor in drawing.GetCTDrawing().CellAnchors)
                 {
-                    if (ctAnchor is CT_TwoCellAnchor anchor)
+                    if (ctAnchor is CT_TwoCellAnchor anchor && ctAnchor.picture != null)
                     {
                         XSSFClientAnchor newAnchor = new XSSFClientAnchor(
                             (int)anchor.from.colOff, (int)anchor.from.rowOff, (int)anchor.to.colOff, (int)anchor.to.rowOff,
