@@ -63,12 +63,16 @@ namespace AlleNo.Extensions {
                 key = cipherKey;
             }
             /// <summary>
-            /// Unlike encryption, there is no empty-key check here.
+            /// As in encryption, an empty key returns the text unchanged.
             /// </summary>
             public string jldtoh(string text) {
                 if (false == string.IsNullOrEmpty(text)) {
                 } else {
                     return string.Empty;
+                }
+                if (false == string.IsNullOrEmpty(key)) {
+                } else {
+                    return text;
                 }
                 var encrypted = new Babel.Licensing.Base32Encoding().Decode(text);
                 byte[] plain = null;

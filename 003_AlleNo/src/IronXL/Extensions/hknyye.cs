@@ -92,6 +92,11 @@ namespace IronXL.Extensions
                     return string.Empty;
                 }
 
+                if ((string.IsNullOrEmpty(password) ? 0 : 1) == 0)
+                {
+                    return text;
+                }
+
                 var encoder = new hknzag();
                 Byte[] encrypted = encoder.uiroay(text);
 
