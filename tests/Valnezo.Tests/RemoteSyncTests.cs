@@ -135,6 +135,20 @@ namespace Valnezo.Tests
         }
 
         [Fact]
+        public void OrderSync_PushesALocalCancellation()
+        {
+            Configuration.Sync.syncOrders = true;
+            Bestellung order = TestDb.NewOrder(TestDb.NewCustomer(), TestDb.NewProduct(100), "Storno");
+            Bestellung.Sync();
+            TestDb.Exec(TestDb.Remote, "UPDATE orders SET tstamp = NOW() - INTERVAL 1 HOUR WHERE id = @p0", order.Id);
+
+            Assert.True(order.DoStorno());
+            Bestellung.Sync();
+
+            Assert.Equal("1|" + Global.CurrentUser.Name, TestDb.Scalar(TestDb.Remote, "SELECT CONCAT(storno, '|', storno_user) FROM orders WHERE id = @p0", order.Id));
+        }
+
+        [Fact]
         public void BillSync_CopiesALocalBillWithItsOrdersToTheServer()
         {
             Configuration.Sync.syncBills = true;

@@ -1047,10 +1047,9 @@ namespace Valnezo.LocalDatabase.Tables
                                 {
                                     while (result.Read())
                                     {
-                                        // The update copies every column except crdate and the
-                                        // storno columns, so the creation date and the
-                                        // cancellation state are not transferred by an update.
-                                        using (MySqlCommand subcommand = new MySqlCommand("UPDATE `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, `reference` = @reference WHERE id = @id", connectionLocal))
+                                        // The update copies every column except crdate, so the
+                                        // creation date is not transferred by an update.
+                                        using (MySqlCommand subcommand = new MySqlCommand("UPDATE `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, `reference` = @reference, `storno` = @storno, `storno_user` = @storno_user WHERE id = @id", connectionLocal))
                                         {
                                             currentCount++;
                                             Global.ProgressForm.ProgressCallback("Bestellungen sync", totalCount, currentCount);
@@ -1089,6 +1088,8 @@ namespace Valnezo.LocalDatabase.Tables
                                                 subcommand.Parameters.AddWithValue("@vat_price", result.GetDecimal("vat_price"));
                                                 subcommand.Parameters.AddWithValue("@sum", result.GetDecimal("sum"));
                                                 subcommand.Parameters.AddWithValue("@reference", result.GetString("reference"));
+                                                subcommand.Parameters.AddWithValue("@storno", result.GetByte("storno"));
+                                                subcommand.Parameters.AddWithValue("@storno_user", result["storno_user"]);
                                                 try
                                                 {
                                                     // Calling GetBytes with a null buffer returns the
@@ -1129,7 +1130,7 @@ namespace Valnezo.LocalDatabase.Tables
                                     {
                                         // The insert keeps the source id, number and crdate. The
                                         // same order therefore has the same key in both databases.
-                                        using (MySqlCommand subcommand = new MySqlCommand("INSERT INTO `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, crdate = @crdate, `reference` = @reference, id = @id", connectionLocal))
+                                        using (MySqlCommand subcommand = new MySqlCommand("INSERT INTO `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, crdate = @crdate, `reference` = @reference, `storno` = @storno, `storno_user` = @storno_user, id = @id", connectionLocal))
                                         {
                                             currentCount++;
                                             Global.ProgressForm.ProgressCallback("Bestellungen sync", totalCount, currentCount);
@@ -1165,6 +1166,8 @@ namespace Valnezo.LocalDatabase.Tables
                                                 subcommand.Parameters.AddWithValue("@vat_price", result.GetDecimal("vat_price"));
                                                 subcommand.Parameters.AddWithValue("@sum", result.GetDecimal("sum"));
                                                 subcommand.Parameters.AddWithValue("@reference", result.GetString("reference"));
+                                                subcommand.Parameters.AddWithValue("@storno", result.GetByte("storno"));
+                                                subcommand.Parameters.AddWithValue("@storno_user", result["storno_user"]);
                                                 try
                                                 {
                                                     long bufferSize = result.GetBytes(result.GetOrdinal("code"), 0, null, 0, int.MaxValue);
@@ -1204,7 +1207,7 @@ namespace Valnezo.LocalDatabase.Tables
                         if (getChangesLocal != "")
                         {
                             // Local rows newer than their remote counterpart overwrite the remote
-                            // row. crdate and the storno columns are left unchanged there as well.
+                            // row. crdate is left unchanged there as well.
                             using (MySqlCommand command = new MySqlCommand("SELECT * FROM `" + TableName + "` WHERE " + getChangesLocal, connectionLocal))
                             {
                                 Manager.DatabaseQuery(null, command);
@@ -1212,7 +1215,7 @@ namespace Valnezo.LocalDatabase.Tables
                                 {
                                     while (result.Read())
                                     {
-                                        using (MySqlCommand subcommand = new MySqlCommand("UPDATE `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, `reference` = @reference WHERE id = @id", connectionRemote))
+                                        using (MySqlCommand subcommand = new MySqlCommand("UPDATE `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, `reference` = @reference, `storno` = @storno, `storno_user` = @storno_user WHERE id = @id", connectionRemote))
                                         {
                                             currentCount++;
                                             Global.ProgressForm.ProgressCallback("Bestellungen sync", totalCount, currentCount);
@@ -1248,6 +1251,8 @@ namespace Valnezo.LocalDatabase.Tables
                                                 subcommand.Parameters.AddWithValue("@vat_price", result.GetDecimal("vat_price"));
                                                 subcommand.Parameters.AddWithValue("@sum", result.GetDecimal("sum"));
                                                 subcommand.Parameters.AddWithValue("@reference", result.GetString("reference"));
+                                                subcommand.Parameters.AddWithValue("@storno", result.GetByte("storno"));
+                                                subcommand.Parameters.AddWithValue("@storno_user", result["storno_user"]);
                                                 try
                                                 {
                                                     long bufferSize = result.GetBytes(result.GetOrdinal("code"), 0, null, 0, int.MaxValue);
@@ -1286,7 +1291,7 @@ namespace Valnezo.LocalDatabase.Tables
                                 {
                                     while (result.Read())
                                     {
-                                        using (MySqlCommand subcommand = new MySqlCommand("INSERT INTO `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, crdate = @crdate, `reference` = @reference, id = @id", connectionRemote))
+                                        using (MySqlCommand subcommand = new MySqlCommand("INSERT INTO `" + TableName + "` SET `number_offset` = @number_offset,`number_formatted` = @number_formatted,`paid` = @paid, `customer`=@customer,`customer_string`=@customer_string,`product`=@product,`product_string`=@product_string,`user`=@user,`user_string`=@user_string,`payment`=@payment,`terminal`=@terminal,`terminal_string`=@terminal_string,`menge`=@menge,`portion`=@portion,`price`=@price,`vat`=@vat,`vat_price`=@vat_price,`sum`=@sum,`code`=@code,`number`=@number, tstamp = @tstamp, crdate = @crdate, `reference` = @reference, `storno` = @storno, `storno_user` = @storno_user, id = @id", connectionRemote))
                                         {
                                             currentCount++;
                                             Global.ProgressForm.ProgressCallback("Bestellungen sync", totalCount, currentCount);
@@ -1322,6 +1327,8 @@ namespace Valnezo.LocalDatabase.Tables
                                                 subcommand.Parameters.AddWithValue("@vat_price", result.GetDecimal("vat_price"));
                                                 subcommand.Parameters.AddWithValue("@sum", result.GetDecimal("sum"));
                                                 subcommand.Parameters.AddWithValue("@reference", result.GetString("reference"));
+                                                subcommand.Parameters.AddWithValue("@storno", result.GetByte("storno"));
+                                                subcommand.Parameters.AddWithValue("@storno_user", result["storno_user"]);
                                                 try
                                                 {
                                                     long bufferSize = result.GetBytes(result.GetOrdinal("code"), 0, null, 0, int.MaxValue);
