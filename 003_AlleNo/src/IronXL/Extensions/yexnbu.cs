@@ -223,13 +223,13 @@ namespace IronXL.Extensions
         {
             yexnba machinery = default(yexnba);
             
-            // One struct value is reused across iterations; it is reassigned partway through each
-            // loop, and only the fields set after that reassignment reach ToString.
+            // One struct value is reused across iterations; it is reset at the start of each loop
+            // so every entry carries only the fields read from its own element.
             foreach (var machineryElement in element.Descendants("port-machinery"))
             {
+                machinery = new yexnba();
                 machinery.cujkpn = yexnbj.qwjktw(machineryElement, "port-machinery-port-id");
                 machinery.cujkpq = yexnbj.qwjktw(machineryElement, "port-machinery-machine-id");
-                machinery = new yexnba();
                 machinery.cujkpo = yexnbj.qwjktw(machineryElement, "port-machinery-port-type");
                 machinery.cujkpp = yexnbj.qwjktw(machineryElement, "port-machinery-model");
                 target.Add(machinery.ToString());
