@@ -9,11 +9,11 @@ namespace IronXL.Extensions
         public yexqih(yexqja reader, yexqhu parent) : base(yexryt.qobowp(338054), parent)
         {
             headRecord = (yexqdr)reader.aaph();
-            // The matching record is dropped and only the one after it is kept, so the write step
-            // emits only that one.
+            // Consumes the opening record, which the write step re-emits as the shared opening
+            // marker.
+            reader.aaph();
             if (reader.nnthjx() == yexryu.qobowp(3942))
             {
-                reader.aaph();
                 optionalRecord = (yexqdz)reader.aaph();
             }
             // Required, so the write step calls it without a null check.
