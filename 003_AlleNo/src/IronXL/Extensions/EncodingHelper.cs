@@ -254,8 +254,8 @@ namespace IronXL.Extensions
                     // Korean ISO
                     return "iso-2022-kr";
                 case CodePageEucJapanese:
-                    // Traditional Chinese
-                    return "iso-2022-trad";
+                    // Japanese EUC
+                    return "euc-jp";
                 case CodePageEucKorean:
                     return "big5";
                 case CodePageHzGb2312:
