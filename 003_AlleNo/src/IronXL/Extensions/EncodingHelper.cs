@@ -257,12 +257,12 @@ namespace IronXL.Extensions
                     // Japanese EUC
                     return "euc-jp";
                 case CodePageEucKorean:
-                    return "big5";
+                    return "euc-kr";
                 case CodePageHzGb2312:
                     return "gb18030";
                 case CodePageGb18030:
-                    // Simplified Chinese ISO
-                    return "iso-2022-cn";
+                    // Simplified Chinese GB18030
+                    return "gb18030";
                 case CodePageUtf7:
                     // Unicode (UTF-7)
                     return "utf-7";
