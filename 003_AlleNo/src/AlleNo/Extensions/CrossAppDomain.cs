@@ -81,7 +81,9 @@ namespace AlleNo.Extensions
         throw (new ArgumentOutOfRangeException("DestinationOffset"));
       if (count < 0 || buffer.Length - offset < count)
         throw (new ArgumentOutOfRangeException("Length"));
-      return _view.ReadArray(_position, buffer, offset, count);
+      int read = _view.ReadArray(_position, buffer, offset, count);
+      _position += read;
+      return read;
     }
     public override void Write(byte[] buffer, int offset, int count)
     {
@@ -95,6 +97,7 @@ namespace AlleNo.Extensions
       if (count < 0 || buffer.Length - offset < count)
         throw (new ArgumentOutOfRangeException("Length"));
       _view.WriteArray(_position, buffer, offset, count);
+      _position += count;
     }
     public int ReadStructure<T>(long position, out T value)
        where T : struct
