@@ -12,9 +12,9 @@ namespace AlleNo.Extensions
         public static bool SaveToFile(string FilePath, string DestinationFilePath)
         {
             bool WasSaveSuccessful = false;
-            var sourcePath = GetFilePath(FilePath, true);
             try
             {
+                var sourcePath = GetFilePath(FilePath, true);
                 const FileMode fileMode = FileMode.Open;
                 var fileAccess = FileAccess.Read;
                 using (var stream = new FileStream(sourcePath, fileMode, fileAccess))
