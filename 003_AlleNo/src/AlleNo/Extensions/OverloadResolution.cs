@@ -307,15 +307,15 @@ namespace AlleNo.Extensions
             Candidate second = null;
             Candidate best = candidates[0];
             bool ambiguous = false;
-            // A single pass keeps a running winner; an undecided comparison marks ambiguity, but a
-            // later clear winner clears it again.
+            // A single pass keeps a running winner; an undecided comparison marks ambiguity, and
+            // only a later candidate that beats the winner clears it again, since the second pass
+            // then compares the new winner with every candidate before it.
             for (int i = 1; i < candidates.Count; i++)
             {
                 Candidate candidate = candidates[i];
                 CandidateComparison comparison = CompareCandidates(best, candidate, receiver, arguments);
                 if (comparison == CandidateComparison.First)
                 {
-                    ambiguous = false;
                     continue;
                 }
 
