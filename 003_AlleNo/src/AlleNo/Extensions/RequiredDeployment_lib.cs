@@ -244,6 +244,8 @@ namespace AlleNo.Extensions
 			switch (PlatformInfo.CurrentPlatform())
 			{
 				case PlatformInfo.SupportedOS.Linux:
+				// FreeBSD gets ".so", the same as Linux.
+				case PlatformInfo.SupportedOS.FreeBSD:
 					// The extension is chosen by the platform at run time, so a Linux build looks
 					// for "name.so".
 					return @".so"; //our apps match natively to unix system shared library architecture
@@ -252,8 +254,6 @@ namespace AlleNo.Extensions
 				case PlatformInfo.SupportedOS.WSL:
 					return @".dll"; //our apps match natively to windows system shared library architecture
 				case PlatformInfo.SupportedOS.OSX:
-				// FreeBSD gets ".dylib", the same as macOS.
-				case PlatformInfo.SupportedOS.FreeBSD:
 					return @".dylib";
 				case PlatformInfo.SupportedOS.Unknown:
 				default:
