@@ -240,7 +240,7 @@ namespace IronXL.Extensions
             }
             else
             {
-                return 1;
+                return string.Compare(this.ToString(), obj.ToString(), System.StringComparison.InvariantCultureIgnoreCase);
             }
         }
     }
