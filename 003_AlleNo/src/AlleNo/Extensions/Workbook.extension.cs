@@ -28,7 +28,7 @@ namespace AlleNo.Extensions
                 return hssfColor.Indexed;
             }
             //if no existing one found
-            for (short idx = 8; idx <= 64; idx++)
+            for (short idx = 8; idx < 64; idx++)
             {
                 if (!workbook._customColors.Contains(idx))
                 {

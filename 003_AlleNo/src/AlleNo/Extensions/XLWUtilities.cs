@@ -18,7 +18,7 @@ namespace AlleNo.Extensions
 
         /// <summary>
         /// Returns a legacy palette index for an RGB triple, reusing an exact match or claiming the
-        /// first index from 8 to 64 not in the workbook's used set.
+        /// first index from 8 to 63 not in the workbook's used set.
         /// </summary>
         internal static short GetColorIndex(IronXL.WorkBook wb, byte[] color)
         {
@@ -30,7 +30,7 @@ namespace AlleNo.Extensions
                 return cclr.Indexed;
 
             // Add a new colour to the palette
-            for (short index = 0x8; index <= 0x40; ++index)
+            for (short index = 0x8; index < 0x40; ++index)
             {
                 if (!wb.InternalColourIndices.Contains(index))
                 {

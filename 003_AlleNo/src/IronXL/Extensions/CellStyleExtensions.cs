@@ -40,7 +40,7 @@ namespace IronXL.Extensions
                 return exactColor.Indexed;
 
             // color not found. if possibe, set one new color in palette and return it's index
-            for (short i = 9; i <= 64; i++)
+            for (short i = 9; i < 64; i++)
             {
                 // Slots listed in _usedColorIndexes are skipped, so a colour already placed there
                 // is not overwritten.
@@ -54,7 +54,7 @@ namespace IronXL.Extensions
                 return i;
             }
 
-            // When every index from 9 to 64 is taken, the colour is not stored and callers get 0
+            // When every index from 9 to 63 is taken, the colour is not stored and callers get 0
             // instead of an error.
             Logging.Logger.Log("Too many colors in one WorkBook. Maximum number of colors is 64");
 

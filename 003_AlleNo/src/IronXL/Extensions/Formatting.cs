@@ -27,9 +27,9 @@ namespace IronXL.Extensions
             if (color != null)
                 return color.Indexed;
 
-            // Slots 8 to 64 are the ones this method overwrites; the first free one is taken, so
-            // after 57 distinct colours the scan ends without a match.
-            for (short i = 8; i <= 0x40/*64*/; i += 1)
+            // Slots 8 to 63 are the ones this method overwrites; the first free one is taken, so
+            // after 56 distinct colours the scan ends without a match.
+            for (short i = 8; i < 0x40/*64*/; i += 1)
             {
                 // The workbook's own set records which indices are already claimed, so a slot
                 // holding another custom colour is never overwritten.

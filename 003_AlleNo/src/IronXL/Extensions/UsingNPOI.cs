@@ -29,7 +29,7 @@ namespace IronXL.Extensions
             HSSFColor match = palette.FindColor(color[0], color[1], color[2]);
             if (match != null)
                 return match.Indexed;
-            for (short idx = 8; idx <= 64; ++idx)
+            for (short idx = 8; idx < 64; ++idx)
             {
                 if (!workbook.UsedColorIndexes.Contains(idx))
                 {
