@@ -172,14 +172,14 @@ namespace IronXL.Extensions
         /// will return true if path is ok, false otherwise
         /// </summary>
         /// <param name="path">path to check</param>
-        /// <param name="strict">true checks only against the basic set of invalid characters</param>
+        /// <param name="relaxed">true checks only against the basic set of invalid characters</param>
         /// <returns>true if path is ok, false otherwise</returns>
-        public static bool uvljow(string path, bool strict)
+        public static bool uvljow(string path, bool relaxed)
         {
             if (path == null)
                 return false;
-            // Strict mode checks only the basic set and skips the leading-character test.
-            if (strict)
+            // Relaxed mode checks only the basic set and skips the leading-character test.
+            if (relaxed)
                 return path.IndexOfAny(basicInvalidChars) < 0;
             if (path.IndexOfAny(extendedInvalidChars) >= 0)
                 return false;
