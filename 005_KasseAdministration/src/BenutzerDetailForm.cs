@@ -254,7 +254,8 @@ namespace KasseAdministration
         /// <summary>
         /// Handles both the Save button and the main menu's save item. When the PIN was edited, the
         /// two entries must match. Otherwise a warning is shown and the window stays open. A new
-        /// account is created through User.Create, and an existing one is updated and saved.
+        /// account is created through User.Create, with the PIN 0000 when none was typed, and an
+        /// existing one is updated and saved.
         /// </summary>
         private void Speichern(object sender, EventArgs e)
         {
@@ -266,7 +267,7 @@ namespace KasseAdministration
             {
                 if (Benutzer == null)
                 {
-                    User.Create(txtNummer.Text, txtPIN1.Text, txtName.Text, ((EditUserGroupItem)cmbGroup.SelectedItem).Id.Value, chkDisabled.Checked);
+                    User.Create(txtNummer.Text, pinChanged ? txtPIN1.Text : "0000", txtName.Text, ((EditUserGroupItem)cmbGroup.SelectedItem).Id.Value, chkDisabled.Checked);
                 }
                 else
                 {

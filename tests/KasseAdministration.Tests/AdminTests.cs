@@ -104,6 +104,21 @@ namespace KasseAdministration.Tests
         }
 
         [Fact]
+        public void Benutzer_OhnePin_BekommtPin0000()
+        {
+            NeueGruppe();
+            string nummer = Ui.FreeNummer();
+            BenutzerDetailForm neu = new BenutzerDetailForm(null) { MdiParent = admin };
+            neu.Show();
+            Ui.Pump();
+            Ui.Type(Ui.Get<TextBox>(neu, "txtNummer"), nummer);
+            Ui.Get<Button>(neu, "btnSave").PerformClick();
+            Ui.Pump();
+
+            Assert.True(User.ByNummer(nummer).VerifyPin("0000"));
+        }
+
+        [Fact]
         public void Benutzer_DoppelteNummer_WirdNichtAngelegt()
         {
             uint gruppe = NeueGruppe();
