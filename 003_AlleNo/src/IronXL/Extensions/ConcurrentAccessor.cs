@@ -85,7 +85,7 @@ namespace IronXL.Extensions
             FileAccess access = ufile.AccessRight;
 
             canRead = (access & FileAccess.Read) > 0;
-            canWrite = (access & (FileAccess.Write | FileAccess.ReadWrite)) > 0;
+            canWrite = (access & FileAccess.Write) > 0;
 
             osBaseOffset = osPosition;
         }
