@@ -312,7 +312,7 @@ namespace IronXL.Extensions
             {
                 SharedFile tmpAccessor = SharedFile.Open(osFilename, osSize);
 
-                osMutex = new Mutex(true, osFilename + "_mutex");
+                osMutex = new Mutex(false, osFilename + "_mutex");
                 osAccessor = new FileAccessor(tmpAccessor);
 
                 return true;
