@@ -237,7 +237,7 @@ namespace AlleNo.Extensions
     }
     public bool TryInitialize()
     {
-      MemoryMappedView view;
+      MemoryMappedView view = null;
       try
       {
         view = MemoryMappedView.CreateNew(_name, _size);
@@ -246,6 +246,8 @@ namespace AlleNo.Extensions
       }
       catch
       {
+        if (view != null)
+          view.Dispose();
         return false;
       }
       return true;

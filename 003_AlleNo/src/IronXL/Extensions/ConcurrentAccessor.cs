@@ -308,9 +308,11 @@ namespace IronXL.Extensions
 
         public bool Open()
         {
+            SharedFile tmpAccessor = null;
+
             try
             {
-                SharedFile tmpAccessor = SharedFile.Open(osFilename, osSize);
+                tmpAccessor = SharedFile.Open(osFilename, osSize);
 
                 osMutex = new Mutex(false, osFilename + "_mutex");
                 osAccessor = new FileAccessor(tmpAccessor);
@@ -319,6 +321,9 @@ namespace IronXL.Extensions
             }
             catch
             {
+                if (tmpAccessor != null)
+                    tmpAccessor.Dispose();
+
                 return false;
             }
         }
