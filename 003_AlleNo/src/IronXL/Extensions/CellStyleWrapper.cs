@@ -345,7 +345,7 @@ namespace IronXL.Extensions
             }
             else
             {
-                hkocub.xbujfu(Cell, Book.kuuvij as hkocrl, "FillForegroundColor", rgb);
+                hkocub.xbujfu(Cell, Book.kuuvij as hkocrl, "BackgroundColor", rgb);
             }
         }
     }
