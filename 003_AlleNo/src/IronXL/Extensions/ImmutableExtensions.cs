@@ -135,7 +135,7 @@ namespace IronXL.Extensions
         public string ToStringWithFragment()
         {
             System.Text.StringBuilder sReturnString = new System.Text.StringBuilder();
-            sReturnString.Append(ToString());
+            sReturnString.Append(ToString(false));
 
             if (queryParameters != null)
             {
