@@ -13,7 +13,11 @@ namespace IronXL.Extensions
         private const int EqualTo = 4;
         private const int NotEqualTo = 5;
 
-        private static Dictionary<string, int> operatorCodes;
+        private static Dictionary<string, int> operatorCodes = new Dictionary<string, int>
+        {
+            { "<", LessThan }, { "<=", LessOrEqual }, { ">", GreaterThan },
+            { ">=", GreaterOrEqual }, { "=", EqualTo }, { "<>", NotEqualTo }
+        };
 
         public abstract Boolean IsMatch(Double value);
 
