@@ -264,7 +264,15 @@ namespace AlleNo.Extensions
       get
       {
         T value;
-        _accessor.ReadStructure<T>(0, out value);
+        _mutex.WaitOne();
+        try
+        {
+          _accessor.ReadStructure<T>(0, out value);
+        }
+        finally
+        {
+          _mutex.ReleaseMutex();
+        }
         return value;
       }
       set

@@ -347,7 +347,16 @@ namespace IronXL.Extensions
             {
                 T result;
 
-                osAccessor.Read(0, out result);
+                osMutex.WaitOne();
+
+                try
+                {
+                    osAccessor.Read(0, out result);
+                }
+                finally
+                {
+                    osMutex.ReleaseMutex();
+                }
 
                 return result;
             }
