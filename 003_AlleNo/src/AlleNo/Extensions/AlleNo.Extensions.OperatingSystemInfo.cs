@@ -167,7 +167,6 @@ namespace AlleNo.Extensions
             {
                 if (p.StartsWith($"	<string>"))
                 {
-                    // Substring throws when a line is shorter than the fixed offset.
                     var plainName = p.Substring(9);
                     // Trim removes any of these characters from both ends, not the literal tag, so
                     // values that start or end with them lose those letters as well.
@@ -178,7 +177,7 @@ namespace AlleNo.Extensions
 
                 if (p.StartsWith($"	<string>"))
                 {
-                    var plainVersion = p.Substring(55);
+                    var plainVersion = p.Substring(9);
                     var cleanVersion = plainVersion.Trim(new char[] { '<', '/', 's', 't', 'r', 'i', 'n', 'g', '>' })
                         .Replace("\r", string.Empty);
                     string versionStr = (cleanVersion == "") ? "12.3.2" : cleanVersion; // if empty pick some value
