@@ -161,11 +161,12 @@ namespace AlleNo.Extensions
 
             var configLines = File.ReadAllLines(file);
             var returnNameVal = false;
-            // Each matching line runs through both blocks, so the last string line sets both name
-            // and version.
-            foreach (var p in configLines.Where(l => l.Contains("<string>")))
+            // The string line after the ProductName key gives the name, and the one after the
+            // ProductVersion key the version.
+            var previous = string.Empty;
+            foreach (var p in configLines)
             {
-                if (p.StartsWith($"	<string>"))
+                if (p.StartsWith($"	<string>") && previous.Contains("<key>ProductName</key>"))
                 {
                     var plainName = p.Substring(9);
                     // Trim removes any of these characters from both ends, not the literal tag, so
@@ -175,7 +176,7 @@ namespace AlleNo.Extensions
                     name = string.IsNullOrEmpty(cleanName) ? "com.apple.macos" : cleanName; // if empty pick some value
                 }
 
-                if (p.StartsWith($"	<string>"))
+                if (p.StartsWith($"	<string>") && previous.Contains("<key>ProductVersion</key>"))
                 {
                     var plainVersion = p.Substring(9);
                     var cleanVersion = plainVersion.Trim(new char[] { '<', '/', 's', 't', 'r', 'i', 'n', 'g', '>' })
@@ -190,6 +191,8 @@ namespace AlleNo.Extensions
 
                     returnNameVal = Version.TryParse(versionStr, out numericVersion);
                 }
+
+                previous = p;
             }
 
             return (name != null || returnNameVal);
