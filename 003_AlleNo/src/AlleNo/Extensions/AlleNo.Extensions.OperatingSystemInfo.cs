@@ -94,8 +94,7 @@ namespace AlleNo.Extensions
 
         public static OperatingSystemInfo GetLegacyLinux()
         {
-            Version osVersion = GetLinuxISSENSE();
-            if (osVersion == null)
+            if (!GetLinuxVersionLSB(out var osVersion))
             {
                 return null;
             }
@@ -295,8 +294,8 @@ namespace AlleNo.Extensions
         }
 
         /// <summary>
-        /// The whole lsb_release output is parsed as a version, so it succeeds only when that
-        /// output is a bare version string.
+        /// The release number printed by lsb_release is parsed as a version, so a release without
+        /// a dot, such as "12", fails.
         /// </summary>
         private static bool GetLinuxVersionLSB(out Version osVersion)
         {
@@ -306,7 +305,7 @@ namespace AlleNo.Extensions
             {
                 // Any failure to run the shell, for example when lsb_release is absent, is treated
                 // as empty output.
-                sOut = RunShellProcess("/bin/sh", "-c 'lsb_release --all'");
+                sOut = RunShellProcess("/bin/sh", "-c 'lsb_release -rs'");
             }
             catch
             {
