@@ -244,14 +244,13 @@ namespace AlleNo.Extensions
 			switch (PlatformInfo.CurrentPlatform())
 			{
 				case PlatformInfo.SupportedOS.Linux:
-				// FreeBSD gets ".so", the same as Linux.
+				// FreeBSD and WSL get ".so", the same as Linux.
 				case PlatformInfo.SupportedOS.FreeBSD:
+				case PlatformInfo.SupportedOS.WSL:
 					// The extension is chosen by the platform at run time, so a Linux build looks
 					// for "name.so".
 					return @".so"; //our apps match natively to unix system shared library architecture
 				case PlatformInfo.SupportedOS.Windows:
-				// WSL is treated as Windows here and gets ".dll".
-				case PlatformInfo.SupportedOS.WSL:
 					return @".dll"; //our apps match natively to windows system shared library architecture
 				case PlatformInfo.SupportedOS.OSX:
 					return @".dylib";
