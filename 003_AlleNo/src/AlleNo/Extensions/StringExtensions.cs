@@ -187,13 +187,13 @@ namespace AlleNo.Extensions
         }
         
         /// <summary>
-        /// "12.5" gives ",", "1,234.5" gives "." and "12," gives "".
+        /// "12.5" gives ".", "1,234.5" gives "." and "12," gives "".
         /// </summary>
         public static string GetDecimalSymbol(string input)
         {
             if (!input.Contains(value: ","))
             {
-                return ",";
+                return ".";
             }
 
             if (!input.EndsWith(value: ","))
