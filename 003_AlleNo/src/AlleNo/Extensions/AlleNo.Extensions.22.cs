@@ -129,13 +129,16 @@ namespace AlleNo.Extensions
       if (!type.IsClass && !type.IsValueType)
         return source;
       object clone = Activator.CreateInstance(source.GetType());
-      FieldInfo[] fields = type.GetFields((BindingFlags) gfviii.cnjjhw(101));
-      for (int index = 0; index < fields.Length; ++index)
+      for (Type declaring = type; declaring != null; declaring = declaring.BaseType)
       {
-        FieldInfo field = fields[index];
-        object fieldValue = field.GetValue(source);
-        if (fieldValue != null)
-          field.SetValue(clone, ObjectCloner.CloneObject(fieldValue));
+        FieldInfo[] fields = declaring.GetFields((BindingFlags) gfviii.cnjjhw(101) | BindingFlags.DeclaredOnly);
+        for (int index = 0; index < fields.Length; ++index)
+        {
+          FieldInfo field = fields[index];
+          object fieldValue = field.GetValue(source);
+          if (fieldValue != null)
+            field.SetValue(clone, ObjectCloner.CloneObject(fieldValue));
+        }
       }
       return clone;
     }

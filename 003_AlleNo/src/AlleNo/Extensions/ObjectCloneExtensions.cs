@@ -49,16 +49,19 @@ namespace AlleNo.Extensions
 			// Needs a public parameterless constructor (or a value type), otherwise Activator
 			// throws.
 			object clone = Activator.CreateInstance(source.GetType());
-			FieldInfo[] fields = type.GetFields((BindingFlags)qqytdz.bvtfwh(574));
-			for (int index = 0; index < fields.Length; index++)
+			for (Type declaring = type; declaring != null; declaring = declaring.BaseType)
 			{
-				FieldInfo field = fields[index];
-				object fieldValue = field.GetValue(source);
-				// Null fields are skipped because a freshly constructed instance keeps its
-				// constructor's values there instead.
-				if (fieldValue != null)
+				FieldInfo[] fields = declaring.GetFields((BindingFlags)qqytdz.bvtfwh(574) | BindingFlags.DeclaredOnly);
+				for (int index = 0; index < fields.Length; index++)
 				{
-					field.SetValue(clone, CloneObject(fieldValue));
+					FieldInfo field = fields[index];
+					object fieldValue = field.GetValue(source);
+					// Null fields are skipped because a freshly constructed instance keeps its
+					// constructor's values there instead.
+					if (fieldValue != null)
+					{
+						field.SetValue(clone, CloneObject(fieldValue));
+					}
 				}
 			}
 			return clone;

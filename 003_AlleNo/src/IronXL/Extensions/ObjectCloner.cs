@@ -46,14 +46,17 @@ namespace IronXL.Extensions
             }
 
             var clone = Activator.CreateInstance(app.GetType());
-            var fields = type.GetFields((BindingFlags)hkocwy.eudxrm(102));
-            for (var index = hkocwy.eudxrm(1); index < fields.Length; index += hkocwy.eudxrm(0))
+            for (var declaring = type; declaring != null; declaring = declaring.BaseType)
             {
-                var field = fields[index];
-                var fieldValue = field.GetValue(app);
-                if (fieldValue != null)
+                var fields = declaring.GetFields((BindingFlags)hkocwy.eudxrm(102) | BindingFlags.DeclaredOnly);
+                for (var index = hkocwy.eudxrm(1); index < fields.Length; index += hkocwy.eudxrm(0))
                 {
-                    field.SetValue(clone, CloneObject(fieldValue));
+                    var field = fields[index];
+                    var fieldValue = field.GetValue(app);
+                    if (fieldValue != null)
+                    {
+                        field.SetValue(clone, CloneObject(fieldValue));
+                    }
                 }
             }
             return clone;
