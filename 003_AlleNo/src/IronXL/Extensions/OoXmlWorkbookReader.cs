@@ -101,18 +101,21 @@ namespace IronXL.Extensions
         private OoXmlSheetRecord ReadSheetRecord(XElement sheetElement, string workbookXML)
         {
             var defaultRecord = new OoXmlSheetRecord(workbookXML);
+            // file version, workbook properties, pivot caches and external references sit under the
+            // workbook root, not under a sheet
+            XElement workbookElement = sheetElement.Document.Root;
 
-            ReadFileVersion(sheetElement, defaultRecord);
-            ReadValue(sheetElement, defaultRecord.PivotCaches);
+            ReadFileVersion(workbookElement, defaultRecord);
+            ReadValue(workbookElement, defaultRecord.PivotCaches);
             defaultRecord.Created = ReadValue(sheetElement, "created");
-            ReadValue(sheetElement, defaultRecord.ExternalReferences);
+            ReadValue(workbookElement, defaultRecord.ExternalReferences);
             defaultRecord.Modified = ReadValue(sheetElement, "modified");
             ReadValue(sheetElement, defaultRecord.HiddenSheets);
             defaultRecord.Printed = ReadValue(sheetElement, "printed");
             defaultRecord.State = XmlAttributeReader.ReadString(sheetElement, "state");
             ReadDefinedNames(sheetElement, defaultRecord.DefinedNames);
             defaultRecord.RelationId = XmlAttributeReader.ReadString(sheetElement, "r:id");
-            ReadWorkbookProperties(sheetElement, defaultRecord);
+            ReadWorkbookProperties(workbookElement, defaultRecord);
             ReadValue(sheetElement, defaultRecord.SheetNames);
 
             return defaultRecord;
