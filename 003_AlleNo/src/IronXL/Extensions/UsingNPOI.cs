@@ -133,7 +133,7 @@ namespace IronXL.Extensions
         internal static string GetAlphaHash(byte[] argb)
         {
             if (argb.Length == 4)
-                return $"rgba({argb[0]}, {argb[1]}, {argb[2]}, {argb[3]:#0.##})";
+                return FormattableString.Invariant($"rgba({argb[0]}, {argb[1]}, {argb[2]}, {argb[3] / 255.0:#0.##})");
             throw new ArgumentException("Must be 3 or 4 bytes long");
         }
 
